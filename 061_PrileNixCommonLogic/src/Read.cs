@@ -1,0 +1,7 @@
+using PrileNix.Common.Model;
+namespace PrileNix.Common.Logic
+{
+    public class Read : SysObject<ReadInfo, PrileNix.Common.Data.ReadDL>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace PrileNix.Common.Logic
+{
+	using com.Utility;
+	using PrileNix.Common.Model;
+	using PrileNix.Common.Data;
+
+	public class User
+		: SysObject<UserInfo, UserDL>
+	{}
+}

@@ -1,0 +1,12 @@
+namespace PrileNix.Common.Model
+{
+	/// <summary>
+	/// Values match EPickerSeqItem one for one.
+	/// </summary>
+	public enum	ECustomTreeNodeItem
+	{
+		ID			=	1,
+		ParentID	=	2,
+		Descr		=	3,
+	}
+}
