@@ -1,0 +1,47 @@
+using System.Text;
+using POS_PC;
+using Xunit;
+using static Enterprise.Tests.Pos.TerminalStandIn;
+
+namespace Enterprise.Tests.Pos
+{
+    public class PosPcTests
+    {
+        static Transaction NewTransaction(int port)
+        {
+            return new Transaction
+            {
+                POSPC_CommunicationType = "TCP/IP",
+                POSPC_TCPCOMMU_SocketPortNumebr = port.ToString(),
+                POSPC_TCPCOMMU_SocketRecTimeout = 5000
+            };
+        }
+
+        [Fact]
+        public void PurchaseApprovedByTheTerminalReturnsItsTraceAndTerminal()
+        {
+            int port = FreePort();
+            var terminal = AnswerOnce(port, "00", Field(0xc2, 0x45, 0x67, 0x89), Field(0xc7, 0x12, 0x34, 0x56, 0x78));
+            var t = NewTransaction(port);
+
+            Assert.Equal(return_codes.RET_OK, t.Debits_Goods_And_Service("125000", "", ""));
+            var request = terminal.Result;
+            Assert.Equal(new byte[] { 0x01 }, request[0xa2]);
+            Assert.Equal(new byte[] { 0x12, 0x50, 0x00 }, request[0xb0]);
+            Assert.Equal("456789", t.TraceNumber);
+            Assert.Equal("12345678", t.TerminalNo);
+        }
+
+        [Fact]
+        public void PurchaseRefusedByTheBankReturnsTheReasonCode()
+        {
+            int port = FreePort();
+            var terminal = AnswerOnce(port, "51");
+            var t = NewTransaction(port);
+
+            Assert.Equal(return_codes.ERR_POS_FAILED_TRANSACTION, t.Debits_Goods_And_Service("125000", "", ""));
+            terminal.Wait();
+            Assert.Equal("51", t.ReasonCode);
+        }
+    }
+}
