@@ -174,12 +174,6 @@ namespace PcPosClassLibrary
                 index += insuranceId.ToString().Length;
             }
 
-            if (messageType == 8)
-            {
-                packet[index++] = 0x1c;
-                Buffer.BlockCopy(encoding.GetBytes(insuranceId.ToString()), 0, packet, index, insuranceId.ToString().Length);
-                index += insuranceId.ToString().Length;
-            }
             if (messageType == 9)
             {
                 packet[index++] = 0x1c;

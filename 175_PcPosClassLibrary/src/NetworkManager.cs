@@ -265,7 +265,7 @@ namespace PcPosClassLibrary
                  {
                      try
                      {
-                         totalRead += ns.Read(header, 0, 16 - totalRead);
+                         totalRead += ns.Read(header, totalRead, 16 - totalRead);
                          TimeSpan time = DateTime.Now - startTime;
                          double time1 = time.TotalSeconds;
                          if (time1 > 300)
@@ -276,6 +276,7 @@ namespace PcPosClassLibrary
                      }
                      catch (Exception)
                      {
+                         if ((DateTime.Now - startTime).TotalSeconds > 300) timeOut = true;
                          //if Connection falssed
                          if (client.Connected == false)
                          {
@@ -584,7 +585,7 @@ namespace PcPosClassLibrary
                     try
                     {
                         
-                        totalRead += ns.Read(header, 0, 16 - totalRead);
+                        totalRead += ns.Read(header, totalRead, 16 - totalRead);
                         TimeSpan time = DateTime.Now - startTime;
                         double time1 = time.TotalSeconds;
                         if (time1 > (timeout/1000))
@@ -595,6 +596,7 @@ namespace PcPosClassLibrary
                     }
                     catch (Exception)
                     {
+                        if ((DateTime.Now - startTime).TotalSeconds > (timeout / 1000)) timeOut = true;
                         //if Connection falssed
                         if (client.Connected == false)
                         {

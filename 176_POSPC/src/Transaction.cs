@@ -1600,7 +1600,7 @@ namespace POS_PC
                 }
                 if (recStatusCode.Substring(0, 2) == "00")
                 {
-                    if (Amount != inTransSendAmount)
+                    if (Amount != Int64.Parse(inTransSendAmount).ToString())
                         return (return_codes.ERR_PC_INVALID_AMOUNT);
 
                     m_SerialTransaction = Int64.Parse(m_SerialTrans).ToString();

@@ -43,5 +43,45 @@ namespace Enterprise.Tests.Pos
             terminal.Wait();
             Assert.Equal("51", t.ReasonCode);
         }
+
+        [Fact]
+        public void RefundSendsTheReferenceAndIsApproved()
+        {
+            int port = FreePort();
+            var terminal = AnswerOnce(port, "00", Field(0xc2, 0x00, 0x12, 0x34));
+            var t = NewTransaction(port);
+
+            Assert.Equal(return_codes.RET_OK, t.Refund("50000", "123456789012"));
+            var request = terminal.Result;
+            Assert.Equal(new byte[] { 0x02 }, request[0xa2]);
+            Assert.Equal(new byte[] { 0x12, 0x34, 0x56, 0x78, 0x90, 0x12 }, request[0xb5]);
+            Assert.Equal("1234", t.TraceNumber);
+        }
+
+        [Fact]
+        public void BillPaymentSendsBillAndPayIdsAndIsApproved()
+        {
+            int port = FreePort();
+            var terminal = AnswerOnce(port, "00", Field(0xc7, 0x00, 0x00, 0x77, 0x01));
+            var t = NewTransaction(port);
+
+            Assert.Equal(return_codes.RET_OK, t.Bill_Payment_Service("1234567890123", "12000160", "120000", ""));
+            var request = terminal.Result;
+            Assert.Equal(new byte[] { 0x05 }, request[0xa2]);
+            Assert.Equal(new byte[] { 0x01, 0x23, 0x45, 0x67, 0x89, 0x01, 0x23 }, request[0xb3]);
+            Assert.Equal(new byte[] { 0x12, 0x00, 0x01, 0x60 }, request[0xb4]);
+            Assert.Equal("7701", t.TerminalNo);
+        }
+
+        [Fact]
+        public void AmountWithLeadingZeroApprovedByTheTerminalIsAccepted()
+        {
+            int port = FreePort();
+            var terminal = AnswerOnce(port, "00");
+            var t = NewTransaction(port);
+
+            Assert.Equal(return_codes.RET_OK, t.Debits_Goods_And_Service("01000", "", ""));
+            terminal.Wait();
+        }
     }
 }
