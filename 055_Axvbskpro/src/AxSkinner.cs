@@ -11,6 +11,7 @@ using System.Windows.Forms;
 
 using stdole;
 using vbskpro;
+using Font = System.Drawing.Font;
 
 namespace Axvbskpro {
 	/// <summary>

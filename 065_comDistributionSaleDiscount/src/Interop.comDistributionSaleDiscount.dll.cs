@@ -95,7 +95,7 @@ namespace comDistributionSaleDiscount
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("96CAF8EA-CFE2-43FE-9BEE-F949027AD81A")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
-    public class comDiscountClass : _comDiscount, comDiscount, __comDiscount_Event
+    public partial class comDiscountClass : _comDiscount, comDiscount, __comDiscount_Event
     {
         /// <summary>
         /// These DispIds must equal those on _comDiscount, because late-bound calls are sent by
@@ -118,7 +118,7 @@ namespace comDistributionSaleDiscount
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.GuidAttribute("7B199B77-D0A4-4CDA-9FDE-EB3CCE68626B")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public interface _comDiscount
+    public partial interface _comDiscount
     {
         // Имя: ClearShow  
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -23,7 +23,7 @@ namespace comFinalizeAcccountDoc {
     [ComImport()]
     [Guid("95320AD7-BE83-4883-A52E-DCD5899FF4CA")]
     [TypeLibType(((short)(4304)))]
-    public interface _comFinalAccDoc {
+    public partial interface _comFinalAccDoc {
         
         /// <summary>
         /// DispIds must match the component's type library exactly, because late-bound calls
@@ -40,7 +40,7 @@ namespace comFinalizeAcccountDoc {
     [ClassInterface(((short)(0)))]
     [ComSourceInterfaces("comFinalizeAcccountDoc.__comFinalAccDoc\0\0")]
     [TypeLibType(((short)(36)))]
-    public class comFinalAccDocClass : _comFinalAccDoc, comFinalAccDoc, __comFinalAccDoc_Event {
+    public partial class comFinalAccDocClass : _comFinalAccDoc, comFinalAccDoc, __comFinalAccDoc_Event {
 
         /// <summary>
         /// The runtime supplies this body through COM interop. The DispId and marshaling must stay

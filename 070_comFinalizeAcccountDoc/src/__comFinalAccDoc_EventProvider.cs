@@ -25,7 +25,7 @@ namespace comFinalizeAcccountDoc {
         }
 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             // Cleanup already ran through Finalize, so finalization is skipped.
             System.GC.SuppressFinalize(this);
         }

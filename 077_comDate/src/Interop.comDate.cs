@@ -405,7 +405,7 @@ namespace comDate {
         }
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Once Finalize has been called directly, this keeps the runtime from calling it a
             // second time.
             System.GC.SuppressFinalize(this);

@@ -9,7 +9,7 @@ namespace comDate
     /// and early binding to agree.
     /// </summary>
     [ComImport, Guid("250D3383-4FCC-4B3E-9E71-03F433A7B643"), TypeLibType((short) 0x10d0)]
-    public interface _comDate1
+    public partial interface _comDate1
     {
         /// <summary>
         /// Same by-reference BStr contract as on the class.

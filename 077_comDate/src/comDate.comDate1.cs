@@ -9,7 +9,7 @@ namespace comDate
     /// named in ComSourceInterfaces.
     /// </summary>
     [ComImport, ComSourceInterfaces("comDate.__comDate1\0\0"), Guid("AFA8C4E1-B0F2-4357-ABEC-E73638A90790"), TypeLibType((short) 32), ClassInterface((short) 0)]
-    public class comDate1Class : _comDate1, comDate1, __comDate1_Event
+    public partial class comDate1Class : _comDate1, comDate1, __comDate1_Event
     {
         /// <summary>
         /// Takes the Persian date as a string by reference, so the control may rewrite the caller's

@@ -44,7 +44,7 @@ namespace comSaleAssignment
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.GuidAttribute("7C408E1D-8496-48FA-8E80-D52F7D893832")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
-    public interface _comSaleAssign
+    public partial interface _comSaleAssign
     {
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace comSaleAssignment
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(32)))]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("comSaleAssignment.__comSaleAssign\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
-    public class comSaleAssignClass : _comSaleAssign, comSaleAssign, __comSaleAssign_Event
+    public partial class comSaleAssignClass : _comSaleAssign, comSaleAssign, __comSaleAssign_Event
     {
 
         /// <summary>

@@ -89,7 +89,7 @@ namespace comDistributionReturn
     /// because late-bound callers dispatch by these numbers rather than by name.
     /// </summary>
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.Guid("1DA99AA9-8ABF-4C84-8AB6-C9067F0DF0FA"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public interface _comDistRtn
+    public partial interface _comDistRtn
     {
         /// <summary>
         /// ReturnID is passed in and out, so the component may write a different ID back into the
@@ -136,7 +136,7 @@ namespace comDistributionReturn
     /// that lets the runtime attach the sink helper when handlers are added to the events.
     /// </summary>
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.ComSourceInterfaces("comDistributionReturn.__comDistRtn\0\0"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("3524F822-D8C1-452E-BCCF-E75E5CCE7867"), System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
-    public class comDistRtnClass : _comDistRtn, comDistRtn, __comDistRtn_Event
+    public partial class comDistRtnClass : _comDistRtn, comDistRtn, __comDistRtn_Event
     {
         /// <summary>
         /// Each member forwards to the COM object under the same DispId as on _comDistRtn. The two

@@ -146,7 +146,7 @@ namespace comDistributionReturn {
         }
         
         public void Dispose() {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

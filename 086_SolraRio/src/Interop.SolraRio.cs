@@ -78,7 +78,7 @@ namespace SolraRio {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("SolraRio.__pelrorixPromotion\0\0")]
     [System.Runtime.InteropServices.TypeLibType(((short)(32)))]
     [System.Runtime.InteropServices.Guid("BBF9A02E-F815-40F7-8DF0-D68C6557A8DC")]
-    public class pelrorixPromotionClass : _pelrorixPromotion, pelrorixPromotion, __pelrorixPromotion_Event {
+    public partial class pelrorixPromotionClass : _pelrorixPromotion, pelrorixPromotion, __pelrorixPromotion_Event {
         
         /// <summary>
         /// These DispIds must equal those in _pelrorixPromotion, because calls are dispatched by number
@@ -96,7 +96,7 @@ namespace SolraRio {
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("B3C23882-7897-49D8-A2B0-A09A9475F7DA")]
     [System.Runtime.InteropServices.TypeLibType(((short)(4304)))]
-    public interface _pelrorixPromotion {
+    public partial interface _pelrorixPromotion {
         
         [System.Runtime.InteropServices.DispIdAttribute(1610809348)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -170,7 +170,7 @@ namespace SolraRio {
         }
         
         public void Dispose() {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

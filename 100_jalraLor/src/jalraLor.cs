@@ -9,7 +9,7 @@ namespace jalraLor
     [ComImport()]
     [Guid("7590043B-114D-42D6-8C81-77353B075A70")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _jalraLor1
+    public partial interface _jalraLor1
     {
         /// <summary>
         /// These DispIds must match the component's type library, because late-bound callers
@@ -116,7 +116,7 @@ namespace jalraLor
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("D5CCC40F-110C-43F2-A55A-9DD8CA35A2CF")]
-    public class jalraLor1Class : jalraLor._jalraLor1, jalraLor1, __jalraLor1_Event
+    public partial class jalraLor1Class : jalraLor._jalraLor1, jalraLor1, __jalraLor1_Event
     {
         /// <summary>
         /// There is no managed body; the runtime forwards this call to the COM object.

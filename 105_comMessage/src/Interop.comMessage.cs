@@ -65,7 +65,7 @@ namespace comMessage {
     [ComImport]
     [Guid("CEA2A745-4177-4B0F-9BED-CBF11E1E9A3B")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _comMsg {
+    public partial interface _comMsg {
         /// <summary>
         /// ID is passed by reference, so the component may write a new value back into the caller's
         /// variable.
@@ -98,7 +98,7 @@ namespace comMessage {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("F0D0D27D-0784-4027-8345-C13C7418A84E")]
     [TypeLibType(TypeLibTypeFlags.FControl)]
-    public class comMsgClass : _comMsg, comMsg, __comMsg_Event {
+    public partial class comMsgClass : _comMsg, comMsg, __comMsg_Event {
         /// <summary>
         /// Extern members are forwarded to the COM object; the DispIds repeat those on _comMsg so
         /// late-bound and early-bound calls reach the same method.

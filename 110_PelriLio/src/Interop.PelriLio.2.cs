@@ -50,7 +50,7 @@ namespace PelriLio
         public void Dispose()
         {
             // Cleanup runs first; SuppressFinalize then keeps the finalizer from running it again.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

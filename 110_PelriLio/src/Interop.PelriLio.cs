@@ -33,7 +33,7 @@ namespace PelriLio
     [ComImport]
     [Guid("AE52B97A-F421-4AE5-8530-ACFD1CBC959F")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _pelrorixPOrder
+    public partial interface _pelrorixPOrder
     {
         /// <summary>
         /// InOrderID is passed by reference, so the component may overwrite the caller's variable;
@@ -91,7 +91,7 @@ namespace PelriLio
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("PelriLio.__pelrorixPOrder\0\0")]
     [TypeLibType(TypeLibTypeFlags.FControl)]
-    public class pelrorixPOrderClass : _pelrorixPOrder, pelrorixPOrder, __pelrorixPOrder_Event
+    public partial class pelrorixPOrderClass : _pelrorixPOrder, pelrorixPOrder, __pelrorixPOrder_Event
     {
 
         [MethodImpl(MethodImplOptions.InternalCall)]

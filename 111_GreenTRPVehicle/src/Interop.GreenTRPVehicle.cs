@@ -44,7 +44,7 @@ namespace GreenTRPVehicle
 
         public void Dispose()
         {
-            this.Finalize();
+            Cleanup();
             // Keeps the garbage collector from finalizing this object again after the cleanup
             // above.
             System.GC.SuppressFinalize(this);

@@ -29,7 +29,7 @@ namespace comRecPayAssignment {
         public void Dispose() {
             // Finalize is run directly, then suppressed, so the garbage collector does not run it
             // a second time.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -180,7 +180,7 @@ namespace comRecPayAssignment {
         public void Dispose() {
             // Finalize is run directly, then suppressed, so the garbage collector does not run it
             // a second time.
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

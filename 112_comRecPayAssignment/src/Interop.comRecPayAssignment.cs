@@ -67,7 +67,7 @@ namespace comRecPayAssignment
 	}
 
 	[ComImport, Guid("08FF98D9-7F90-48A0-B1F9-AF54B1BBEA30"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-	public interface _comRecPayAssign
+	public partial interface _comRecPayAssign
 	{
 		/// <summary>
 		/// Returns a VARIANT marshalled as object, so callers get whatever type the component
@@ -83,7 +83,7 @@ namespace comRecPayAssignment
 	}
 
 	[ComImport, Guid("2F205097-8CB5-48F5-8BA0-760E29EFBA6A"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-	public interface _comRecPayHistory
+	public partial interface _comRecPayHistory
 	{
 		[DispId(1610809348), MethodImpl(MethodImplOptions.InternalCall)]
 		bool Validate();
@@ -121,7 +121,7 @@ namespace comRecPayAssignment
 	/// null characters because the attribute takes a null-separated list of interface names.
 	/// </summary>
 	[Guid("0DDFB535-ED93-497C-A422-0B5CA8CE2D91"), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("comRecPayAssignment.__comRecPayHistory\0\0"), ComImport]
-	public class comRecPayHistoryClass : _comRecPayHistory, comRecPayHistory, __comRecPayHistory_Event
+	public partial class comRecPayHistoryClass : _comRecPayHistory, comRecPayHistory, __comRecPayHistory_Event
 	{
 		[DispId(1610809348), MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern bool Validate();
@@ -137,7 +137,7 @@ namespace comRecPayAssignment
 	}
 
 	[Guid("D09A4AE9-E541-472F-BC0F-2641D59FDF6E"), TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("comRecPayAssignment.__comRecPayAssign\0\0"), ClassInterface(ClassInterfaceType.None), ComImport]
-	public class comRecPayAssignClass : _comRecPayAssign, comRecPayAssign, __comRecPayAssign_Event
+	public partial class comRecPayAssignClass : _comRecPayAssign, comRecPayAssign, __comRecPayAssign_Event
 	{
 		[DispId(1610809355), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]

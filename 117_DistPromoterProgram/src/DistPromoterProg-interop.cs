@@ -35,7 +35,7 @@ namespace DistPromoterProgram {
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("9E4D2B7E-81E0-4917-A74A-FD073483960C")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
-    public interface _DistPromoterProg {
+    public partial interface _DistPromoterProg {
         
         /// <summary>
         /// These large dispatch IDs must equal those declared on DistPromoterProgClass, since calls
@@ -105,7 +105,7 @@ namespace DistPromoterProgram {
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("DistPromoterProgram.__DistPromoterProg\0\0")]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class DistPromoterProgClass : _DistPromoterProg, DistPromoterProg, __DistPromoterProg_Event {
+    public partial class DistPromoterProgClass : _DistPromoterProg, DistPromoterProg, __DistPromoterProg_Event {
         
         [System.Runtime.InteropServices.DispIdAttribute(1610809349)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

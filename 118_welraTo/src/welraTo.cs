@@ -83,7 +83,7 @@ namespace welraTo
     /// source.
     /// </summary>
     [ComImport, ComSourceInterfaces("welraTo.__pelrorixCostDoc\0\0"), Guid("B57B33F9-3531-4EF7-8E4F-DFAEDE2BEEB8"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
-    public class pelrorixCostDocClass : _pelrorixCostDoc, pelrorixCostDoc, __pelrorixCostDoc_Event
+    public partial class pelrorixCostDocClass : _pelrorixCostDoc, pelrorixCostDoc, __pelrorixCostDoc_Event
     {
         [DispId(0x6003000C), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object ClearShow();

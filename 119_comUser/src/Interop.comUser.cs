@@ -11,7 +11,7 @@ namespace comUser
     [ComImport()]
     [Guid("71E3FE20-667B-4974-955A-02088D4806FF")]
     [TypeLibType(4304)]
-    public interface _comUser1
+    public partial interface _comUser1
     {
         
         /// <summary>
@@ -52,7 +52,7 @@ namespace comUser
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("comUser.__comUser1\0\0")]
     [TypeLibType(TypeLibTypeFlags.FControl)]
-    public class comUser1Class : _comUser1, comUser1, __comUser1_Event
+    public partial class comUser1Class : _comUser1, comUser1, __comUser1_Event
     {
         
         /// <summary>

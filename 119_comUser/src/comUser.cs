@@ -3,7 +3,7 @@ namespace comUser
     /// <summary>
     /// User defined connection point events and event provider interface.
     /// </summary>
-    internal interface __comUser1_Event
+    public interface __comUser1_Event
     {
     };
 
@@ -47,7 +47,7 @@ namespace comUser
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Release already ran above, so the finalizer must not run it a second time.
             System.GC.SuppressFinalize(this);
         }

@@ -10,7 +10,7 @@ namespace comTime
   [Guid("C0619E39-2DE0-4A1A-80D6-4C6C8D4D9788")]
   [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   [ComImport]
-  public interface _comTime1
+  public partial interface _comTime1
   {
     [DispId(1610809364)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -13,7 +13,7 @@ namespace comTime
   [TypeLibType(TypeLibTypeFlags.FControl)]
   [Guid("95CDBE34-4CE6-4F64-A834-3708FC756F49")]
   [ComImport]
-  public class comTime1Class : _comTime1, comTime1, __comTime1_Event
+  public partial class comTime1Class : _comTime1, comTime1, __comTime1_Event
   {
     /// <summary>
     /// Each extern member is carried out by the COM object under the same DispId as _comTime1;

@@ -28,7 +28,7 @@ namespace tormeVik
         
     [ComImport, Guid("478BF282-812A-40F0-A5AB-0819E61D9ADE")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _jalraLorAccBatch
+    public partial interface _jalraLorAccBatch
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x6003000a)]
@@ -42,7 +42,7 @@ namespace tormeVik
     /// The doubled NUL terminates the source interface list COM interop expects.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("tormeVik.__jalraLorAccBatch\0\0"), TypeLibType(TypeLibTypeFlags.FControl), ComImport, Guid("F73E8557-D3BA-4926-9866-F53E501C470A")]
-    public class jalraLorAccBatchClass: _jalraLorAccBatch, jalraLorAccBatch, __jalraLorAccBatch_Event
+    public partial class jalraLorAccBatchClass: _jalraLorAccBatch, jalraLorAccBatch, __jalraLorAccBatch_Event
     {
         /// <summary>
         /// Calls go through the runtime's COM bridge; the DispId must match the interface's.

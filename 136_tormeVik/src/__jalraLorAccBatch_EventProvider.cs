@@ -51,7 +51,7 @@ namespace tormeVik
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Finalization is suppressed after explicit cleanup.
             System.GC.SuppressFinalize(this);
         }

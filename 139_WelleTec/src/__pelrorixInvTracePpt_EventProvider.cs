@@ -120,7 +120,7 @@ namespace WelleTec
 		}
 		public void Dispose()
 		{
-			Finalize();
+			Cleanup();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -8,7 +8,7 @@ namespace selreVio
     /// Dual interface, so calls may bind by vtable or by these dispatch identifiers.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden), Guid("D3ED62EF-1B95-49AB-B5BE-D348089BBD93")]
-    public interface _jalraLorEst
+    public partial interface _jalraLorEst
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1610809348)]
         bool ClearShow();

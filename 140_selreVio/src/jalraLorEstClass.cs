@@ -9,7 +9,7 @@ namespace selreVio
     /// method bodies are supplied by the COM runtime.
     /// </summary>
     [ComImport, ComSourceInterfaces("selreVio.__jalraLorEst\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("B2514A17-DAE8-4E7E-B430-6FDC67F1C62D"), ClassInterface(ClassInterfaceType.None)]
-    public class jalraLorEstClass : _jalraLorEst, jalraLorEst, __jalraLorEst_Event
+    public partial class jalraLorEstClass : _jalraLorEst, jalraLorEst, __jalraLorEst_Event
     {
         /// <summary>
         /// The dispatch identifiers must match those on _jalraLorEst.

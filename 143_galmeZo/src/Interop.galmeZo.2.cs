@@ -121,7 +121,7 @@ namespace galmeZo {
         }
 
         public void Dispose() {
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     } // End of class: __galmeZo1_EventProvider

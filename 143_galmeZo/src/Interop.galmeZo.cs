@@ -26,7 +26,7 @@ namespace galmeZo
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("5BD7A9F6-8D92-4DB6-ACB9-6EE4FE6D6CE3")]
-    public interface _galmeZo1
+    public partial interface _galmeZo1
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60030004)]
@@ -46,7 +46,7 @@ namespace galmeZo
     /// match the namespace-qualified sink interface or events cannot be hooked.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("galmeZo.__galmeZo1\0\0"), ClassInterface(ClassInterfaceType.None), Guid("B7CB8B85-D48B-46DE-BF94-938DE2C534E9")]
-    public class galmeZo1Class : _galmeZo1, galmeZo1, __galmeZo1_Event
+    public partial class galmeZo1Class : _galmeZo1, galmeZo1, __galmeZo1_Event
     {
         /// <summary>
         /// These DispIds must stay equal to those on _galmeZo1, since dispatch calls resolve

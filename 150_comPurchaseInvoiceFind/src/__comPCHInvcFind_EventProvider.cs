@@ -27,7 +27,7 @@ namespace comPurchaseInvoiceFind
         public void Dispose()
         {
             // Runs the cleanup now, then suppresses finalization so it does not run a second time.
-            this.Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

@@ -36,7 +36,7 @@ namespace comPurchaseReturn
         {
             // Cleanup runs here once, and suppressing finalization keeps the collector from
             // running it a second time.
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

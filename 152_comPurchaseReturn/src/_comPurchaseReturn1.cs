@@ -9,7 +9,7 @@ namespace comPurchaseReturn
     [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.GuidAttribute("2DFDC781-C148-4C13-93DF-CF832D2D2A46")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface _comPurchaseReturn1
+    public partial interface _comPurchaseReturn1
     {
         /// <summary>
         /// InternalCall hands the call to the runtime's COM interop, so the method has no managed

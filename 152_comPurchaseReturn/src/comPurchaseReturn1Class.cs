@@ -9,7 +9,7 @@ namespace comPurchaseReturn
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("comPurchaseReturn.__comPurchaseReturn1\0\0")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
-    public class comPurchaseReturn1Class : _comPurchaseReturn1, comPurchaseReturn1, __comPurchaseReturn1_Event
+    public partial class comPurchaseReturn1Class : _comPurchaseReturn1, comPurchaseReturn1, __comPurchaseReturn1_Event
     {
         /// <summary>
         /// The attributes and DispIds here must stay identical to those on _comPurchaseReturn1,

@@ -77,7 +77,7 @@ namespace comInventory
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.TypeLibType(((short)(4304)))]
     [System.Runtime.InteropServices.Guid("50AAEBF3-D692-4E13-8AD4-D3E58FAA37DD")]
-    public interface _comInv
+    public partial interface _comInv
     {
         /// <summary>
         /// These DispIds must match the ids the component publishes, because calls are bound by id
@@ -105,7 +105,7 @@ namespace comInventory
     [System.Runtime.InteropServices.ComSourceInterfaces("comInventory.__comInv\0\0")]
     [System.Runtime.InteropServices.Guid("6956EFDA-02EE-4430-8041-7DB4E9B4FFE4")]
     [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
-    public class comInvClass : comInventory._comInv, comInventory.comInv, comInventory.__comInv_Event
+    public partial class comInvClass : comInventory._comInv, comInventory.comInv, comInventory.__comInv_Event
     {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1610809355)]

@@ -139,7 +139,7 @@ using System.Runtime.InteropServices;
 		}
 
 		public void Dispose() {
-			this.Finalize();
+			Cleanup();
 			GC.SuppressFinalize(this);
 		}
 

@@ -3,7 +3,7 @@ namespace GreenTRPDrivers
 
 
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-	internal interface __GrnTRPDrivers_Event
+	public interface __GrnTRPDrivers_Event
 	{
 	}
 

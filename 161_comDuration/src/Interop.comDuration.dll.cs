@@ -107,7 +107,7 @@ namespace comDuration
     public delegate void __comDuration1_KeyPressEventHandler([In, Out] ref short KeyAscii);
 
     [ComImport, Guid("F1E4FB6C-4FD1-481A-9F1C-F98781B30B41"), TypeLibType(0x10d0)]
-    public interface _comDuration1
+    public partial interface _comDuration1
     {
         /// <summary>
         /// These DispIds must match the control's type library. The class below repeats them, so
@@ -138,7 +138,7 @@ namespace comDuration
     /// interface that the sink above implements.
     /// </summary>
     [ComImport, Guid("3F1B61C2-C82B-4043-8C50-A0C770953017"), ComSourceInterfaces("comDuration.__comDuration1\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl)]
-    public class comDuration1Class : _comDuration1, comDuration1, __comDuration1_Event
+    public partial class comDuration1Class : _comDuration1, comDuration1, __comDuration1_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809368)]
         public virtual extern void Clear();

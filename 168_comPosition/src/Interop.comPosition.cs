@@ -49,7 +49,7 @@ namespace comPosition {
         }
         
         public void Dispose() {
-            this.Finalize();
+            Cleanup();
             // Suppressed after cleanup so the finalizer does not run the release a second time.
             System.GC.SuppressFinalize(this);
         }

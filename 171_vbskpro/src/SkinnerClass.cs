@@ -13,7 +13,7 @@ namespace vbskpro
     [ClassInterface((short)0)]
     [ComSourceInterfaces("vbskpro.__Skinner\0\0")]
     [TypeLibType((short)32)]
-    public class SkinnerClass : _Skinner, Skinner, __Skinner_Event, _ISubclass
+    public partial class SkinnerClass : _Skinner, Skinner, __Skinner_Event, _ISubclass
     {
         /// <summary>
         /// Every accessor repeats the property's DispId, and late-bound callers dispatch by that

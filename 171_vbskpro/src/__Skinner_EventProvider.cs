@@ -720,7 +720,7 @@ namespace vbskpro
         }
         public void Dispose()
         {
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
