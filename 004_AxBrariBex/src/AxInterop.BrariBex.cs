@@ -6,7 +6,7 @@ namespace AxBrariBex
     ///The EventMulticaster implementation forwards ActiveX Events to .NET clients.
     ///</summary>
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class AxBelrovioFormGenEventMulticaster : BrariBex.__BelrovioFormGen
+    public class AxBelrovioFormGenEventMulticaster : BrariBex.__AtashFormGen
     {
         /// <summary>
         ///The parent ActiveX AxBelrovioFormGen.

@@ -11,5 +11,12 @@ namespace AxcomBoxTurn {
         public AxcomBoxTurn1EventMulticaster(AxcomBoxTurn1 parent) : base() {
             this.parent = parent;
         }
+
+        /// <summary>
+        /// __comBoxTurn1 (101) has a SendSMS event that this wrapper does not expose (it has no SendSMS
+        /// event), so the call is received and not passed on.
+        /// </summary>
+        public virtual void SendSMS(string inCellPhone, string inMessage) {
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace comAccountDocAction
         {
             // Runs the cleanup now, then stops the garbage collector from running the finalizer a
             // second time.
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
             return;
         }

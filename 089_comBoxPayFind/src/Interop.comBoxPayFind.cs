@@ -23,7 +23,7 @@ namespace comBoxPayFind
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("0C30FFB4-FB7D-4E54-940D-A19DBF7487E3")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface _comBoxPayFind1
+    public partial interface _comBoxPayFind1
     {
         /// <summary>
         /// Returns a COM VARIANT, marshalled as object, so the result may be null or any boxed
@@ -80,7 +80,7 @@ namespace comBoxPayFind
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("315408D3-1350-4A0E-B53D-E65F377B535F")]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FLicensed | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
-    public class comBoxPayFind1Class : comBoxPayFind._comBoxPayFind1, comBoxPayFind.comBoxPayFind1, comBoxPayFind.__comBoxPayFind1_Event
+    public partial class comBoxPayFind1Class : comBoxPayFind._comBoxPayFind1, comBoxPayFind.comBoxPayFind1, comBoxPayFind.__comBoxPayFind1_Event
     {
         /// <summary>
         /// Must keep the same DispId as _comBoxPayFind1.ClearShow, or calls through the class and

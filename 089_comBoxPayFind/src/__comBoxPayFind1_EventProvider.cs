@@ -29,7 +29,7 @@ namespace comBoxPayFind
         }
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Cleanup already ran through Finalize above, so the finalizer must not repeat it.
             GC.SuppressFinalize(this);
         }

@@ -30,7 +30,7 @@ namespace comAccountDetailReport
 
         public void Dispose()
         {
-            this.Finalize();
+            Cleanup();
             // Cleanup already ran, so the finalizer must not repeat it.
             GC.SuppressFinalize(this);
         }

@@ -47,7 +47,7 @@ namespace comCrystalReport
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Cleanup has already run through Finalize, so the finalizer is suppressed to keep it
             // from running twice.
             GC.SuppressFinalize(this);

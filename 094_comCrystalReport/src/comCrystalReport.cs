@@ -10,7 +10,7 @@ namespace comCrystalReport
     /// </summary>
     [ClassInterface((short)0), Guid("D236B9F8-870D-488C-A943-68DA8B6597C9"), TypeLibType((short)32), ComSourceInterfaces("comCrystalReport.__comCrystalRpt\0\0")]
     [ComImport]
-    public class comCrystalRptClass : _comCrystalRpt, comCrystalRpt, __comCrystalRpt_Event
+    public partial class comCrystalRptClass : _comCrystalRpt, comCrystalRpt, __comCrystalRpt_Event
     {
         [DispId(1610809357)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -37,7 +37,7 @@ namespace comCrystalReport
     /// these ids.
     /// </summary>
     [ComImport, TypeLibType(4304), Guid("93D4A90B-9004-45E4-9CC3-3E8DDBBCF6FF")]
-    public interface _comCrystalRpt
+    public partial interface _comCrystalRpt
     {
         [DispId(1610809357)]
         [MethodImpl(MethodImplOptions.InternalCall)]

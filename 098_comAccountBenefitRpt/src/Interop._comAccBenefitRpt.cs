@@ -9,7 +9,7 @@ namespace comAccountBenefitRpt
     /// DispIds may change.
     /// </summary>
     [Guid("BAC1E20A-2058-4450-AFE3-46AD7F8B3558"), ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _comAccBenefitRpt
+    public partial interface _comAccBenefitRpt
     {
         [return: MarshalAs(UnmanagedType.Struct)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030012)]

@@ -28,7 +28,7 @@ namespace comAccountBenefitRpt {
             m_ConnectionPointContainer = (IConnectionPointContainer)conn;
         }
         public void Dispose() {
-            Finalize();
+            Cleanup();
             // Cleanup has already run, so the finalizer is skipped.
             GC.SuppressFinalize(this);
         }

@@ -9,7 +9,7 @@ namespace comAccountBenefitRpt
     /// interface; members here must keep the same DispIds as _comAccBenefitRpt.
     /// </summary>
     [ComImport, Guid("13AF22C6-B5DF-4451-9D81-B0BED74C6191"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComSourceInterfaces("comAccountBenefitRpt.__comAccBenefitRpt\0\0"), ClassInterface(ClassInterfaceType.None)]
-    public class comAccBenefitRptClass : _comAccBenefitRpt, comAccBenefitRpt, __comAccBenefitRpt_Event
+    public partial class comAccBenefitRptClass : _comAccBenefitRpt, comAccBenefitRpt, __comAccBenefitRpt_Event
     {
         /// <summary>
         /// Each result comes back as a VARIANT boxed into object.

@@ -51,7 +51,7 @@ namespace comBoxTurn {
         
         #region IDisposable Members
         public void Dispose() {
-            this.Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
         #endregion   

@@ -372,18 +372,13 @@ namespace comAccountDetail
         #endregion
     }
 
-    [ComImport()]
-    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
-    [Guid("956725C9-11B0-11D3-9F7F-00A0C91F4F90")]
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    internal interface __comAccountDetail1
-    {
-    }
+    // __comAccountDetail1 stands in Interop.comAccountDetail.cs (IID 5EBB6737-..., the IID this provider
+    // asks for, with the (FormTypeID, FormID) events the sink helper and 009 use); it is built from there.
 
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     [Guid("DA6F903E-9E72-4156-BCCF-2EA6810870B8")]
-    internal interface __comAccountDetail1_Event
+    public interface __comAccountDetail1_Event
     {
         event __comAccountDetail1_CreateNewRelationshipEventHandler CreateNewRelationship;
 
@@ -391,14 +386,8 @@ namespace comAccountDetail
 
     }
 
-    /// <summary>
-    /// Handlers take no arguments. The control passes no data with either event.
-    /// </summary>
-    [ComVisible(false)]
-    internal delegate void __comAccountDetail1_CreateNewRelationshipEventHandler();
-
-    [ComVisible(false)]
-    internal delegate void __comAccountDetail1_ShowRelationshipsEventHandler();
+    // The two event delegates stand in Interop.comAccountDetail.cs with the (int FormTypeID, int FormID)
+    // parameters that __comAccountDetail1_SinkHelper passes; they are built from there.
 
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(false)]

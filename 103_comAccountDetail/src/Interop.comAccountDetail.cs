@@ -133,7 +133,7 @@ namespace comAccountDetail
   [global::System.Runtime.InteropServices.Guid("866F3452-58CA-4F8F-A4A7-B58B97CFA73E")]
   [global::System.Runtime.InteropServices.ComImport()]
   [global::System.Runtime.InteropServices.TypeLibType(4304)]
-  public interface _comAccountDetail1
+  public partial interface _comAccountDetail1
   {
     /// <summary>
     /// The result comes back as a VARIANT (UnmanagedType.Struct), so callers get a boxed object
@@ -202,7 +202,7 @@ namespace comAccountDetail
   [global::System.Runtime.InteropServices.ClassInterface(
     global::System.Runtime.InteropServices.ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.ComImport()]
-  public class comAccountDetail1Class : 
+  public partial class comAccountDetail1Class : 
     global::comAccountDetail._comAccountDetail1, 
     global::comAccountDetail.comAccountDetail1, 
     global::comAccountDetail.__comAccountDetail1_Event

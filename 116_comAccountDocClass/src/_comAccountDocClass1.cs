@@ -10,7 +10,7 @@ namespace comAccountDocClass
     /// since late-bound callers dispatch by these ids.
     /// </summary>
     [ComImport, Guid("6FEECA20-93D1-473F-814E-BB8FC7FBC26E"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
-    public interface _comAccountDocClass1
+    public partial interface _comAccountDocClass1
     {
         /// <summary>
         /// Col is passed by reference, so the component may write a changed column index back into

@@ -11,7 +11,7 @@ namespace comAccountDocClass
     /// so creating it can fail without a valid licence.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("comAccountDocClass.__comAccountDocClass1\0\0"), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), Guid("A386435A-3B6A-40C5-82B0-06108B8B64BF")]
-    public class comAccountDocClass1Class : _comAccountDocClass1, comAccountDocClass1, __comAccountDocClass1_Event
+    public partial class comAccountDocClass1Class : _comAccountDocClass1, comAccountDocClass1, __comAccountDocClass1_Event
     {
         // Methods
         [DispId(0x6003001c), MethodImpl(MethodImplOptions.InternalCall)]

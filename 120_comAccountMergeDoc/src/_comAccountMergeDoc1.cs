@@ -10,7 +10,7 @@ namespace comAccountMergeDoc {
     [TypeLibType(((short)4304))]
     [Guid("97032590-BF96-4848-A530-C897B54004D3")]
     [ComImport()]
-    public interface _comAccountMergeDoc1 {
+    public partial interface _comAccountMergeDoc1 {
         
         /// <summary>
         /// Return arrives as a VARIANT, marshalled to object.

@@ -29,7 +29,7 @@ namespace comAccountMergeDoc
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // This keeps the GC from running the finalizer again after the explicit call.
             global::System.GC.SuppressFinalize(this);
         }

@@ -13,7 +13,7 @@ namespace comAccountMergeDoc {
     [ComSourceInterfaces("comAccountMergeDoc.__comAccountMergeDoc1\0\0")]
     [Guid("E009F2DA-C974-468C-B549-F25CB5393E38")]
     [ComImport()]
-    public class comAccountMergeDoc1Class : _comAccountMergeDoc1, comAccountMergeDoc1, __comAccountMergeDoc1_Event {
+    public partial class comAccountMergeDoc1Class : _comAccountMergeDoc1, comAccountMergeDoc1, __comAccountMergeDoc1_Event {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x6003000a)]

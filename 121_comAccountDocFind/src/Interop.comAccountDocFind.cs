@@ -39,7 +39,7 @@ namespace comAccountDocFind {
 
         // To be called when the sink are no longer needed 
         public void Dispose() {
-            Finalize();
+            Cleanup();
             // Cleanup has already run, so the finalizer need not run again.
             System.GC.SuppressFinalize(this);
         }

@@ -16,7 +16,7 @@ namespace comAccountDocFind
     }
 
     [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("9DF4E4D2-8886-46D3-B621-C864ADDE7096")]
-    public interface _comAccountDocFind1
+    public partial interface _comAccountDocFind1
     {
         /// <summary>
         /// InternalCall with no body: the runtime routes each call through COM IDispatch using the
@@ -47,7 +47,7 @@ namespace comAccountDocFind
     /// </summary>
     [ComImport, Guid("733B02FA-DC24-4A5A-B689-4CEE147B46F5"), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("comAccountDocFind.__comAccountDocFind1\0\0")]
-    public class comAccountDocFind1Class : _comAccountDocFind1, comAccountDocFind1, __comAccountDocFind1_Event
+    public partial class comAccountDocFind1Class : _comAccountDocFind1, comAccountDocFind1, __comAccountDocFind1_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x60030012)]

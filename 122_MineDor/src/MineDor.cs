@@ -29,7 +29,7 @@ namespace MineDor
     /// since late-bound calls are routed by DispId.
     /// </summary>
     [ComImport, TypeLibType((short)4304), Guid("2F0796E9-9CA8-4C1E-9296-AD4AE1961B54")]
-    public interface _pelrorixMineDor
+    public partial interface _pelrorixMineDor
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020009)]
         bool ClearShow();
@@ -50,7 +50,7 @@ namespace MineDor
     /// ComSourceInterfaces expects.
     /// </summary>
     [ComImport, ComSourceInterfaces("MineDor.__pelrorixMineDor\0\0"), ClassInterface((short)0), TypeLibType((short)32), Guid("D6037F20-A21D-4437-AEDB-B45503713418")]
-    public class pelrorixMineDorClass : _pelrorixMineDor, pelrorixMineDor, __pelrorixMineDor_Event
+    public partial class pelrorixMineDorClass : _pelrorixMineDor, pelrorixMineDor, __pelrorixMineDor_Event
     {
         /// <summary>
         /// Each extern call goes to the COM object; the bool returned is the component's own

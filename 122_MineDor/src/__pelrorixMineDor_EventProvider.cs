@@ -49,7 +49,7 @@ namespace MineDor {
         }
         
         public void Dispose() {
-            this.Finalize();
+            Cleanup();
             // Keeps the finalizer from running again after this cleanup.
             System.GC.SuppressFinalize(this);
         }

@@ -403,7 +403,7 @@ namespace comAccountingPicker {
         /// time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -48,7 +48,7 @@ void Click();
     /// COM event subscription onto the __comAccountPicker_Event members of this class.
     /// </summary>
     [TypeLibType((short) 0x24), Guid("845376F2-2E21-4AB1-8ED0-761EEA35C74E"), ComSourceInterfaces("comAccountingPicker.__comAccountPicker\0\0"), ClassInterface((short) 0), ComImport]
-    public class comAccountPickerClass : _comAccountPicker, comAccountPicker, __comAccountPicker_Event
+    public partial class comAccountPickerClass : _comAccountPicker, comAccountPicker, __comAccountPicker_Event
     {
         /// <summary>
         /// The DispIds on these members must equal those on _comAccountPicker, because calls are
@@ -161,7 +161,7 @@ void Click();
     /// The control's default interface. Hosts call the picker's methods through this interface.
     /// </summary>
     [Guid("AA382B38-F6AD-455E-BC43-0D764F342C44"), TypeLibType(0x10d0), ComImport]
-    public interface _comAccountPicker
+    public partial interface _comAccountPicker
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1610809409)]
         [return: MarshalAs(UnmanagedType.Struct)]

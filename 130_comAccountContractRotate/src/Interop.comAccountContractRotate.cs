@@ -7,7 +7,7 @@ namespace comAccountContractRotate
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("92628732-87C7-4110-8FC8-4B5A717AE6DD")]
-	public interface _comAccCntRt
+	public partial interface _comAccCntRt
 	{
 		/// <summary>
 		/// This DispId must stay equal to the one on comAccCntRtClass.ClearShow, because late-bound
@@ -32,7 +32,7 @@ namespace comAccountContractRotate
 	[ClassInterface(ClassInterfaceType.None)]
 	[TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
 	[ComImport]
-	public class comAccCntRtClass : _comAccCntRt, comAccCntRt, __comAccCntRt_Event
+	public partial class comAccCntRtClass : _comAccCntRt, comAccCntRt, __comAccCntRt_Event
 	{
 		[DispId(1610809362)]
 		[MethodImpl(MethodImplOptions.InternalCall)]

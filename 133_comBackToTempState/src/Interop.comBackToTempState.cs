@@ -520,7 +520,7 @@ namespace comBackToTempState
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Keeps the finalizer from running again for this object.
             GC.SuppressFinalize(this);
         }

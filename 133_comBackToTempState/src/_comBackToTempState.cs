@@ -213,7 +213,7 @@ namespace comBackToTempState
     /// null, which the attribute requires to end its list.
     /// </summary>
     [ComImport, Guid("ABFE74FC-25A9-46BE-A9FD-56A707C80304"), ComSourceInterfaces("comBackToTempState.__comBackToTemp\0\0"), TypeLibType(((short) 32)), ClassInterface(((short) 0))]
-    public class comBackToTempClass : _comBackToTemp, comBackToTemp, __comBackToTemp_Event
+    public partial class comBackToTempClass : _comBackToTemp, comBackToTemp, __comBackToTemp_Event
     {
         [DispId(0x6003000e), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Refresh();

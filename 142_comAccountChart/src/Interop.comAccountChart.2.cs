@@ -23,7 +23,7 @@ namespace comAccountChart {
 		}
 		public void Dispose()
 		{
-			Finalize();
+			Cleanup();
 			// Stops the finalizer from running the same cleanup a second time.
 			GC.SuppressFinalize(this);
 		}

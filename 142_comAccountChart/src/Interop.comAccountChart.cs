@@ -26,7 +26,7 @@ namespace comAccountChart
     [ComImport()]
     [Guid("23EB6DA9-6570-46F6-B792-C65BEB2C8AFC")]
     [TypeLibType(((short)(4304)))]
-    public interface _comAccountChart1
+    public partial interface _comAccountChart1
     {
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace comAccountChart
     [ComSourceInterfaces("comAccountChart.__comAccountChart1\0\0")]
     [ClassInterface(((short)(0)))]
     [TypeLibType(((short)(36)))]
-    public class comAccountChart1Class : _comAccountChart1, comAccountChart1, __comAccountChart1_Event
+    public partial class comAccountChart1Class : _comAccountChart1, comAccountChart1, __comAccountChart1_Event
     {
 
         // Methods

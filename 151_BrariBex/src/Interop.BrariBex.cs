@@ -37,7 +37,7 @@ namespace BrariBex
 	[Guid("772BAC35-3C77-4E28-8F10-1E566AADB9D1")]
 	[TypeLibType(TypeLibTypeFlags.FControl)]
 	[ComSourceInterfaces("BrariBex.__AtashFormGen\0\0")]
-	public class AtashFormGenClass: _AtashFormGen, AtashFormGen, __AtashFormGen_Event
+	public partial class AtashFormGenClass: _AtashFormGen, AtashFormGen, __AtashFormGen_Event
 	{
 		/// <summary>
 		/// _AtashFormGen Method "ClearShow".
@@ -70,7 +70,7 @@ namespace BrariBex
 	[ComImport()]
 	[Guid("352B857C-5EC5-43F6-BBE6-4B5BE36100FB")]
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-	public interface _AtashFormGen
+	public partial interface _AtashFormGen
 	{
 		/// <summary>
 		/// _AtashFormGen Method "ClearShow".

@@ -209,7 +209,7 @@ namespace comBoxReceive
         {
             // Runs Finalize, then suppresses it so the same cleanup does not run a second time
             // when the object is collected.
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }
@@ -242,7 +242,7 @@ namespace comBoxReceive
     /// late-bound callers invoke by these numbers.
     /// </summary>
     [ComImport, Guid("08005748-351D-4A85-AD1C-4EC5785350B9"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _comBoxReceive1
+    public partial interface _comBoxReceive1
     {
         /// <summary>
         /// UnmanagedType.Struct marshals the return value as a VARIANT, so callers get a boxed
@@ -305,7 +305,7 @@ namespace comBoxReceive
     /// control may need a licence key.
     /// </summary>
     [ComImport, ComSourceInterfaces("comBoxReceive.__comBoxReceive1\0\0"), Guid("F5672417-8078-48A8-96C1-5C2333AB589D"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
-    public class comBoxReceive1Class : _comBoxReceive1, comBoxReceive1, __comBoxReceive1_Event
+    public partial class comBoxReceive1Class : _comBoxReceive1, comBoxReceive1, __comBoxReceive1_Event
     {
         
         /// <summary>

@@ -11,7 +11,7 @@ namespace comBoxBankAccount {
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("D75DE0A9-46A6-4BD3-90B2-BEC35E133F56")]
     [ComImport()]
-    public interface _comBoxBankAccount1 {
+    public partial interface _comBoxBankAccount1 {
         
         /// <summary>
         /// The DispId must equal the control's dispatch id; a mismatch makes late-bound calls reach
@@ -28,7 +28,7 @@ namespace comBoxBankAccount {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("comBoxBankAccount.__comBoxBankAccount1\0\0")]
     [ComImport()]
-    public class comBoxBankAccount1Class : _comBoxBankAccount1, comBoxBankAccount1, __comBoxBankAccount1_Event {
+    public partial class comBoxBankAccount1Class : _comBoxBankAccount1, comBoxBankAccount1, __comBoxBankAccount1_Event {
         
         [DispId(1610809353)]
         [return: MarshalAs(UnmanagedType.Struct)]

@@ -34,7 +34,7 @@ namespace comBoxBankAccount
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Finalize has already run its cleanup here, so suppressing it stops the garbage
             // collector from running it a second time.
             GC.SuppressFinalize(this);

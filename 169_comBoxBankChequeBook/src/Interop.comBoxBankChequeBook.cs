@@ -21,7 +21,7 @@ namespace comBoxBankChequeBook
     }
 
     [ComImport, Guid("6A7238FA-2F82-4160-8BDF-7F120FFBD7DD"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
-    public interface _comBoxBankChqBook
+    public partial interface _comBoxBankChqBook
     {
         /// <summary>
         /// Return is marshalled as a VARIANT, so callers receive whatever type the component puts
@@ -38,7 +38,7 @@ namespace comBoxBankChequeBook
     /// here only __comBoxBankChqBook.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl), Guid("328EBA3A-5162-4CC6-A8B0-8BF3555A7E89"), ComSourceInterfaces("comBoxBankChequeBook.__comBoxBankChqBook\0\0")]
-    public class comBoxBankChqBookClass : _comBoxBankChqBook, comBoxBankChqBook, __comBoxBankChqBook_Event
+    public partial class comBoxBankChqBookClass : _comBoxBankChqBook, comBoxBankChqBook, __comBoxBankChqBook_Event
     {
         /// <summary>
         /// DispId must match the interface's 0x60030009 so late-bound calls reach the same member.

@@ -33,7 +33,7 @@ namespace comBoxBankChequeBook
         public void Dispose() {
             // Runs the finalizer's cleanup now; SuppressFinalize then keeps the GC from running it
             // again.
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
