@@ -19,7 +19,7 @@ namespace CommercialERP
 
         private IContainer components = null;
         
-        private AtashPrint crp = new AtashPrint();
+        private AtashPrintClass crp = new AtashPrintClass();
 
 
         private int tabsNum = 40;

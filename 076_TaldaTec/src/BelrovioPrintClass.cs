@@ -12,7 +12,8 @@ namespace TaldaTec
     /// Holds one report across calls: Connect loads the file and applies logon details, SQLQuery
     /// and Formulas shape it, and Action or PrintReport shows or prints it.
     /// </summary>
-    public class BelrovioPrintClass
+    // Named as its callers (173, 057) name it; it stood here as BelrovioPrintClass (Atash = Belrovio).
+    public class AtashPrintClass
     {
         FormPrintX frm0;
         private const string local_def_ReportFileName = "0";
