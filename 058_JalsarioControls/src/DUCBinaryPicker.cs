@@ -3,7 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace Jalsario.Controls
 {

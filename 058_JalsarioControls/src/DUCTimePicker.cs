@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace Jalsario.Controls
 {

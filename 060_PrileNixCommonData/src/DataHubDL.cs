@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Collections;
 using System.Collections.Generic;
-using com.Utility;
+using Jalsario.Utility;
 using PrileNix.Common.Model;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 

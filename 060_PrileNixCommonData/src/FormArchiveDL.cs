@@ -6,7 +6,7 @@ namespace PrileNix.Common.Data
 	using System.Data.SqlClient;
 	using System.Data.Common;
 	using Microsoft.Practices.EnterpriseLibrary.Data;
-	using com.Utility;
+	using Jalsario.Utility;
 	using PrileNix.Common.Model;
 
 	public class FormArchiveDL

@@ -2,7 +2,7 @@ using PrileNix.Common.Model;
 using System.Collections;
 using System.Data.Common ; 
 using Microsoft.Practices.EnterpriseLibrary.Data; 
-using com.Utility ; 
+using Jalsario.Utility ; 
 
 namespace PrileNix.Common.Data
 {

@@ -4,7 +4,7 @@ using System.Collections;
 using PrileNix.Common.Data ;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common ;
-using com.Utility ;
+using Jalsario.Utility ;
 using System.Data; 
 
 namespace PrileNix.Common.Data

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using PrileNix.Common.Model;
-using com.Utility;
+using Jalsario.Utility;
 namespace PrileNix.Common.Data
 {
 	public class FormUIDDL		

@@ -12,7 +12,7 @@ using PrileNix.Common.Model;
 
 using Jalsario.Config;
 
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Data
 {
@@ -77,7 +77,7 @@ namespace PrileNix.Common.Data
 			
 			// Check if DB is ready
 			//=======================================
-			string conString = string.Format("Server={0};Database={1};User ID={2};Password={3}", cBuilder.DataSource, cBuilder.InitialCatalog, "<db-user>", "<db-password>") ;
+			string conString = string.Format("Server={0};Database={1};User ID={2};Password={3}", cBuilder.DataSource, cBuilder.InitialCatalog, cBuilder.UserID, cBuilder.Password) ;
 			// The connection only tests whether the database can be reached. It is opened here and
 			// never closed or disposed.
 			SqlConnection testCon = new SqlConnection(conString) ;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Reflection;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Data
 {

@@ -27,6 +27,28 @@ namespace PrileNix.Common.Data
         }
 
         /// <summary>
+        /// The stored default of one object on one form for the user, or null when none is stored.
+        /// </summary>
+        public UserFormInfoDefault GetUserFormInfoDefault(int userID, string formName, string objectName)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            UserFormInfoDefault ufid = null;
+            using (IDataReader dr = db.ExecuteReader(CommandType.Text, string.Format(QUERY_GetUserFormInfoDefault, userID, formName, objectName)))
+            {
+                if (dr.Read())
+                {
+                    ufid = new UserFormInfoDefault();
+                    SQLHelper.GetColumnValue(dr, 0, out ufid.ID);
+                    SQLHelper.GetColumnValue(dr, 1, out ufid.UserID);
+                    SQLHelper.GetColumnValue(dr, 2, out ufid.FormName);
+                    SQLHelper.GetColumnValue(dr, 3, out ufid.ObjectName);
+                    SQLHelper.GetColumnValue(dr, 4, out ufid.FormInfo);
+                }
+            }
+            return ufid;
+        }
+
+        /// <summary>
         /// Silme işlemini gerçekleştirir.
         /// </summary>
         /// <param name="userID">Kullanıcı kimliği.</param>

@@ -2,7 +2,7 @@ namespace PrileNix.Common.Logic
 {
 	using System.Collections;
 
-	using com.Utility;
+	using Jalsario.Utility;
 	using PrileNix.Common.Data;
 	using PrileNix.Common.Model;
 

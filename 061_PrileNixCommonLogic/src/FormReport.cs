@@ -1,6 +1,6 @@
 using System.Collections;
 
-using com.Utility;
+using Jalsario.Utility;
 
 using PrileNix.Common.Data;
 using PrileNix.Common.Model;

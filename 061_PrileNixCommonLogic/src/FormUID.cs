@@ -1,4 +1,4 @@
-using com.Utility;
+using Jalsario.Utility;
 
 using PrileNix.Common.Data;
 using PrileNix.Common.Model;

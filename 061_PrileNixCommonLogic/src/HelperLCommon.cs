@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using com.Utility ;
+using Jalsario.Utility ;
 
 using PrileNix.Common.Model;
 using PrileNix.Common.Data; 

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 
-using com.Utility;
+using Jalsario.Utility;
 
 using PrileNix.Common.Data;
 using PrileNix.Common.Model;

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Collections;
 using System.Data;
-using com.Utility;
+using Jalsario.Utility;
 
 using PrileNix.Common.Model;
 using PrileNix.Common.Data;

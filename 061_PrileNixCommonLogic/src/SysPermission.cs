@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Logic
 {

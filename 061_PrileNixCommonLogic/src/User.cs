@@ -1,6 +1,6 @@
 namespace PrileNix.Common.Logic
 {
-	using com.Utility;
+	using Jalsario.Utility;
 	using PrileNix.Common.Model;
 	using PrileNix.Common.Data;
 

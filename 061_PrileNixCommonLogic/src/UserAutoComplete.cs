@@ -3,7 +3,7 @@ using System.Data;
 using PrileNix.Common.Data;
 using PrileNix.Common.Model;
 
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Logic
 {

@@ -1,4 +1,4 @@
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Model
 {

@@ -70,6 +70,78 @@ namespace PrileNix.Common.Model
 		/// <summary>
 		/// Leaves out None, so All &amp; None is 0.
 		/// </summary>
-		All						=	Folders | Main | Detail
+		All						=	Folders | Main | Detail,
+
+		/// <summary>
+		/// Names used by the browser generations. A name for a part above takes its value.
+		/// </summary>
+		Folder						=	Folders,
+		FolderNavigation			=	Folders,
+		TreeView					=	Folders,
+		PART_FOLDER_PANEL			=	Folders,
+		AllMainToolStrips			=	MainTool,
+		AllDetailToolStrips			=	DetailTool,
+		PART_MAIN_TOOLBAR			=	MainTool,
+		PART_DETAIL_TOOLBAR			=	DetailTool,
+		PART_MAIN					=	Main,
+		PART_DETAIL					=	Detail,
+		PART_MAIN_PANEL				=	MainGrid,
+		PART_DETAIL_PANEL			=	DetailGrid,
+		MainDataGridView			=	MainGrid,
+		MainListView				=	MainGrid,
+		MainStatusStrip				=	MainStatus,
+		LstSumarize					=	MainStatus,
+		MainNewCommand				=	MainToolActionNew,
+		InsertItemButton			=	MainToolActionNew,
+		MainDeleteCommand			=	MainToolActionDel,
+		RemoveItemButton			=	MainToolActionDel,
+		MainPropCommand				=	MainToolActionProp,
+		EditItemButton				=	MainToolActionProp,
+		MainRefreshCommand			=	MainToolActionRefresh,
+		RefreshItemsButton			=	MainToolActionRefresh,
+		MainCommandsMenu			=	MainToolActionCustom,
+		LstCommand					=	MainToolActionCustom,
+		MainReportsMenu				=	MainToolActionReport,
+		MainQuickSearchPanel		=	MainToolQuickSearch,
+		SearchText					=	MainToolQuickSearch,
+		LstQuickSearch				=	MainToolQuickSearch,
+		MainGrouping				=	MainToolSearchAdv,
+		Grouping					=	MainToolSearchAdv,
+		MainSearchOrSaveCommand		=	MainToolSearchSave,
+		MainFilterCommand			=	MainToolSearchFilter,
+		ShowFilter					=	MainToolSearchFilter,
+		LstQuickFilter				=	MainToolSearchFilter,
+		DetailNewCommand			=	DetailToolActionNew,
+		DetailDeleteCommand			=	DetailToolActionDel,
+		DetailPropCommand			=	DetailToolActionProp,
+		DetailRefreshCommand		=	DetailToolActionRefresh,
+		DetailCommandsMenu			=	DetailToolActionCustom,
+		DetailReportsMenu			=	DetailToolActionReport,
+		DetailQuickSearchPanel		=	DetailToolQuickSearch,
+		DetailGrouping				=	DetailToolSearchAdv,
+		DetailSearchOrSaveCommand	=	DetailToolSearchSave,
+		DetailFilterCommand			=	DetailToolSearchFilter,
+		AllParts					=	All,
+
+		/// <summary>
+		/// Parts with none above take the unused bits from 2^46 up, outside All.
+		/// </summary>
+		PART_TOGGLE					=	70368744177664,
+		ONLY_REPORT					=	140737488355328,
+		ColumnChooser				=	281474976710656,
+		Caption						=	562949953421312,
+		Pager						=	1125899906842624,
+		LstCustomizeViews			=	2251799813685248,
+		LstColumns					=	4503599627370496,
+		LstGroupColumns				=	9007199254740992,
+		LstQuery					=	18014398509481984,
+		LstPrintPreview				=	36028797018963968,
+		LstPrint					=	72057594037927936,
+		LstExportToExcel			=	144115188075855872,
+		LstLabelPrint				=	288230376151711744,
+		PopupMenuHeader				=	576460752303423488,
+		FolderCaption				=	1152921504606846976,
+		TreeItemAll					=	2305843009213693952,
+		TreeItemCustom				=	4611686018427387904
 	}
 }

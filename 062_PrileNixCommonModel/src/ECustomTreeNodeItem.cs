@@ -8,5 +8,6 @@ namespace PrileNix.Common.Model
 		ID			=	1,
 		ParentID	=	2,
 		Descr		=	3,
+		Description	=	Descr,
 	}
 }

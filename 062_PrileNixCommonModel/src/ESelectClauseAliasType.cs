@@ -10,6 +10,15 @@ namespace PrileNix.Common.Model
 		/// </summary>
 		Non		=	1,
 		Simple	=	2,
-		Full	=	3
+		Full	=	3,
+		/// <summary>
+		/// Names used by SysConfigDL.GetSelectClause: Query gives bare columns (Non), Form the
+		/// field alias (Simple), Detail "entity - alias" (Full). ACTUAL_FIRST, which the data
+		/// hub's grids pass, is the bare actual columns.
+		/// </summary>
+		Query			=	Non,
+		Form			=	Simple,
+		Detail			=	Full,
+		ACTUAL_FIRST	=	Query
 	}
 }

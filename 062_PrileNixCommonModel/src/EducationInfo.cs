@@ -1,5 +1,5 @@
 using System;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Model
 {

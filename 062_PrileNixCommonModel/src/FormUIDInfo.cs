@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Model
 {

@@ -1,6 +1,6 @@
 using System.Data;
 using System.Collections;
-using com.Utility;
+using Jalsario.Utility;
 using System.Collections.Generic;
 
 namespace PrileNix.Common.Model

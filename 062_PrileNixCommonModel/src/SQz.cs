@@ -6,6 +6,11 @@ namespace PrileNix.Common.Model
 	public class SQz
 	{
 		/// <summary>
+		/// SysQuery ID of the cycle recipients (CycleRecipientInfo.SQID).
+		/// </summary>
+		public const int		cCycleRecipient		=	CycleRecipientInfo.SQID;
+
+		/// <summary>
 		/// Returns its argument unchanged; it only labels which kind of ID a number is at the call
 		/// site.
 		/// </summary>

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Model
 {

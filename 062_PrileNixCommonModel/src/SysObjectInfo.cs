@@ -3,7 +3,7 @@ using System.Data;
 using System.Xml.Serialization;
 using System.Reflection;
 
-using com.Utility;
+using Jalsario.Utility;
 
 namespace PrileNix.Common.Model
 {

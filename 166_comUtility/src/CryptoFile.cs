@@ -2,7 +2,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 	public class CryptoFile
 	{

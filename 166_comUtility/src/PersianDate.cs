@@ -1,6 +1,6 @@
 using System;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 
 	public class PersianDate

@@ -13,7 +13,7 @@ using System.Net;
 using System.Threading;
 using System.Globalization;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 	public class Routines
 	{

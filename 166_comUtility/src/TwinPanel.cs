@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 	/// <summary>
 	/// ابزاری برای مدیریت اشیاء دو لیست و درخت مانند دونی ها

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 	/// <summary>
 	/// Modal error dialog filled by ShowErrorBoxFa. That method writes lblCaption and txtLog

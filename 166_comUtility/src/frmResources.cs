@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 
-namespace com.Utility
+namespace Jalsario.Utility
 {
 	/// <summary>
 	/// Its type locates the resource set that GetStringInCurCulture reads strings from. The form
