@@ -273,7 +273,7 @@ namespace comSaleOrderFind
 	[ClassInterface(((short)(0)))]
 	[ComSourceInterfaces("comSaleOrderFind.__comSLSOrderFind\0\0")]
 	[TypeLibType(((short)(32)))]
-	public class comSLSOrderFindClass : _comSLSOrderFind, comSLSOrderFind, __comSLSOrderFind_Event
+	public partial class comSLSOrderFindClass : _comSLSOrderFind, comSLSOrderFind, __comSLSOrderFind_Event
 	{
 		
 		/// <summary>

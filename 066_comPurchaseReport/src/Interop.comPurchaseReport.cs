@@ -189,7 +189,7 @@ namespace comPurchaseReport {
     [TypeLibType(((short)(4304)))]
     [Guid("1BEC09EA-38DB-4A12-B26B-ADE5EE9C2C4C")]
     [ComImport()]
-    public interface _comPurchaseReport1 {
+    public partial interface _comPurchaseReport1 {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809354)]
@@ -214,7 +214,7 @@ namespace comPurchaseReport {
     [ClassInterface(((short)(0)))]
     [ComSourceInterfaces("comPurchaseReport.__comPurchaseReport1\0\0")]
     [ComImport()]
-    public class comPurchaseReport1Class : _comPurchaseReport1, comPurchaseReport1, __comPurchaseReport1_Event {
+    public partial class comPurchaseReport1Class : _comPurchaseReport1, comPurchaseReport1, __comPurchaseReport1_Event {
         
         /// <summary>
         /// Extern InternalCall members have no managed body; calls go straight to the component by

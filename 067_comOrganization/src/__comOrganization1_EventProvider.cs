@@ -157,7 +157,7 @@ namespace comOrganization
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
     }

@@ -80,7 +80,7 @@ namespace comAccountDoc {
     [ComImport()]
     [Guid("6154C204-964C-402D-997C-962C8226778C")]
     [TypeLibType(((short)4304))]
-    public interface _comAccountDoc1 {
+    public partial interface _comAccountDoc1 {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1610809370)]
@@ -151,7 +151,7 @@ namespace comAccountDoc {
     [ClassInterface(((short)0))]
     [TypeLibType(((short)36))]
     [ComSourceInterfaces("comAccountDoc.__comAccountDoc1\0\0")]
-    public class comAccountDoc1Class : _comAccountDoc1, comAccountDoc1, __comAccountDoc1_Event {
+    public partial class comAccountDoc1Class : _comAccountDoc1, comAccountDoc1, __comAccountDoc1_Event {
         
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(1610809370)]

@@ -60,7 +60,7 @@ namespace comPurchaseOrderFind {
         }
         
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             // Finalize has already run above, so this keeps the garbage collector from running it
             // a second time.
             System.GC.SuppressFinalize(this);

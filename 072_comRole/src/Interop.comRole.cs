@@ -44,7 +44,7 @@ namespace comRole {
         public void Dispose() {
             // Cleanup runs first; suppressing the finalizer afterwards keeps it from running the
             // cleanup again.
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
 

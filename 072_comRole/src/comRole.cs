@@ -25,7 +25,7 @@ namespace comRole
     [ComImport()]
     [Guid("13D38CA9-0E3A-469A-A54D-5840E71E83FF")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _comRol1
+    public partial interface _comRol1
     {
         /// <summary>
         /// Member order sets the vtable slots of this dual interface, so reordering or inserting
@@ -49,7 +49,7 @@ namespace comRole
     [Guid("F6705CCC-CF94-4DE4-85BF-83602F7EB088")]
     [TypeLibType(TypeLibTypeFlags.FControl)]
     [ComImport()]
-    public class comRol1Class : _comRol1, comRol1, __comRol1_Event
+    public partial class comRol1Class : _comRol1, comRol1, __comRol1_Event
     {
         /// <summary>
         /// These DispIds must stay equal to those declared on _comRol1.

@@ -44,7 +44,7 @@ namespace comPurchaseInvoice
         }
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             // Cleanup already ran, so the finalizer must not run again.
             System.GC.SuppressFinalize(this);
         }

@@ -10,7 +10,7 @@ namespace comInventoryExit
 	[Guid("2BC65E16-C4F5-450E-9C4C-2B37F76810AF")]
 	[TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[ComImport()]
-	public interface _comInvExit
+	public partial interface _comInvExit
 	{
 		// Methods
 		

@@ -15,7 +15,7 @@ namespace comInventoryExit
 	[TypeLibType(TypeLibTypeFlags.FControl)]
 	[ClassInterface(ClassInterfaceType.None)]
 	
-	public class comInvExitClass : _comInvExit, comInvExit, __comInvExit_Event
+	public partial class comInvExitClass : _comInvExit, comInvExit, __comInvExit_Event
 	{
 				
 		// Methods

@@ -223,7 +223,7 @@ namespace comPurchaseQuantity
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [System.Runtime.InteropServices.ComSourceInterfaces("comPurchaseQuantity.__comPurchaseQty\0\0")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class comPurchaseQtyClass : _comPurchaseQty, comPurchaseQty, __comPurchaseQty_Event
+    public partial class comPurchaseQtyClass : _comPurchaseQty, comPurchaseQty, __comPurchaseQty_Event
     {
         /// <summary>
         /// The body is extern and InternalCall, so the runtime forwards each call to the underlying

@@ -24,7 +24,7 @@ namespace comDistributeBill
 
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Cleanup already ran, so skip later finalization.
             System.GC.SuppressFinalize(this);
         }

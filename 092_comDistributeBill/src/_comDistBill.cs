@@ -6,7 +6,7 @@ namespace comDistributeBill {
     [ComImport]
     [Guid("356D54DE-9AD9-46B9-925C-07140016D083")]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
-    public interface _comDistBill {
+    public partial interface _comDistBill {
         /// <summary>
         /// COM dual interface, so the DispIds must match the component's type library or late-bound
         /// calls reach the wrong member.

@@ -12,7 +12,7 @@ namespace comDistributeBill {
     [TypeLibType(TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("comDistributeBill.__comDistBill\0\0")]
     [Guid("B6B75747-78BD-451D-8694-1CA846FCAED1")]
-    public class comDistBillClass : _comDistBill, comDistBill, __comDistBill_Event {
+    public partial class comDistBillClass : _comDistBill, comDistBill, __comDistBill_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809352)]
         public virtual extern bool View([In] [Out] ref int inDistID);

@@ -62,7 +62,7 @@ namespace comAccountMainBook {
         ///Releases the event provider and suppresses its finalization.
         ///</summary>
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             // Cleanup has already run above, so the garbage collector must not run it again.
             GC.SuppressFinalize(this);
         }

@@ -179,7 +179,7 @@ namespace comBoxPay
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             GC.SuppressFinalize(this);
         }
     }

@@ -280,7 +280,7 @@ namespace comAccountBalance {
         /// that cleanup a second time.
         /// </summary>
         public void Dispose() {
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -141,7 +141,7 @@ namespace comAccountBalance {
     [ComImport()]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("B79AFC47-3295-4F71-8278-F5BF0826BBAD")]
-    public interface _comAccountBalance1 {
+    public partial interface _comAccountBalance1 {
         
         /// <summary>
         /// On the dual interface, the DispIds here and on the class must stay identical, because
@@ -181,7 +181,7 @@ namespace comAccountBalance {
     [TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl)]
     [Guid("B447C250-8036-45A9-95AA-CC560B2128F9")]
     [ComSourceInterfaces("comAccountBalance.__comAccountBalance1\0\0")]
-    public class comAccountBalance1Class : _comAccountBalance1, comAccountBalance1, __comAccountBalance1_Event {
+    public partial class comAccountBalance1Class : _comAccountBalance1, comAccountBalance1, __comAccountBalance1_Event {
         
         [return: MarshalAs(UnmanagedType.Struct)]
         [DispId(0x6003000D)]

@@ -27,7 +27,7 @@ namespace comAccountBlcDetailRpt
     /// the wrong member.
     /// </summary>
     [ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("497718AC-F9BA-4AC4-98A4-A66F4130DD46")]
-    public interface _comAccBlcDetRpt
+    public partial interface _comAccBlcDetRpt
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0x6003000e)]

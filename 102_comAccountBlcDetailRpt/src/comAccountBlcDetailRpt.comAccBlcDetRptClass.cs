@@ -17,7 +17,7 @@ namespace comAccountBlcDetailRpt
     /// the control.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), Guid("2F5A5CA2-D28E-45C0-878C-FF9708F56DB0"), ComSourceInterfaces("comAccountBlcDetailRpt.__comAccBlcDetRpt\0\0")]
-    public class comAccBlcDetRptClass : _comAccBlcDetRpt, comAccBlcDetRpt, __comAccBlcDetRpt_Event
+    public partial class comAccBlcDetRptClass : _comAccBlcDetRpt, comAccBlcDetRpt, __comAccBlcDetRpt_Event
     {
         /// <summary>
         /// Extern with InternalCall: the runtime forwards each call to the COM object, so these

@@ -71,7 +71,7 @@ namespace comAccountDetailFind
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }
@@ -86,7 +86,7 @@ namespace comAccountDetailFind
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("ED94A243-DD31-4C2A-A1CB-D93E61294571")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
-    public interface _comAccDetailFind
+    public partial interface _comAccDetailFind
     {
         /// <summary>
         /// MarshalAs Struct means the VARIANT result is unwrapped into a managed object, so callers
@@ -121,7 +121,7 @@ namespace comAccountDetailFind
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("comAccountDetailFind.__comAccDetailFind\0\0")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(36)))]
-    public class comAccDetailFindClass : _comAccDetailFind, comAccDetailFind, __comAccDetailFind_Event
+    public partial class comAccDetailFindClass : _comAccDetailFind, comAccDetailFind, __comAccDetailFind_Event
     {
         /// <summary>
         /// An extern method with InternalCall and Runtime has no managed body; the runtime forwards

@@ -39,7 +39,7 @@ namespace comGeographyLocation
 
         public  void Dispose()
         {
-            Finalize();
+            Cleanup();
             // Stops the runtime from finalizing this object again after Dispose.
             GC.SuppressFinalize(this);
         }

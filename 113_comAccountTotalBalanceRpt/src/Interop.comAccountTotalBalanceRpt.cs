@@ -31,7 +31,7 @@ namespace comAccountTotalBalanceRpt
 
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             // Stops the finalizer from running again after cleanup.
             GC.SuppressFinalize(this);
         }

@@ -10,7 +10,7 @@ namespace comAccountTotalBalanceRpt
     [Guid("EE0272CE-D631-4E8E-9E92-EAD9B7823E98")]
     [TypeLibType(4304)]
     [ComImport]
-    public interface _comAccBlcRpt
+    public partial interface _comAccBlcRpt
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1610809362)]

@@ -13,7 +13,7 @@ namespace comAccountTotalBalanceRpt
     [Guid("ACC519DE-2793-41D2-8481-7C1B68F1A5E0")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class comAccBlcRptClass : _comAccBlcRpt, comAccBlcRpt, __comAccBlcRpt_Event
+    public partial class comAccBlcRptClass : _comAccBlcRpt, comAccBlcRpt, __comAccBlcRpt_Event
     {
         /// <summary>
         /// Extern members have no managed body; each call goes to the component through its

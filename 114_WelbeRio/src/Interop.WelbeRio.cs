@@ -16,7 +16,7 @@ namespace WelbeRio
     }
 
     [ComImport, Guid("F9744D6D-8D44-4C6D-A8B3-92BBCBDFAC1A"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FHidden)]
-    public interface _PELRORIXWelbeRio
+    public partial interface _PELRORIXWelbeRio
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6003000D)]
         void SetUserInfo();
@@ -29,7 +29,7 @@ namespace WelbeRio
     /// ComSourceInterfaces requires.
     /// </summary>
     [Guid("0C776A3D-A50E-4062-B315-FEB8F7862C88"), ComSourceInterfaces("WelbeRio.__PELRORIXWelbeRio\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl), ComImport]
-    public class PELRORIXWelbeRioClass : _PELRORIXWelbeRio, PELRORIXWelbeRio, __PELRORIXWelbeRio_Event
+    public partial class PELRORIXWelbeRioClass : _PELRORIXWelbeRio, PELRORIXWelbeRio, __PELRORIXWelbeRio_Event
     {
         /// <summary>
         /// These DispIds must stay equal to those on _PELRORIXWelbeRio, since the runtime forwards

@@ -32,7 +32,7 @@ namespace WelbeRio
         {
             // Cleanup runs here, so finalization is suppressed to keep the runtime from running it
             // a second time.
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

@@ -12,7 +12,7 @@ namespace comBoxReceiveCash
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class __comBoxReceiveCash1_SinkHelper : __comBoxReceiveCash1
+    public sealed partial class __comBoxReceiveCash1_SinkHelper : __comBoxReceiveCash1
     {
         public int m_dwCookie;
 
@@ -57,7 +57,7 @@ namespace comBoxReceiveCash
     [ComSourceInterfaces("comBoxReceiveCash.__comBoxReceiveCash1\0\0")]
     [TypeLibType((short)32)]
     [ComImport()]
-    public class comBoxReceiveCash1Class : _comBoxReceiveCash1, comBoxReceiveCash1, __comBoxReceiveCash1_Event
+    public partial class comBoxReceiveCash1Class : _comBoxReceiveCash1, comBoxReceiveCash1, __comBoxReceiveCash1_Event
     {
         [DispId(1610809354)]
         [MethodImpl(MethodImplOptions.InternalCall)]

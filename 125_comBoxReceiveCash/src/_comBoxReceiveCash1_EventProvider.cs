@@ -6,7 +6,7 @@ namespace comBoxReceiveCash
     using Runtime = System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential)]
-    internal sealed class __comBoxReceiveCash1_EventProvider : __comBoxReceiveCash1_Event, IDisposable
+    internal sealed partial class __comBoxReceiveCash1_EventProvider : __comBoxReceiveCash1_Event, IDisposable
     {
         private void Init()
         {

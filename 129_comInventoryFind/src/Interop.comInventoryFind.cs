@@ -236,7 +236,7 @@ namespace comInventoryFind
     [ComSourceInterfaces("comInventoryFind.__comInventoryFind1\0\0")]
     [TypeLibType(TypeLibTypeFlags.FControl)]
     [ComImport()]
-    public class comInventoryFind1Class : comInventoryFind._comInventoryFind1, comInventoryFind1, comInventoryFind.__comInventoryFind1_Event
+    public partial class comInventoryFind1Class : comInventoryFind._comInventoryFind1, comInventoryFind1, comInventoryFind.__comInventoryFind1_Event
     {
         
         /// <summary>

@@ -533,7 +533,7 @@ namespace comSaleChangeInventory {
         public void Dispose() {
             // Runs the finalizer's cleanup now. Finalization is then suppressed so the garbage
             // collector does not run the same cleanup a second time.
-            this.Finalize();
+            this.Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

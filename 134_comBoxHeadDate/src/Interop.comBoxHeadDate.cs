@@ -12,7 +12,7 @@ namespace comBoxHeadDate
     [ComImport()]
     [Guid("7A726477-35B7-4EE3-8EAF-5BBBBB48D1CA")]
     [TypeLibType(((short)(4304)))]
-    public interface _comBoxHeadDate1
+    public partial interface _comBoxHeadDate1
     {
         
         [DispId(1610809351)]
@@ -33,7 +33,7 @@ namespace comBoxHeadDate
     [ComSourceInterfaces("comBoxHeadDate.__comBoxHeadDate1\0\0")]
     [Guid("0A8D06C1-7F9A-42D1-AA04-5F6DAF3795BF")]
     [ComImport()]
-    public class comBoxHeadDate1Class : _comBoxHeadDate1, comBoxHeadDate1, __comBoxHeadDate1_Event
+    public partial class comBoxHeadDate1Class : _comBoxHeadDate1, comBoxHeadDate1, __comBoxHeadDate1_Event
     {
         
         [DispId(1610809351)]

@@ -14,7 +14,7 @@ namespace comInventoryGoodRequest
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Cleanup();
             GC.SuppressFinalize(this);
         }
 

@@ -9,7 +9,7 @@ namespace comInventoryGoodRequest
     /// them and event hookup breaks.
     /// </summary>
     [Guid("5C6A89FD-62BA-4030-AF59-8B8BCEFABCF1"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FControl), ComSourceInterfaces("comInventoryGoodRequest.__comInvGoodReq\0\0"), ComImport]
-    public class comInvGoodReqClass : _comInvGoodReq, comInvGoodReq, __comInvGoodReq_Event
+    public partial class comInvGoodReqClass : _comInvGoodReq, comInvGoodReq, __comInvGoodReq_Event
     {
         /// <summary>
         /// Each DispId here must match the one on the interface, since calls are dispatched by

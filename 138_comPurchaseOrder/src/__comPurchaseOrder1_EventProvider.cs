@@ -33,7 +33,7 @@ namespace comPurchaseOrder
 
 		public void Dispose()
 		{
-			Finalize();
+			Cleanup();
 			// Cleanup has already run, so the runtime need not finalize this object again.
 			System.GC.SuppressFinalize(this);
 		}

@@ -279,7 +279,7 @@ namespace comCurrency
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.GuidAttribute("994F1AC8-BC86-4665-807C-9CD0F2C241A9")]
     [System.Runtime.InteropServices.ComImportAttribute()]
-    public class comCurrency1Class : _comCurrency1, comCurrency1, __comCurrency1_Event
+    public partial class comCurrency1Class : _comCurrency1, comCurrency1, __comCurrency1_Event
     {
         /// <summary>
         /// An extern with InternalCall, so the runtime routes the call to the COM object. Its

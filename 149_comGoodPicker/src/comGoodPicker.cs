@@ -259,7 +259,7 @@ namespace comGoodPicker
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4304)))]
     [global::System.Runtime.InteropServices.GuidAttribute("BC3D12D8-AFA1-4268-A561-C4319F2170A6")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    public interface _comGoodPicker1
+    public partial interface _comGoodPicker1
     {
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispIdAttribute(1610809357)]
@@ -285,7 +285,7 @@ namespace comGoodPicker
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(32)))]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("comGoodPicker.__comGoodPicker1\0\0")]
-    public class comGoodPicker1Class : comGoodPicker._comGoodPicker1, comGoodPicker.comGoodPicker1, comGoodPicker.__comGoodPicker1_Event
+    public partial class comGoodPicker1Class : comGoodPicker._comGoodPicker1, comGoodPicker.comGoodPicker1, comGoodPicker.__comGoodPicker1_Event
     {
         /// <summary>
         /// The extern InternalCall method has no managed body; each call is routed to the COM

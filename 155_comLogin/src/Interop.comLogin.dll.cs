@@ -95,7 +95,7 @@ namespace comLogin
     [global::System.Runtime.InteropServices.GuidAttribute("53BA5C66-29F6-49EE-98D4-18EC10B2D574")]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(2))]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("comLogin.__comLogin1\0\0")]
-    public class comLogin1Class : _comLogin1, comLogin1, __comLogin1_Event {
+    public partial class comLogin1Class : _comLogin1, comLogin1, __comLogin1_Event {
         
         /// <summary>
         /// InternalCall with extern means the runtime forwards the call to the COM object; there is

@@ -116,7 +116,7 @@ namespace comBoxRotate
         
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -454,7 +454,7 @@ namespace comSaleReturnFind
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Cleanup();
             GC.SuppressFinalize(this);
         }
     }

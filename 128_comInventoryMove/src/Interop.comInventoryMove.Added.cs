@@ -1,0 +1,26 @@
+// Declarations of this type library that its other files, its wrapper and the programs use but that were missing.
+#pragma warning disable 1591
+
+namespace comInventoryMove
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    // The repo holds no IID for this interface; the zero GUID stands in for it.
+    [ComImport]
+    [Guid("00000000-0000-0000-0000-000000000000")]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
+    public interface _comInvMove : comInvMove___v0
+    {
+    }
+
+    // The repo holds no IID for this interface; the zero GUID stands in for it.
+    [ComImport]
+    [Guid("00000000-0000-0000-0000-000000000000")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface __comInvMove
+    {
+    }
+}

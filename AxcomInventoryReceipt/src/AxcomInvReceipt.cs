@@ -1,0 +1,124 @@
+// ActiveX wrapper of the VB6 control, in the pattern of the wrappers beside it: each member forwards to the control (ocx).
+#pragma warning disable 1591
+
+namespace AxcomInventoryReceipt
+{
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    // The repo holds no CLSID for this control; the zero GUID stands in for it.
+    [DesignTimeVisible(true)]
+    [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
+    public class AxcomInvReceipt : AxHost
+    {
+        private comInventoryReceipt._comInvReceipt ocx;
+        private AxcomInvReceiptEventMulticaster eventMulticaster;
+        private ConnectionPointCookie cookie;
+
+        public AxcomInvReceipt() : base("00000000-0000-0000-0000-000000000000") { }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual string OLEConnectionString
+        {
+            get { if (ocx == null) throw new InvalidActiveXStateException("OLEConnectionString", ActiveXInvokeKind.PropertyGet); return ocx.OLEConnectionString; }
+            set { if (ocx == null) throw new InvalidActiveXStateException("OLEConnectionString", ActiveXInvokeKind.PropertySet); ocx.OLEConnectionString = value; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual int UserID
+        {
+            get { if (ocx == null) throw new InvalidActiveXStateException("UserID", ActiveXInvokeKind.PropertyGet); return ocx.UserID; }
+            set { if (ocx == null) throw new InvalidActiveXStateException("UserID", ActiveXInvokeKind.PropertySet); ocx.UserID = value; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual short PositionID
+        {
+            get { if (ocx == null) throw new InvalidActiveXStateException("PositionID", ActiveXInvokeKind.PropertyGet); return ocx.PositionID; }
+            set { if (ocx == null) throw new InvalidActiveXStateException("PositionID", ActiveXInvokeKind.PropertySet); ocx.PositionID = value; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual short EmployeeID
+        {
+            get { if (ocx == null) throw new InvalidActiveXStateException("EmployeeID", ActiveXInvokeKind.PropertyGet); return ocx.EmployeeID; }
+            set { if (ocx == null) throw new InvalidActiveXStateException("EmployeeID", ActiveXInvokeKind.PropertySet); ocx.EmployeeID = value; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual short ForcedReceiptID
+        {
+            get { if (ocx == null) throw new InvalidActiveXStateException("ForcedReceiptID", ActiveXInvokeKind.PropertyGet); return ocx.ForcedReceiptID; }
+            set { if (ocx == null) throw new InvalidActiveXStateException("ForcedReceiptID", ActiveXInvokeKind.PropertySet); ocx.ForcedReceiptID = value; }
+        }
+
+        public virtual object ClearShow()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ClearShow", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ClearShow();
+        }
+
+        public virtual object ViewTempDocs()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ViewTempDocs", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ViewTempDocs();
+        }
+
+        public virtual object ViewFinalDocs()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ViewFinalDocs", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ViewFinalDocs();
+        }
+
+        public virtual object ViewAccountDocSavedDocs()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ViewAccountDocSavedDocs", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ViewAccountDocSavedDocs();
+        }
+
+        public virtual object ViewAgentSavedDocs()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ViewAgentSavedDocs", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ViewAgentSavedDocs();
+        }
+
+        public virtual object ViewRialSavedDocs()
+        {
+            if (ocx == null) throw new InvalidActiveXStateException("ViewRialSavedDocs", ActiveXInvokeKind.MethodInvoke);
+            return ocx.ViewRialSavedDocs();
+        }
+
+        protected override void CreateSink()
+        {
+            try
+            {
+                eventMulticaster = new AxcomInvReceiptEventMulticaster(this);
+                cookie = new ConnectionPointCookie(ocx, eventMulticaster, typeof(comInventoryReceipt.__comInvReceipt));
+            }
+            catch (Exception) { }
+        }
+
+        protected override void DetachSink()
+        {
+            try { cookie.Disconnect(); } catch (Exception) { }
+        }
+
+        protected override void AttachInterfaces()
+        {
+            try { ocx = (comInventoryReceipt._comInvReceipt)GetOcx(); } catch (Exception) { }
+        }
+    }
+
+    [ClassInterface(ClassInterfaceType.None)]
+    public class AxcomInvReceiptEventMulticaster : comInventoryReceipt.__comInvReceipt
+    {
+        private AxcomInvReceipt parent;
+
+        public AxcomInvReceiptEventMulticaster(AxcomInvReceipt parent)
+        {
+            this.parent = parent;
+        }
+    }
+}
