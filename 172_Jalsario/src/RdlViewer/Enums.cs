@@ -1,0 +1,6 @@
+namespace Jalsario.RdlViewer
+{
+    public enum ScrollModeEnum { Nill }
+
+    public enum ZoomEnum { Nill }
+}
