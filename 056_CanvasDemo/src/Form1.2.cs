@@ -83,11 +83,12 @@ namespace CanvasDemo
 
 			DataRowCollection rowcolEntityTypes = dsAccess.Tables["EntityTypes"].Rows;
 			EntityTypes.Clear();
-			// et is reused for every row. Fields set only in the binary branch (BinaryData,
-			// BinaryExt, BinarySize, FileName) are not reset for rows that skip that branch.
+			// et is reset for every row, so a row that skips the binary branch does not keep the
+			// previous row's BinaryData, BinaryExt, BinarySize and FileName.
 			EntityType et = default(EntityType);
 			foreach (DataRow drow in rowcolEntityTypes)
 			{
+				et = default(EntityType);
 				et.GraphEntityTypeID = (int)drow[2];
 				et.HasBorderDashLine = (bool)drow[4];
 				et.ID = (int)drow[0];
@@ -136,7 +137,7 @@ namespace CanvasDemo
 					// BinaryExt. For example, a temp name "abc.tmp" with extension ".png" becomes
 					// "abc.png" in the same folder.
 					System.IO.FileInfo fiCurFile=new System.IO.FileInfo(PrileNix.Common.Model.GlobalInfo.GetTempFileName(false));
-					string strNewTempPath=System.IO.Path.GetDirectoryName(fiCurFile.FullName) + "\\" +
+					string strNewTempPath=System.IO.Path.GetDirectoryName(fiCurFile.FullName) + System.IO.Path.DirectorySeparatorChar +
 						System.IO.Path.GetFileNameWithoutExtension(fiCurFile.FullName) + (string)dsBinary[1];
 					// A failed rename is ignored. The FileStream below creates the target path in
 					// either case.

@@ -577,12 +577,15 @@ namespace CanvasDemo
                             else if (cnt.Name == "dopProperty" + (i1 + 1) && ((EntityProperty)properties[i1]).TypeID == 5)
                             {
                                 cnt.Visible = true;
-                                ((DUCObjectPicker)cnt).SysQueryID = ((EntityProperty)properties[i1]).SysQueryID;
-                                ((DUCObjectPicker)cnt).Newable = false;
+                                // frmSpec's selectors are AxAtashSelectors: they list the views that
+                                // mnuItemProperty gives the same slot, through OleConnectionString.
+                                ((AxAtashControls.AxAtashSelector)cnt).OLEConnectionString = OleConnectionString;
+                                ((AxAtashControls.AxAtashSelector)cnt).ViewMajor = DopViews[i1] == "" ? "" : DopViews[i1] + "Major";
+                                ((AxAtashControls.AxAtashSelector)cnt).ViewMinor = DopViews[i1] == "" ? "" : DopViews[i1] + "Minor";
                                 if (((EntityProperty)properties[i1]).PropertyValue.Trim() != "")
-                                    ((DUCObjectPicker)cnt).SelectedItemID = Convert.ToInt16(((EntityProperty)properties[i1]).PropertyValue);
+                                    ((AxAtashControls.AxAtashSelector)cnt).ID = Convert.ToInt16(((EntityProperty)properties[i1]).PropertyValue);
                                 else
-                                    ((DUCObjectPicker)cnt).SelectedItemID = -1;
+                                    ((AxAtashControls.AxAtashSelector)cnt).ID = -1;
                             }
                         }
                     }
@@ -626,10 +629,10 @@ namespace CanvasDemo
                                 }
                                 else if (cnt.Name == "dopProperty" + (i1 + 1) && ((EntityProperty)properties[i1]).TypeID == 5)
                                 {
-                                    if (((DUCObjectPicker)cnt).IsEmpty)
+                                    if (((AxAtashControls.AxAtashSelector)cnt).IsNull)
                                         tPro.PropertyValue = "";
                                     else
-                                        tPro.PropertyValue = ((DUCObjectPicker)cnt).SelectedItemID.ToString();
+                                        tPro.PropertyValue = ((AxAtashControls.AxAtashSelector)cnt).ID.ToString();
                                 }
                             }
                             returnedProperties.Add(tPro);

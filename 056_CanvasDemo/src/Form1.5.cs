@@ -159,6 +159,7 @@ namespace CanvasDemo
                             frm.curModelID = ThisItem.OnDCChildID;
                             frm.ParentModelID = this.CurModelID;
                             frm.strAccessConn = this.strAccessConn;
+                            frm.OleConnectionString = this.OleConnectionString;
                             frm.lstModelTypes.Items.Clear();
                             frm.lstModelTypesTemp.Items.Clear();
                             frm.lstModels.Items.Clear();

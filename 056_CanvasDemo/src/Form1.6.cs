@@ -470,8 +470,7 @@ namespace CanvasDemo {
 		}
 
 		private void btnSelectAll_Click(object sender, System.EventArgs e) {
-			int ModelID=(int)btnRecentModel5.Tag;
-			FillData(ModelID);
+			mnuSelectAll_Click(sender,e);
 		}
 
 		private void btnZoomIn_Click_1(object sender, System.EventArgs e) {

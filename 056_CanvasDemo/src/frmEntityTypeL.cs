@@ -1246,7 +1246,7 @@ namespace CanvasDemo
                     string tmpFile;
                     // BinaryExt is appended as it stands, so it must carry its own leading dot.
                     // For example, "tmp123" + ".png" gives "tmp123.png".
-                    tmpFile = Path.GetDirectoryName(FInfoTmp.FullName) + "\\" + Path.GetFileNameWithoutExtension(FInfoTmp.FullName) + (string)dRdTmp[1];
+                    tmpFile = Path.GetDirectoryName(FInfoTmp.FullName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(FInfoTmp.FullName) + (string)dRdTmp[1];
                     try
                     {
                         // A failed rename is ignored. FileMode.Create below writes the target path

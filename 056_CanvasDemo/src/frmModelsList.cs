@@ -12,6 +12,7 @@ namespace CanvasDemo
     public partial class frmModelsList : Office2007Form
     {
         public string strAccessConn;
+        public string OleConnectionString;
         public int curModelID;
 
         public int ParentModelID;
@@ -99,6 +100,8 @@ namespace CanvasDemo
             if (lstModels.SelectedIndex >= 0)
             {
                 Form1 frmRelated = new Form1();
+                frmRelated.strAccessConn = strAccessConn;
+                frmRelated.OleConnectionString = OleConnectionString;
                 frmRelated.Clear();
                 frmRelated.FillData((int)lstModelsTemp.Items[lstModels.SelectedIndex]);
 

@@ -108,16 +108,16 @@ namespace CanvasDemo
         /// ActiveX selectors load their state from the form resources between BeginInit and
         /// EndInit.
         /// </summary>
-        public AxBelrovioControls.AxBelrovioSelector dopProperty1;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty2;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty3;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty4;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty5;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty6;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty7;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty8;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty9;
-        public AxBelrovioControls.AxBelrovioSelector dopProperty10;
+        public AxAtashControls.AxAtashSelector dopProperty1;
+        public AxAtashControls.AxAtashSelector dopProperty2;
+        public AxAtashControls.AxAtashSelector dopProperty3;
+        public AxAtashControls.AxAtashSelector dopProperty4;
+        public AxAtashControls.AxAtashSelector dopProperty5;
+        public AxAtashControls.AxAtashSelector dopProperty6;
+        public AxAtashControls.AxAtashSelector dopProperty7;
+        public AxAtashControls.AxAtashSelector dopProperty8;
+        public AxAtashControls.AxAtashSelector dopProperty9;
+        public AxAtashControls.AxAtashSelector dopProperty10;
         /// <summary>
         /// InitializeComponent never assigns this, so Dispose guards against null.
         /// </summary>
@@ -206,16 +206,16 @@ namespace CanvasDemo
             this.txtProperty10 = new System.Windows.Forms.TextBox();
             this.lblProperty10 = new System.Windows.Forms.Label();
             this.hLineNonFixed = new Jalsario.Controls.HLine();
-            this.dopProperty1 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty2 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty3 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty4 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty5 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty6 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty7 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty8 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty9 = new AxBelrovioControls.AxBelrovioSelector();
-            this.dopProperty10 = new AxBelrovioControls.AxBelrovioSelector();
+            this.dopProperty1 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty2 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty3 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty4 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty5 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty6 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty7 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty8 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty9 = new AxAtashControls.AxAtashSelector();
+            this.dopProperty10 = new AxAtashControls.AxAtashSelector();
             ((System.ComponentModel.ISupportInitialize)(this.dopProperty1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dopProperty2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dopProperty3)).BeginInit();

@@ -734,7 +734,7 @@ namespace CanvasControl
 				Image img = null;
 
 				FileInfo f = new FileInfo(GlobalInfo.GetTempFileName(false));
-				string newname = Path.GetDirectoryName(f.FullName) + "\\" + Path.GetFileNameWithoutExtension(f.FullName) + this.BinaryExt;
+				string newname = Path.GetDirectoryName(f.FullName) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(f.FullName) + this.BinaryExt;
 				try
 				{
 					// A failed rename is ignored, and FileMode.Create below then creates or

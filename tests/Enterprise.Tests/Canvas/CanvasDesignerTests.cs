@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CanvasControl;
+using CanvasDemo;
+using DevComponents.DotNetBar;
+using Enterprise.Tests.AtashControls;
+using Enterprise.Tests.SqlServer;
+using Xunit;
+
+namespace Enterprise.Tests.Canvas
+{
+    // The model designer as 173 opens it: the process builder (frmMain.7.cs btmProcessBuilder_Click) to draw and save,
+    // and the process starter's diagram button (frmRunProcess.cmdDiagram_Click) to open a saved process. Drawn with the
+    // mouse on the canvas through the ribbon's process palette, against the database stand-in's seed.
+    public class CanvasDesignerTests
+    {
+        static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        static void Mouse(Control c, int msg, int buttons, int x, int y) =>
+            wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (IntPtr)buttons, (IntPtr)((y << 16) | x)) });
+
+        /// <summary>A press at (x0, y0), a move with the button held and the release at (x1, y1).</summary>
+        static void Drag(Control c, int x0, int y0, int x1, int y1)
+        {
+            Mouse(c, 0x201, 1, x0, y0);
+            Mouse(c, 0x200, 1, x1, y1);
+            Mouse(c, 0x202, 0, x1, y1);
+            Application.DoEvents();
+        }
+
+        static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        static ButtonItem Button(Form form, string name) =>
+            form.Controls.Find("rControl", true)[0].Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<RibbonBar>())
+                .SelectMany(b => b.Items.Cast<BaseItem>().Concat(b.Items.Cast<BaseItem>().SelectMany(i => i.SubItems.Cast<BaseItem>())))
+                .OfType<ButtonItem>().Single(i => i.Name == name);
+
+        static void Click(Form form, string name) { Button(form, name).OnClick(null); Application.DoEvents(); }
+
+        static Form1 ProcessBuilder()
+        {
+            var form = new Form1();
+            form.OleConnectionString = SqlServerStandIn.OleConnectionString;
+            form.strAccessConn = SqlServerStandIn.ConnectionString;
+            form.FixedModelTypeID = 1;
+            form.Show();
+            // The window manager activates a shown window (there is none under Xvfb): Activated loads the palette's types.
+            typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>An initial state, an activity and the "start of process" link from the first to the second.</summary>
+        static CanvasControl.Canvas DrawProcess(Form1 form, string name)
+        {
+            var canvas = Find<CanvasControl.Canvas>(form, "canvas1");
+            Click(form, "btnInitialState");
+            Drag(canvas, 40, 40, 120, 100);
+            Click(form, "btnActivity");
+            Drag(canvas, 220, 40, 340, 110);
+            Click(form, "btnInitProcess");
+            Drag(canvas, 80, 70, 280, 75);
+            Find<TextBox>(form, "txtName").Text = name;
+            return canvas;
+        }
+
+        [Fact]
+        public void ADrawnProcessIsSavedAndOpenedAgainWithTheSameItems()
+        {
+            string name = "فرآیند آزمون " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int modelID;
+            CanvasItem[] drawn;
+            using (var form = ProcessBuilder())
+            {
+                var canvas = DrawProcess(form, name);
+                Assert.Equal(3, canvas.getGoeItemsCount());
+
+                // The activity's properties through the property dialog: its instruction and its form type (a selector).
+                Click(form, "btnSelect");
+                Drag(canvas, 210, 30, 350, 120);
+                Dialogs.Drive("dopProperty2", dialog =>
+                {
+                    Assert.True(dialog.Find<TextBox>("txtProperty1").Visible);
+                    dialog.Find<TextBox>("txtProperty1").Text = "بررسی درخواست";
+                    dialog.Find<AxAtashControls.AxAtashSelector>("dopProperty2").ID = 2;
+                    dialog.Find<System.Windows.Forms.Button>("btnOK").PerformClick();
+                }, () => Click(form, "btnProperty"));
+
+                Click(form, "btnSave");
+                modelID = form.CurModelID;
+                Assert.True(modelID > 0);
+                drawn = canvas.GetGeoItemsInfo();
+            }
+
+            // As 173's process starter opens a chosen process.
+            using (var form = new Form1())
+            {
+                form.strAccessConn = SqlServerStandIn.ConnectionString;
+                form.Clear();
+                form.OleConnectionString = SqlServerStandIn.OleConnectionString;
+                form.FixedModelTypeID = 1;
+                form.ParentModelID = 0;
+                form.FillData(modelID);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Equal(name, Find<TextBox>(form, "txtName").Text);
+                var canvas = Find<CanvasControl.Canvas>(form, "canvas1");
+                CanvasItem[] loaded = canvas.GetGeoItemsInfo();
+                Assert.Equal(3, loaded.Length);
+                foreach (CanvasItem d in drawn)
+                {
+                    CanvasItem l = loaded.Single(i => i.Name == d.Name);
+                    // A link keeps its border colour only (it has no fill).
+                    Assert.Equal(new object[] { d.EntityTypeID, d.RelationshipTypeID, d.ItemTypeID, d.Icolor.ToArgb(), d.EntityTypeID > 0 ? d.Fcolor.ToArgb() : 0 },
+                                 new object[] { l.EntityTypeID, l.RelationshipTypeID, l.ItemTypeID, l.Icolor.ToArgb(), l.EntityTypeID > 0 ? l.Fcolor.ToArgb() : 0 });
+                    for (int s = 1; s <= 4; s++) Assert.Equal(d.getGeoSpec(s), l.getGeoSpec(s));
+                    Assert.Equal(d.GetProperties().Cast<EntityProperty>().Select(p => p.PropertyValue), l.GetProperties().Cast<EntityProperty>().Select(p => p.PropertyValue));
+                }
+                CanvasItem activity = loaded.Single(i => i.EntityTypeID == 1), link = loaded.Single(i => i.RelationshipTypeID == 2);
+                Assert.Equal(new[] { "بررسی درخواست", "2" }, activity.GetProperties().Cast<EntityProperty>().Select(p => p.PropertyValue));
+                var model = canvas.getGeomModel();
+                Assert.Equal(3, model.GetByKey(link.BaseEntityKey).EntityTypeID);
+                Assert.Same(activity, model.GetByKey(link.RelatedEntityKey));
+            }
+        }
+
+        [Fact]
+        public void ASavedProcessHeadsTheRecentModels()
+        {
+            using (var form = ProcessBuilder())
+            {
+                string name = "فرآیند اخیر " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                DrawProcess(form, name);
+                Click(form, "btnSave");
+
+                ButtonItem first = Button(form, "btnRecentModel1");
+                Assert.True(first.Visible && first.Enabled);
+                Assert.Equal(name, first.Text);
+                Assert.Equal(form.CurModelID, (int)first.Tag);
+            }
+        }
+
+        [Fact]
+        public void SavingIsRefusedWhenAProcessHasTwoInitialStates()
+        {
+            using (var form = ProcessBuilder())
+            {
+                string name = "دو حالت آغازین " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                var canvas = DrawProcess(form, name);
+                Click(form, "btnInitialState");
+                Drag(canvas, 40, 200, 120, 260);
+
+                string errors = null;
+                Dialogs.Drive("txtErrorList", dialog =>
+                {
+                    errors = dialog.Find<TextBox>("txtErrorList").Text;
+                    dialog.AcceptButton.PerformClick();
+                }, () => Click(form, "btnSave"));
+
+                Assert.Contains("حالت آغازین", errors);
+                Assert.Contains("(1)", errors);
+                Assert.Equal(-1, form.CurModelID);
+                Assert.False(form.IsSaved);
+            }
+        }
+    }
+}
