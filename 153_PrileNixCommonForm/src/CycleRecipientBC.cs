@@ -11,7 +11,7 @@ namespace PrileNix.Common.Form
         {
         }
 
-        public CycleRecipientBC(Jalsario.Controls.DUCBrowser browser)
+        public CycleRecipientBC(DUCBrowser browser)
             : base(browser)
         {
         }

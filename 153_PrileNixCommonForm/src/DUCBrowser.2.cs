@@ -48,8 +48,8 @@ namespace PrileNix.Common.Form
         /// </summary>
         private int[] sysQueryIDsDetail = new int[] { -1 };
         private string[] subSystemsCaptions = new string[] { };
-        private readonly List<int> userPermissionMain = new List<int>();
-        private readonly List<int> userPermissionDetail = new List<int>();
+        private List<int> userPermissionMain = new List<int>();
+        private List<int> userPermissionDetail = new List<int>();
 
         /// <summary>
         /// Every folder category is visible by default; setting VisibleFolders rebuilds the tree.
@@ -88,17 +88,17 @@ namespace PrileNix.Common.Form
         {
             // Synchronized accessors lock the instance while handlers are added or removed.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { al += value; }
+            add { selectedMainHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { al -= value; }
+            remove { selectedMainHandler -= value; }
         }
 
         public event SelectedDetailDelegate SelectedDetail
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { am += value; }
+            add { selectedDetailHandler += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { am -= value; }
+            remove { selectedDetailHandler -= value; }
         }
         #endregion Event Handlers Section
 

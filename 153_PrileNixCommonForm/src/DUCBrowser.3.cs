@@ -90,7 +90,7 @@ namespace PrileNix.Common.Form
             if (selectMode)
             {
                 Controller.OnSelectedMain();
-                if (al != null) al();
+                if (selectedMainHandler != null) selectedMainHandler();
             }
             else
                 ShowInstanceMain();
@@ -105,7 +105,7 @@ namespace PrileNix.Common.Form
                 int id = (int)dgvDetail[0, e.RowIndex].Value;
                 SelectedItemIDsDetail.Add(id);
                 Controller.OnSelectedDetail();
-                if (am != null) am();
+                if (selectedDetailHandler != null) selectedDetailHandler();
             }
             else
                 ShowInstanceDetail();
@@ -184,7 +184,7 @@ namespace PrileNix.Common.Form
         private void mnuSelectMain_Click(object sender, EventArgs e)
         {
             Controller.OnSelectedMain();
-            if (al != null) al();
+            if (selectedMainHandler != null) selectedMainHandler();
         }
 
         private void mnuFilterMain_Click(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace PrileNix.Common.Form
         private void mnuSelectDetail_Click(object sender, EventArgs e)
         {
             Controller.OnSelectedDetail();
-            if (am != null) am();
+            if (selectedDetailHandler != null) selectedDetailHandler();
         }
 
         private void mnuFilterDetail_Click(object sender, EventArgs e)
@@ -480,7 +480,7 @@ namespace PrileNix.Common.Form
                     int ItemID = items[0];
                     // The creator check applies only when exactly one item is selected; with
                     // several items the permission form opens without it. Admins skip the check.
-                    if (FormUID.Get(ItemID, sysQueryIDMain).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
+                    if (FormUID.Get(sysQueryIDMain, ItemID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
                     {
                         Routines.ShowMessageBoxFa("تنها ایجاد کننده آیتم میتواند سطح دسترسی به آیتم را تغییر دهد.", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -511,7 +511,7 @@ namespace PrileNix.Common.Form
                     int ItemID = items[0];
                     // As for the main list, the creator check runs only for a single selected
                     // item.
-                    if (FormUID.Get(ItemID, sysQueryIDDetail).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
+                    if (FormUID.Get(sysQueryIDDetail, ItemID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
                     {
                         Routines.ShowMessageBoxFa("تنها ایجاد کننده آیتم میتواند سطح دسترسی به آیتم را تغییر دهد.", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -593,7 +593,7 @@ namespace PrileNix.Common.Form
             {
                 this.Enabled = false;
                 scMainDetailFolder.Panel1Collapsed = true;
-                galmeZo.Panel2Collapsed = true;
+                scMainDetail.Panel2Collapsed = true;
                 lnkPermission.Visible = true;
             }
         }

@@ -29,7 +29,7 @@ namespace PrileNix.Common.Form
 			selectedSortColumnMain = string.Empty;
 			// Permissions must be loaded before RefreshReportMenuMain, which reads them through
 			// IsPermittedMain.
-			userPermissionMain = UserPermission.GetListByUserID(sysQueryIDMain, GlobalInfo.UserID);
+			userPermissionMain = UserPermission.GetListByUserID(sysQueryIDMain, GlobalInfo.UserID, -1);
 			bFilteredMain = false;
 			lastQuickSearchTextMain = string.Empty;
 			lastSearchCriteriaMain = string.Empty;
@@ -166,7 +166,7 @@ namespace PrileNix.Common.Form
 			this.controller.SysQueryIDDetail = sysQueryID;
 			// Loaded before RefreshReportMenuDetail and RefreshBrowserParts, which read it through
 			// IsPermittedDetail.
-			userPermissionDetail = UserPermission.GetListByUserID(this.sysQueryIDDetail, GlobalInfo.UserID);
+			userPermissionDetail = UserPermission.GetListByUserID(this.sysQueryIDDetail, GlobalInfo.UserID, -1);
 			this.controller.OnDetailTabChanged();
 
 			ssDetail.Items.Clear();
@@ -375,8 +375,8 @@ namespace PrileNix.Common.Form
 			// The folder pane stays collapsed unless the Folder flag is set and permission 3 is
 			// granted.
 			scMainDetailFolder.Panel1Collapsed = (browserParts & EBrowserParts.Folder) == 0 || !IsPermittedMain(3);
-			galmeZo.Panel1Collapsed = (browserParts & EBrowserParts.AllMainToolStrips) == 0;
-			galmeZo.Panel2Collapsed = (browserParts & EBrowserParts.AllDetailToolStrips) == 0;
+			scMainDetail.Panel1Collapsed = (browserParts & EBrowserParts.AllMainToolStrips) == 0;
+			scMainDetail.Panel2Collapsed = (browserParts & EBrowserParts.AllDetailToolStrips) == 0;
 			dgvMain.Visible = (browserParts & EBrowserParts.MainDataGridView) != 0;
 			ssMain.Visible = (browserParts & EBrowserParts.MainStatusStrip) != 0;
 
@@ -464,7 +464,7 @@ namespace PrileNix.Common.Form
 			int iCategory = 0;
 			for (int i = 0; i < category.Length; i++)
 				iCategory |= (int) category[i];
-			return (this.SelectedFolder.CategoryID & iCategory) != 0;
+			return ((int) this.SelectedFolder.CategoryID & iCategory) != 0;
 		}
 
 		/// <summary>
@@ -476,7 +476,7 @@ namespace PrileNix.Common.Form
 			int iCategory = 0;
 			for (int i = 0; i < category.Length; i++)
 				iCategory |= (int) category[i];
-			return (this.SelectedFolder.CategoryID & iCategory) == 0;
+			return ((int) this.SelectedFolder.CategoryID & iCategory) == 0;
 		}
 
 		public bool SelectedFolderIs(TreeNode folder, params EFolderCategory[] category)
@@ -484,7 +484,7 @@ namespace PrileNix.Common.Form
 			int iCategory = 0;
 			for (int i = 0; i < category.Length; i++)
 				iCategory |= (int) category[i];
-			return (((FolderNodeInfo) folder.Tag).CategoryID & iCategory) != 0;
+			return ((int) ((FolderNodeInfo) folder.Tag).CategoryID & iCategory) != 0;
 		}
 
 		public bool SelectedFolderIsNot(TreeNode folder, params EFolderCategory[] category)
@@ -492,7 +492,7 @@ namespace PrileNix.Common.Form
 			int iCategory = 0;
 			for (int i = 0; i < category.Length; i++)
 				iCategory |= (int) category[i];
-			return (((FolderNodeInfo) folder.Tag).CategoryID & iCategory) == 0;
+			return ((int) ((FolderNodeInfo) folder.Tag).CategoryID & iCategory) == 0;
 		}
 
 		/// <summary>

@@ -63,12 +63,12 @@ namespace PrileNix.Common.Form
 			if(b == false)
 			{
 				DisableBrowserPart(EBrowserParts.Detail);
-				galmeZo.Panel2Collapsed = true;
+				scMainDetail.Panel2Collapsed = true;
 			}
 			else
 			{
 				EnableBrowserPart(EBrowserParts.Detail);
-				galmeZo.Panel2Collapsed = false;
+				scMainDetail.Panel2Collapsed = false;
 			}
 		}
 
@@ -240,7 +240,7 @@ namespace PrileNix.Common.Form
 				currentCriteriaSearchMain = f.SearchCriteria;
 				lastSearchCriteriaMain = f.SearchCriteria;
 				advSearchConditionsMain = f.SearchCriteriaConditionInfos;
-				SelectFolderCategory(EFolderCategory.BaseSearch);
+				SelectFolderCategory(EFolderCategory.SearchResultFolder);
 				RefreshListMain();
 			}
 		}
@@ -305,7 +305,7 @@ namespace PrileNix.Common.Form
 			tsbFilterMain.Checked = true;
 			tsbFilterMain.ImageIndex = CTE_ToolbarImageIndex_FilterOn;
 
-			SelectFolderCategory(EFolderCategory.BaseSearch);
+			SelectFolderCategory(EFolderCategory.SearchResultFolder);
 			RefreshListMain();
 		}
 
@@ -334,7 +334,7 @@ namespace PrileNix.Common.Form
 				cs);
 
 			RefreshTree();
-			SelectFolderCategory(EFolderCategory.BaseSearch);
+			SelectFolderCategory(EFolderCategory.SearchResultFolder);
 		}
 
 		private void RenameCriteriaMain()
@@ -359,7 +359,7 @@ namespace PrileNix.Common.Form
 				1);
 
 			RefreshTree();
-			SelectFolderCategory(EFolderCategory.BaseSearch);
+			SelectFolderCategory(EFolderCategory.SearchResultFolder);
 		}
 
 		private void FilterCriteriaMain()
@@ -371,8 +371,8 @@ namespace PrileNix.Common.Form
 				currentCriteriaSearchFilterMain = string.Empty;
 				bFilteredMain = false;
 
-				if(SelectedFolderIs(EFolderCategory.BaseSearchItem,
-					EFolderCategory.BaseSearch))
+				if(SelectedFolderIs(EFolderCategory.SearchFolder,
+					EFolderCategory.SearchResultFolder))
 				{
 					SelectFolderCategory(EFolderCategory.BaseReserved);
 				}
@@ -384,7 +384,7 @@ namespace PrileNix.Common.Form
 				tstbQuickSearchMain.Text = lastQuickSearchTextMain;
 				currentCriteriaSearchMain = lastSearchCriteriaMain;
 				bFilteredMain = true;
-				SelectFolderCategory(EFolderCategory.BaseSearch);
+				SelectFolderCategory(EFolderCategory.SearchResultFolder);
 				RefreshListMain();
 			}
             RefreshUISearch();
@@ -520,7 +520,7 @@ namespace PrileNix.Common.Form
 			tsbFilterMain.Checked = true;
 			tsbFilterMain.ImageIndex = CTE_ToolbarImageIndex_FilterOn;
 			bFilteredMain = true;
-			SelectFolderCategory(EFolderCategory.BaseSearch);
+			SelectFolderCategory(EFolderCategory.SearchResultFolder);
 			RefreshListMain();
 		}
 
@@ -546,7 +546,7 @@ namespace PrileNix.Common.Form
 			RefreshUISearch();
 
 			// Sync-root node
-			if(SelectedFolderIs(EFolderCategory.BaseSearch,
+			if(SelectedFolderIs(EFolderCategory.SearchResultFolder,
 				EFolderCategory.BaseReserved))
 			{
 				tvFolder.ContextMenuStrip = null;
@@ -566,7 +566,7 @@ namespace PrileNix.Common.Form
 			}
 
 			// Store-leaf nodes
-			if(SelectedFolderIs(EFolderCategory.BaseSearchItem))
+			if(SelectedFolderIs(EFolderCategory.SearchFolder))
 			{
 				if(SelectedFolderIs(EFolderCategory.BaseGeneral))
 				{

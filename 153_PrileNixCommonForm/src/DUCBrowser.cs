@@ -177,7 +177,6 @@ namespace PrileNix.Common.Form
         /// </summary>
         public ToolStrip tsMain;
         public Panel pnlTitle;
-        private IContainer components;
         private ToolStripMenuItem tsmiSelectMain;
         private ToolStripMenuItem tsmiSelectAllMain;
         private ToolStripMenuItem tsmiFilterMain;

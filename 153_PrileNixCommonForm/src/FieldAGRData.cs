@@ -11,7 +11,7 @@ namespace PrileNix.Common.Form
         public string AGR;
         public string Having1;
         public string Having2;
-        public Zero.Common.Model.SysQueryFieldInfo sqfi;
+        public PrileNix.Common.Model.SysQueryFieldInfo sqfi;
         public int FuncIndex;
         public string FuncDescr;
         public bool Distinct;

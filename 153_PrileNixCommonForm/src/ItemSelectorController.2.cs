@@ -22,7 +22,7 @@ namespace PrileNix.Common.Form
 		/// </summary>
 		private TDataStore	_dataStore;
 
-		public ItemSelectorController()
+		public ItemSelectorController(DUCItemsSelector dis) : base(dis)
 		{
 		}
 

@@ -86,7 +86,7 @@ namespace PrileNix.Common.Form
             this.pnlHDownSOF = new System.Windows.Forms.Panel();
             this.splDownSOF = new System.Windows.Forms.Splitter();
             this.pnlMainSOF = new System.Windows.Forms.Panel();
-            this.dis = new PrileNix.Common.DUCItemsSelector();
+            this.dis = new PrileNix.Common.Form.DUCItemsSelector();
             this.pnlDownSOF = new System.Windows.Forms.Panel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.btnCancel = new System.Windows.Forms.Button();

@@ -466,7 +466,7 @@ namespace PrileNix.Common.Form
 			{
 				// Items the current user did not create are skipped without notice unless the user
 				// is an administrator. The result message still counts them.
-				if (FormUID.Get(itemID, this.sysQueryID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
+				if (FormUID.Get(this.sysQueryID, itemID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
 				{
 					continue;
 				}
@@ -486,7 +486,7 @@ namespace PrileNix.Common.Form
 			UserPermission up = new UserPermission();
 			foreach (int itemID in this.itemIDs)
 			{
-				if (FormUID.Get(itemID, this.sysQueryID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
+				if (FormUID.Get(this.sysQueryID, itemID).CreatorID != GlobalInfo.UserID && !GlobalInfo.IsAdmin)
 				{
 					continue;
 				}

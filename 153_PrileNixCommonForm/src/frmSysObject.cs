@@ -177,7 +177,7 @@ namespace PrileNix.Common.Form
 			return new object[]{obj};
 		}
 
-		private void ClearContent(Control ctrl)
+		private void ClearContent(System.Windows.Forms.Control ctrl)
 		{
 			if (ctrl is TextBox) ((TextBox)ctrl).Clear();
 			if (ctrl is CheckBox) ((CheckBox)ctrl).Checked = false;
@@ -186,7 +186,7 @@ namespace PrileNix.Common.Form
 
 			// Walks the whole control tree, so editors nested in panels or group boxes are cleared
 			// too.
-			foreach (Control c in ctrl.Controls)
+			foreach (System.Windows.Forms.Control c in ctrl.Controls)
 				ClearContent(c);
 		}
 		
