@@ -42,8 +42,8 @@ namespace ProcessExecuter
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmFlowWork));
-            this.adtFlowDate = new AxBelrovioControls.AxBelrovioDate();
-            this.atmFlowTime = new AxBelrovioControls.AxBelrovioTime();
+            this.adtFlowDate = new AxAtashControls.AxAtashDate();
+            this.atmFlowTime = new AxAtashControls.AxAtashTime();
             ((System.ComponentModel.ISupportInitialize)this.adtFlowDate).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.atmFlowTime).BeginInit();
             this.SuspendLayout();
@@ -79,9 +79,9 @@ namespace ProcessExecuter
         }
 
         [AccessedThroughProperty("adtFlowDate")]
-        private AxBelrovioControls.AxBelrovioDate _adtFlowDate;
+        private AxAtashControls.AxAtashDate _adtFlowDate;
 
-        internal virtual AxBelrovioControls.AxBelrovioDate adtFlowDate
+        internal virtual AxAtashControls.AxAtashDate adtFlowDate
         {
             [DebuggerNonUserCode()]
             get
@@ -97,9 +97,9 @@ namespace ProcessExecuter
         }
 
         [AccessedThroughProperty("atmFlowTime")]
-        private AxBelrovioControls.AxBelrovioTime _atmFlowTime;
+        private AxAtashControls.AxAtashTime _atmFlowTime;
 
-        internal virtual AxBelrovioControls.AxBelrovioTime atmFlowTime
+        internal virtual AxAtashControls.AxAtashTime atmFlowTime
         {
             [DebuggerNonUserCode()]
             get

@@ -48,7 +48,7 @@ namespace ProcessExecuter
             // history, not for flowing.
             Definition.IsCalledForHistory = true;
 
-            LorbeNia atashwffrm = new LorbeNia();
+            LorbeNia.LorbeNia atashwffrm = new LorbeNia.LorbeNia();
             atashwffrm.OLEConnectionString = this.OCS;
             atashwffrm.ConnectionString = this.CS;
             atashwffrm.FormID = this.FormID;

@@ -240,10 +240,10 @@ namespace ProcessExecuter
 			// 
 			// aslFormType
 			// 
-			((global::System.Windows.Forms.AxHost)this.aslFormType).Enabled = true;
+			((global::AxAtashControls.AtashControlBase)this.aslFormType).Enabled = true;
 			((global::System.Windows.Forms.Control)this.aslFormType).Location = new global::System.Drawing.Point(9, 63);
 			((global::System.Windows.Forms.Control)this.aslFormType).Name = "aslFormType";
-			((global::System.Windows.Forms.AxHost)this.aslFormType).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("aslFormType.OcxState")));
+			((global::AxAtashControls.AtashControlBase)this.aslFormType).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("aslFormType.OcxState")));
 			((global::System.Windows.Forms.Control)this.aslFormType).Size = new global::System.Drawing.Size(308, 22);
 			((global::System.Windows.Forms.Control)this.aslFormType).TabIndex = 18;
 			// 
@@ -308,10 +308,10 @@ namespace ProcessExecuter
 			// 
 			// aslFormTitle
 			// 
-			((global::System.Windows.Forms.AxHost)this.aslFormTitle).Enabled = true;
+			((global::AxAtashControls.AtashControlBase)this.aslFormTitle).Enabled = true;
 			((global::System.Windows.Forms.Control)this.aslFormTitle).Location = new global::System.Drawing.Point(5, 5);
 			((global::System.Windows.Forms.Control)this.aslFormTitle).Name = "aslFormTitle";
-			((global::System.Windows.Forms.AxHost)this.aslFormTitle).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("aslFormTitle.OcxState")));
+			((global::AxAtashControls.AtashControlBase)this.aslFormTitle).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("aslFormTitle.OcxState")));
 			((global::System.Windows.Forms.Control)this.aslFormTitle).Size = new global::System.Drawing.Size(308, 22);
 			((global::System.Windows.Forms.Control)this.aslFormTitle).TabIndex = 25;
 			// 
@@ -340,20 +340,20 @@ namespace ProcessExecuter
 			// 
 			// adtEvent
 			// 
-			((global::System.Windows.Forms.AxHost)this.adtEvent).Enabled = true;
+			((global::AxAtashControls.AtashControlBase)this.adtEvent).Enabled = true;
 			((global::System.Windows.Forms.Control)this.adtEvent).Location = new global::System.Drawing.Point(248, 103);
 			((global::System.Windows.Forms.Control)this.adtEvent).Name = "adtEvent";
-			((global::System.Windows.Forms.AxHost)this.adtEvent).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("adtEvent.OcxState")));
+			((global::AxAtashControls.AtashControlBase)this.adtEvent).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("adtEvent.OcxState")));
 			((global::System.Windows.Forms.Control)this.adtEvent).Size = new global::System.Drawing.Size(97, 22);
 			((global::System.Windows.Forms.Control)this.adtEvent).TabIndex = 26;
 			((global::System.Windows.Forms.Control)this.adtEvent).Visible = false;
 			// 
 			// atmFlowTime
 			// 
-			((global::System.Windows.Forms.AxHost)this.atmFlowTime).Enabled = true;
+			((global::AxAtashControls.AtashControlBase)this.atmFlowTime).Enabled = true;
 			((global::System.Windows.Forms.Control)this.atmFlowTime).Location = new global::System.Drawing.Point(74, 103);
 			((global::System.Windows.Forms.Control)this.atmFlowTime).Name = "atmFlowTime";
-			((global::System.Windows.Forms.AxHost)this.atmFlowTime).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("atmFlowTime.OcxState")));
+			((global::AxAtashControls.AtashControlBase)this.atmFlowTime).OcxState = ((global::System.Windows.Forms.AxHost.State)(resources.GetObject("atmFlowTime.OcxState")));
 			((global::System.Windows.Forms.Control)this.atmFlowTime).Size = new global::System.Drawing.Size(74, 23);
 			((global::System.Windows.Forms.Control)this.atmFlowTime).TabIndex = 25;
 			((global::System.Windows.Forms.Control)this.atmFlowTime).Visible = false;
@@ -991,6 +991,19 @@ namespace ProcessExecuter
 			}
 		}
 
+		/// <summary>A typed form ID selects that form in aslFormTitle; an empty or zero ID clears it.</summary>
+		private void txtFormID_Leave(object sender, global::System.EventArgs e)
+		{
+			if (Conversion.Val(this.txtFormID.Text) > 0d)
+			{
+				this.aslFormTitle.ID = checked((int)global::System.Math.Round(Conversion.Val(this.txtFormID.Text)));
+			}
+			else
+			{
+				this.aslFormTitle.SetNull();
+			}
+		}
+
 		private void aslFormType_Change(object sender, global::System.EventArgs e)
 		{
 			if (!this.aslFormType.IsNull)
@@ -1053,7 +1066,7 @@ namespace ProcessExecuter
 			// Polled on every tick. OK needs a form type plus either "new", a chosen title, or a
 			// typed ID greater than 0.
 			this.cmdOK.Enabled = (hasFormType & this.optNew.Checked) | (hasFormType & (!this.aslFormTitle.IsNull | Conversion.Val(this.txtFormID.Text) > 0d));
-			((global::System.Windows.Forms.AxHost)this.aslFormTitle).Enabled = hasFormType & !string.IsNullOrEmpty(this.aslFormTitle.ViewMajor) & !this.optNew.Checked;
+			((global::AxAtashControls.AtashControlBase)this.aslFormTitle).Enabled = hasFormType & !string.IsNullOrEmpty(this.aslFormTitle.ViewMajor) & !this.optNew.Checked;
 		}
 
 		private void optAll_CheckedChanged(object sender, global::System.EventArgs e)

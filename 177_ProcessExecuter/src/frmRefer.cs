@@ -40,7 +40,7 @@ namespace ProcessExecuter
 		/// assigned control can raise the event into this form. Assigning the same control again
 		/// leaves the handler attached once. Assigning null only detaches.
 		/// </summary>
-		internal virtual AxBelrovioControls.AxBelrovioSelector aslDest
+		internal virtual AxAtashControls.AxAtashSelector aslDest
 		{
 			get { return _aslDest; }
 			set
@@ -173,7 +173,7 @@ namespace ProcessExecuter
 			set { _CreatorPicture = value; }
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioSelector aslFollower
+		internal virtual AxAtashControls.AxAtashSelector aslFollower
 		{
 			get { return _aslFollower; }
 			// Unlike aslDest, this setter attaches no Change handler. Replacing the follower
@@ -187,7 +187,7 @@ namespace ProcessExecuter
 			set { _LabelX1 = value; }
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioDate adtDeadline
+		internal virtual AxAtashControls.AxAtashDate adtDeadline
 		{
 			get { return _adtDeadline; }
 			set { _adtDeadline = value; }
@@ -209,7 +209,7 @@ namespace ProcessExecuter
 		/// No handler is attached to the priority selector either, so changing its value runs no
 		/// code in this form through this property.
 		/// </summary>
-		internal virtual AxBelrovioControls.AxBelrovioSelector aslPriority
+		internal virtual AxAtashControls.AxAtashSelector aslPriority
 		{
 			get { return _aslPriority; }
 			set { _aslPriority = value; }
@@ -380,19 +380,19 @@ namespace ProcessExecuter
 			}
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioTime atmFlowTime
+		internal virtual AxAtashControls.AxAtashTime atmFlowTime
 		{
 			get { return _atmFlowTime; }
 			set { _atmFlowTime = value; }
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioDate adtFlowDate
+		internal virtual AxAtashControls.AxAtashDate adtFlowDate
 		{
 			get { return _adtFlowDate; }
 			set { _adtFlowDate = value; }
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioDate adtEvent
+		internal virtual AxAtashControls.AxAtashDate adtEvent
 		{
 			get { return _adtEvent; }
 			set { _adtEvent = value; }
@@ -416,7 +416,7 @@ namespace ProcessExecuter
 			}
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioDate adtBack
+		internal virtual AxAtashControls.AxAtashDate adtBack
 		{
 			get { return _adtBack; }
 			set { _adtBack = value; }
@@ -552,10 +552,10 @@ namespace ProcessExecuter
 			set { _ButtonX1 = value; }
 		}
 
-		internal virtual AxBelrovioControls.AxBelrovioDate AxBelrovioDate1
+		internal virtual AxAtashControls.AxAtashDate AxBelrovioDate1
 		{
-			get { return _AxBelrovioDate1; }
-			set { _AxBelrovioDate1 = value; }
+			get { return _AxAtashDate1; }
+			set { _AxAtashDate1 = value; }
 		}
 
 		internal virtual DevComponents.DotNetBar.LabelX LabelX5

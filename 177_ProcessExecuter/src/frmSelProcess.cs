@@ -44,10 +44,10 @@ namespace ProcessExecuter
                     if (Definition.ExistINProcess(Conversions.ToLong(Definition.DataHub.rssqlCommon1.Fields("ProcessInstanceID"))))
                     {
                         string Text;
-                        // CurrentPositionID is read late-bound through its Value and compared
-                        // loosely with the session position. Equal means the run sits in the
+                        // CurrentPositionID (the field's value) is compared loosely with the
+                        // session position. Equal means the run sits in the
                         // user's work list.
-                        if (Operators.ConditionalCompareObjectEqual(UserSession.PositionID, NewLateBinding.LateGet(Definition.DataHub.rssqlCommon1.Fields("CurrentPositionID"), null, "Value", new object[0], null, null, null), false))
+                        if (Operators.ConditionalCompareObjectEqual(UserSession.PositionID, Definition.DataHub.rssqlCommon1.Fields("CurrentPositionID"), false))
                         {
                             Text = "بلي";
                         }

@@ -644,6 +644,15 @@ namespace ProcessExecuter
 		{
 		}
 
+		/// <summary>Expands a node that has children; AfterExpand loads a branch still holding its placeholder.</summary>
+		private void ManualExpand(TreeNode node)
+		{
+			if (node != null && node.Nodes.Count > 0)
+			{
+				node.Expand();
+			}
+		}
+
 		/// <summary>
 		/// Rebuilds the whole tree around the current form from Definition.WorkInfo. The value
 		/// passed in MotherKey is ignored and replaced with the root node key. Child nodes are then
