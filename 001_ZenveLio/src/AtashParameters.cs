@@ -7,7 +7,7 @@ namespace ZenveLio
     using System.Windows.Forms;
     using FormExecuter.Classes;
 
-public class AtashParameters : UserControl
+public partial class AtashParameters : UserControl
     {
         public const int ROWHEITH = 25;
         public int COLWIDTH = 280;
@@ -265,7 +265,7 @@ public class AtashParameters : UserControl
                     dat.Add(DatePicker);
                     nindex = dat.Count - 1;
                     ((System.Windows.Forms.Control)dat[nindex]).Name = "dat_" + nindex;
-                    ((System.Windows.Forms.AxHost)dat[nindex]).Enabled = true;
+                    ((System.Windows.Forms.Control)dat[nindex]).Enabled = true;
                     ((System.Windows.Forms.Control)dat[nindex]).Location = new System.Drawing.Point(37, 78);
                     ((System.Windows.Forms.Control)dat[nindex]).Size = new System.Drawing.Size(97, 22);
                     ((System.Windows.Forms.Control)dat[nindex]).TabIndex = 0;

@@ -37,7 +37,7 @@ namespace ZenveLio
                 {
                     if (ShowFlatternParameters)      // all parameters in horizental mode
                     {
-                        if (BelrovioParameters1.UserChoice == false)
+                        if (AtashParameters1.UserChoice == false)
                         {
                             this_Query = localEQuery;
                         }
@@ -56,7 +56,7 @@ namespace ZenveLio
                         {
                             if (ShowFlatternParameters)      // all parameters in horizental mode
                             {
-                                if (BelrovioParameters1.UserChoice == false)
+                                if (AtashParameters1.UserChoice == false)
                                 {
                                     retValue = true;
                                     Cursor.Current = Cursors.Default;
@@ -64,8 +64,8 @@ namespace ZenveLio
                                 }
                                 else
                                 {
-                                    BelrovioParameters1.UserChoice = false;
-                                    result = BelrovioParameters1.result;
+                                    AtashParameters1.UserChoice = false;
+                                    result = AtashParameters1.result;
                                 }
                             }
                             else        // some parameters in vertical mode
@@ -518,7 +518,7 @@ namespace ZenveLio
                     finally
                     {
                         if (rs != null)
-                            rs.Dispose();        
+                            rs = null;      // only lets go: the rows are read from rssqlCommon2 below
                     }
 
                     if (isTransposeFlexTree())

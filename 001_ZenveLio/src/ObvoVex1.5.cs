@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using FormExecuter.Classes;
 using DevComponents.DotNetBar;
-using AxBelrovioControls;
+using AxAtashControls;
 
 namespace ZenveLio
 {

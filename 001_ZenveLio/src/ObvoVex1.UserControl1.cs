@@ -479,7 +479,7 @@ namespace ZenveLio
 
                             string PrimaryKeyControl = "";
                             getPrimaryKeyControl(out PrimaryKeyControl);
-                            curID = DBVal(PrimaryKeyControl);
+                            CurID = DBVal(PrimaryKeyControl);
 
                             rssqlCommon1.Open("Select LastUpdaterUserID, LastUpdateDate, FarsiLastUpdateDate " +
                                               "from tblAtashLog " +

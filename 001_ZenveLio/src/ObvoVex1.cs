@@ -179,7 +179,7 @@ namespace ZenveLio
             using (rssqlCommon1)
             {
 
-                rssqlCommon1.Source = "Select * from tblAtashSystemParameters Where ID=123 && Value=1";
+                rssqlCommon1.Source = "Select * from tblAtashSystemParameters Where ID=123 and Value=1";
                 rssqlCommon1.Open();
                 // CFDNet is true only if the system-parameter row exists with Value=1. It is
                 // passed on to the opened report.
@@ -531,9 +531,9 @@ namespace ZenveLio
                     "on " +
                     " tblAtashTable.Name = tblAtashTableFormRelationship.TableName " +
                     "Where " +
-                    "IsPrimaryKey=1" + " && " +
-                    "IsMaster=1" + " && " +
-                    "IsNull(IsMaster, 1)=1" + " && " +
+                    "IsPrimaryKey=1" + " and " +
+                    "IsMaster=1" + " and " +
+                    "IsNull(IsMaster, 1)=1" + " and " +
                     "tblAtashTableFormRelationship.FormTypeID=" + FormTypeID);
 
                 if (rssqlCommand3.RecordCount > 0)
@@ -930,7 +930,7 @@ namespace ZenveLio
                 // string was received, and the Tag's ParametersShowed is TRUE, ignoring case.
                 if (ShowFlatternParameters && thisReceivedParameterString == "")
                 {
-                    if (FormExecuter.Classes.Util.UCase(FormExecuter.Classes.Util.Property(AtashParameters1.Tag, "ParametersShowed")) == "TRUE")
+                    if (FormExecuter.Classes.Util.UCase(FormExecuter.Classes.Util.Property((string)AtashParameters1.Tag, "ParametersShowed")) == "TRUE")
                     {
                         AtashParameters1.Visible = true;
                         AtashParameters1.Width = this.Width;

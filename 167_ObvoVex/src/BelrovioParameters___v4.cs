@@ -12,7 +12,7 @@ namespace ObvoVex
 	[Guid("F64B30BC-78F4-46E4-94B3-1725FD09D483")]
 	[ComImport]
 	[TypeLibType(16)]
-	public interface BelrovioParameters___v4
+	public interface _BelrovioParameters
 	{
 		/// <summary>
 		/// Both list strings are BSTRs. A null string marshals as a null BSTR, not as an empty one.

@@ -86,7 +86,7 @@ namespace ObvoVex
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ObvoVex.__BelrovioParameters\0\0")]
 	[ComImport]
-	public class BelrovioParametersClass :
+	public partial class BelrovioParametersClass :
 		 _BelrovioParameters,
 		 BelrovioParameters,
 		 __BelrovioParameters_Event
@@ -314,7 +314,7 @@ namespace ObvoVex
 		{
 			// Runs the finalization logic directly, then stops the garbage collector from running
 			// it a second time.
-			this.Finalize();
+			this.Cleanup();
 			System.GC.SuppressFinalize(this);
 		}
 	}
@@ -821,7 +821,7 @@ namespace ObvoVex
 
 		public void Dispose()
 		{
-			this.Finalize();
+			this.Cleanup();
 			System.GC.SuppressFinalize(this);
 		}
 	}

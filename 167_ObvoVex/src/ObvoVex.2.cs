@@ -9,7 +9,7 @@ namespace ObvoVex
     [global::System.Runtime.InteropServices.GuidAttribute("644051DB-428B-4C0F-957F-744FCCCD344A")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)16)]
-    public interface ObvoVex1___v5
+    public interface _ObvoVex1
     {
         /// <summary>
         /// The DispId is the number IDispatch uses to find this member in late-bound calls. The

@@ -14,7 +14,7 @@ namespace ObvoVex
 	[ClassInterface(ClassInterfaceType.None)]
 	[ComSourceInterfaces("ObvoVex.__ObvoVex1\0\0")]
 	[ComImport]
-	public class ObvoVex1Class : _ObvoVex1, ObvoVex1, __ObvoVex1_Event
+	public partial class ObvoVex1Class : _ObvoVex1, ObvoVex1, __ObvoVex1_Event
 	{
 		/// <summary>
 		/// Row and Col are passed by reference, so locals are required and the component may change

@@ -112,7 +112,7 @@ namespace FormExecuter.Classes
         }
 
         /// <summary>The SqlClient form of an OLE DB connection string: the keys SqlClient knows.</summary>
-        internal static string SqlConnectionStringOf(string oleConnectionString)
+        public static string SqlConnectionStringOf(string oleConnectionString)
         {
             var ole = new DbConnectionStringBuilder { ConnectionString = oleConnectionString ?? "" };
             var sql = new SqlConnectionStringBuilder();

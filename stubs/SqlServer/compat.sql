@@ -23,6 +23,12 @@ create operator <> (leftarg = boolean, rightarg = integer, function = bit_ne);
 create operator <> (leftarg = integer, rightarg = boolean, function = bit_ne);
 update pg_cast set castcontext = 'a' where castsource = 'integer'::regtype and casttarget = 'boolean'::regtype;
 
+-- A text compared with an int, as SQL Server converts it (as in Where Value=1 on a varchar column):
+-- equal when the text is that number. Only a typed int on the right takes it; 'literal' comparisons stay text.
+create function text_eq_int(text, integer) returns boolean language sql immutable as
+  'select $1 ~ ''^\s*[-+]?\d+\s*$'' and $1::integer = $2';
+create operator = (leftarg = text, rightarg = integer, function = text_eq_int);
+
 -- String concatenation with +.
 create function str_plus(text, text) returns text language sql immutable as 'select $1 || $2';
 create operator + (leftarg = text, rightarg = text, function = str_plus);

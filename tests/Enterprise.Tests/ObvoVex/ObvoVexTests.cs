@@ -1,0 +1,128 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxMSHierarchicalFlexGridLib;
+using AxObvoVex;
+using Enterprise.Tests.AtashControls;
+using Enterprise.Tests.SqlServer;
+using FormExecuter.Classes;
+using Xunit;
+using ZenveLio;
+
+namespace Enterprise.Tests.ObvoVex
+{
+    // The report control as the programs place it (173 frmMain.5/7), on the seeded reports of db/50-obvovex.sql:
+    // 100 lists the account documents, 101 asks their code first and opens the chosen document's form.
+    public class ObvoVexTests
+    {
+        static ObvoVex1 Place(Form host)
+        {
+            UserSession.ConnectionString = SqlServerStandIn.ConnectionString;
+            var report = new ObvoVex1 { Dock = DockStyle.Fill };
+            host.Size = new System.Drawing.Size(900, 600);
+            host.Controls.Add(report);
+            host.Show();
+            report.OleConnectionString = SqlServerStandIn.OleConnectionString;
+            report.UserID = 1;
+            report.EmployeeID = 1;
+            report.PositionID = 1;
+            return report;
+        }
+
+        static string[] Codes(AxMSHFlexGrid grid)
+        {
+            var codes = new string[grid.Rows - 1];
+            for (int r = 1; r < grid.Rows; r++) codes[r - 1] = grid.get_TextMatrix(r, 2);
+            return codes;
+        }
+
+        [Fact]
+        public void ViewFillsTheGridWithTheReportsRows()
+        {
+            using (var host = new Form())
+            {
+                ObvoVex1 report = Place(host);
+                Assert.True(report.View(100));
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                Assert.Equal(new[] { "ID", "Code", "FarsiDate", "Description" }, new[] { grid.get_TextMatrix(0, 1), grid.get_TextMatrix(0, 2), grid.get_TextMatrix(0, 3), grid.get_TextMatrix(0, 4) });
+                Assert.Equal(new[] { "1", "2" }, Codes(grid));
+                Assert.Equal("فروش نقدی", grid.get_TextMatrix(2, 4));
+            }
+        }
+
+        [Fact]
+        public void ACodeAskedInTheParameterPanelNarrowsTheRows()
+        {
+            using (var host = new Form())
+            {
+                ObvoVex1 report = Place(host);
+                Assert.True(report.View(101));
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                var parameters = host.Find<AtashParameters>("AtashParameters1");
+                Assert.True(parameters.Visible);
+
+                host.Find<TextBox>("txt_0").Text = "2";
+                host.Find<Button>("cmdOK").PerformClick();
+                Assert.Equal(new[] { "2" }, Codes(grid));
+                Assert.Equal("@1=2;", parameters.ListOfParameters);
+
+                host.Find<TextBox>("txt_0").Text = "";
+                host.Find<Button>("cmdOK").PerformClick();
+                Assert.Equal(new[] { "1", "2" }, Codes(grid));
+            }
+        }
+
+        // Report 101's rows open the report again on the code asked (tblAtashRelatedReports); the document chosen there
+        // is handed to the host as its form type (the one report 101 searches) and key.
+        [Fact]
+        public void DoubleClickingARowOpensTheRelatedReportAndInvokesTheChosenDocumentsForm()
+        {
+            using (var host = new Form())
+            {
+                ObvoVex1 report = Place(host);
+                __ObvoVex1_InvokeViewEvent invoked = null;
+                object sender = null;
+                report.InvokeView += (s, e) => { sender = s; invoked = e; };
+                report.View(101);
+                host.Find<TextBox>("txt_0").Text = "2";
+                host.Find<Button>("cmdOK").PerformClick();
+
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                int listed = 0;
+                Dialogs.Drive("cmdChoose", dialog =>
+                {
+                    var rows = dialog.Controls.OfType<DataGridView>().Single();
+                    listed = rows.Rows.Count;
+                    rows.CurrentCell = rows[0, 0];
+                    dialog.Find<Button>("cmdChoose").PerformClick();
+                }, () => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { System.EventArgs.Empty }));
+
+                Assert.Equal(1, listed);
+                Assert.Same(report, sender);
+                Assert.Equal(100, invoked.formTypeID);
+                Assert.Equal("ID=2", invoked.uniqueWC);
+            }
+        }
+
+        // A row of the search report of a form type: its key is found from tblAtashColumn (FindUniqueWC).
+        [Fact]
+        public void MovingToARowTellsTheHostItsFormAndKey()
+        {
+            using (var host = new Form())
+            {
+                ObvoVex1 report = Place(host);
+                int changes = 0;
+                report.ViewCelChange += (s, e) => changes++;
+                report.View(101);
+                host.Find<Button>("cmdOK").PerformClick();
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+
+                grid.CurrentCell = grid[1, 2];
+                Assert.Equal(1, changes);
+                Assert.Equal(100, report.FormTypeID);
+                Assert.Equal(2, report.FormID);
+                Assert.Equal("ID=2", report.UniqueWC);
+            }
+        }
+    }
+}
