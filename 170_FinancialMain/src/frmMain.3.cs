@@ -125,10 +125,8 @@ namespace FinancialMain
             string isContractSystem = "0";
             string isProductionSystem = "0";
 
-            // dsst is reused, so each Fill into "ParameterValue" appends to the same table, and
-            // the loop also walks rows left by the earlier parameter queries. Each flag ends with
-            // the last row in the table. That row comes from this query only when this query
-            // returned one, so reordering or dropping a query changes what the later flags read.
+            // Each parameter query fills a new DataSet, so a missing row leaves its flag at the
+            // default and does not take the row of the query before.
             mySelectQuery = "Select Value from tblBelrovioSystemParameters Where ID=201";
             cmd.CommandText = mySelectQuery;
             myCommand = new SqlDataAdapter(cmd);
@@ -142,6 +140,7 @@ namespace FinancialMain
                 isBankSystem = (String)row[0];
             }
 
+            dsst = new DataSet();
             mySelectQuery = "Select Value from tblBelrovioSystemParameters Where ID=2701";
             cmd.CommandText = mySelectQuery;
             myCommand = new SqlDataAdapter(cmd);
@@ -154,6 +153,7 @@ namespace FinancialMain
                 isContractSystem = (String)row[0];
             }
             
+            dsst = new DataSet();
             mySelectQuery = "Select Value from tblBelrovioSystemParameters Where ID=401";
             cmd.CommandText = mySelectQuery;
             myCommand = new SqlDataAdapter(cmd);
@@ -166,6 +166,7 @@ namespace FinancialMain
                 isProductionSystem = (String)row[0];
             }
 
+            dsst = new DataSet();
             mySelectQuery = "Select Value from tblBelrovioSystemParameters Where ID=311";
             cmd.CommandText = mySelectQuery;
             myCommand = new SqlDataAdapter(cmd);
@@ -259,38 +260,38 @@ namespace FinancialMain
             Statusbar1.Items[0].Text = "کاربر: " + userFullName;
 			Statusbar1.Items[3].Text = "سرور: " + ServerNet;
             Statusbar1.Items[4].Text = "بانک اطلاعاتی: " + DBName;
-            // Hour and minute are not zero padded, so 9:05 shows as "9:5". The text is set once
-            // during load.
+            // Hour and minute are not zero padded, so 9:05 shows as "9:5". RefrehPeriodTimer_Tick
+            // keeps it current.
             Statusbar1.Items[5].Text = DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString();
-            // The remainder is always 0 to 6 and every case overwrites item 6, so this date text
-            // is always replaced by the weekday and time.
+            // The remainder is always 0 to 6 and every case puts the weekday before this date,
+            // so item 6 shows the weekday and the date, and item 5 the time.
             Statusbar1.Items[6].Text = comToday.FarsiDate;
             DateTime baseDT = new DateTime(2008, 3, 22);
             // The base day is labelled Saturday, so a remainder of 0 maps to "شنبه". A day 9 days
             // after the base gives 9 % 7 = 2, which is "دوشنبه". The weekday name is joined with
-            // the time from item 5.
+            // the date in item 6.
             switch (Math.Abs((baseDT - DateTime.Today).Days) % 7)
             {
                 case 0:
-                    Statusbar1.Items[6].Text = "شنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "شنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 1:
-                    Statusbar1.Items[6].Text = "یکشنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "یکشنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 2:
-                    Statusbar1.Items[6].Text = "دوشنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "دوشنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 3:
-                    Statusbar1.Items[6].Text = "سه شنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "سه شنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 4:
-                    Statusbar1.Items[6].Text = "چهارشنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "چهارشنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 5:
-                    Statusbar1.Items[6].Text = "پنجشنبه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "پنجشنبه, " + Statusbar1.Items[6].Text;
                     break;
                 case 6:
-                    Statusbar1.Items[6].Text = "جمعه, " + Statusbar1.Items[5].Text;
+                    Statusbar1.Items[6].Text = "جمعه, " + Statusbar1.Items[6].Text;
                     break;
             }
 
@@ -729,7 +730,7 @@ namespace FinancialMain
                                             accDocObj.OtherWhereClause = accDocObj.OtherWhereClause + " and (isnull(IsFinalized,0)=0 and FinalizerID is null and ConfirmerID is not null) ";
                                             break;
                                         case 3: //سند نهائی شده
-                                            accDocObj.OtherWhereClause = accDocObj.OtherWhereClause + " and (isnull(IsFinalized,0)=0 and (IsFinalized=1 or FinalizerID is not null)) ";
+                                            accDocObj.OtherWhereClause = accDocObj.OtherWhereClause + " and (IsFinalized=1 or FinalizerID is not null) ";
                                             break;
                                     }
                                 accDocObj.ViewTrans();

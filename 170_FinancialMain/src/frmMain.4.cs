@@ -184,7 +184,7 @@ namespace FinancialMain
                                                 break;
 
                                             case 3:
-                                                transfer.OtherWhereClause = transfer.OtherWhereClause + " and (isnull(IsFinalized,0)=0 and (IsFinalized=1 or FinalizerID is not null)) ";
+                                                transfer.OtherWhereClause = transfer.OtherWhereClause + " and (IsFinalized=1 or FinalizerID is not null) ";
                                                 break;
                                         }
                                     }
@@ -386,7 +386,7 @@ namespace FinancialMain
                                 // PeriodID is assigned before View is called.
                                 case 1:
                                 {
-                                    AxObvoVex.AxObvoVex1 report = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report);
                                     report.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report.Location = new Point(0, 3);
@@ -413,7 +413,7 @@ namespace FinancialMain
                                 }
                                 case 0x10:
                                 {
-                                    AxObvoVex.AxObvoVex1 report2 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report2 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report2);
                                     report2.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report2.Location = new Point(0, 3);
@@ -430,7 +430,7 @@ namespace FinancialMain
                                 }
                                 case 0x11:
                                 {
-                                    AxObvoVex.AxObvoVex1 report3 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report3 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report3);
                                     report3.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report3.Location = new Point(0, 3);
@@ -447,7 +447,7 @@ namespace FinancialMain
                                 }
                                 case 0x12:
                                 {
-                                    AxObvoVex.AxObvoVex1 report4 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report4 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report4);
                                     report4.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report4.Location = new Point(0, 3);
@@ -464,7 +464,7 @@ namespace FinancialMain
                                 }
                                 case 0x13:
                                 {
-                                    AxObvoVex.AxObvoVex1 report5 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report5 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report5);
                                     report5.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report5.Location = new Point(0, 3);
@@ -481,7 +481,7 @@ namespace FinancialMain
                                 }
                                 case 20:
                                 {
-                                    AxObvoVex.AxObvoVex1 report6 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report6 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report6);
                                     report6.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report6.Location = new Point(0, 3);
@@ -498,7 +498,7 @@ namespace FinancialMain
                                 }
                                 case 0x15:
                                 {
-                                    AxObvoVex.AxObvoVex1 report7 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report7 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report7);
                                     report7.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report7.Location = new Point(0, 3);
@@ -515,7 +515,7 @@ namespace FinancialMain
                                 }
                                 case 0x16:
                                 {
-                                    AxObvoVex.AxObvoVex1 report8 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report8 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report8);
                                     report8.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report8.Location = new Point(0, 3);
@@ -797,7 +797,7 @@ namespace FinancialMain
                                 // date controls are hidden.
                                 case 1:
                                 {
-                                    AxObvoVex.AxObvoVex1 report9 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report9 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report9);
                                     report9.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report9.Location = new Point(0, 3);
@@ -817,7 +817,7 @@ namespace FinancialMain
                                 }
                                 case 2:
                                 {
-                                    AxObvoVex.AxObvoVex1 report10 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report10 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report10);
                                     report10.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report10.Location = new Point(0, 3);
@@ -837,7 +837,7 @@ namespace FinancialMain
                                 }
                                 case 3:
                                 {
-                                    AxObvoVex.AxObvoVex1 report11 = new AxObvoVex.AxObvoVex1();
+                                    ZenveLio.ObvoVex1 report11 = new ZenveLio.ObvoVex1();
                                     this.panel1.Controls.Add(report11);
                                     report11.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                                     report11.Location = new Point(0, 3);

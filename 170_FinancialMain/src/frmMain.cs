@@ -210,7 +210,7 @@ namespace FinancialMain
         /// declaration order from 0. Insert new members at the end so existing values keep their
         /// numbers.
         /// </summary>
-        enum SystemName { AccountingSystem, ContractSystem, TreasurySystem, BaseInfoSystem, ReportSystem, AccountTreeSystem, AssetAccounting };
+        enum SystemName { AccountingSystem, ContractSystem, TreasurySystem, BaseInfoSystem, ReportSystem, AccountTreeSystem, AssetAccounting, Sales, Purchase };
         enum TabName { SystemTab, AccountingTab, TreasuryTab, ActingTab, TreasuryDraftTab, BankTab };
         #endregion
         /// <summary>

@@ -7,7 +7,11 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public class Office2007Form : Form { }
+    public class Office2007Form : Form
+    {
+        /// <summary>The tooltip of the form's icon; kept as set.</summary>
+        public string IconTooltip { get; set; }
+    }
 
     public class LabelX : Label
     {

@@ -12,6 +12,7 @@ namespace DevComponents.DotNetBar
     public enum eBorderType { None, SingleLine, DoubleLine, Etched }
     public enum eButtonColor { OrangeWithBackground, MagentaWithBackground }
     public enum eButtonStyle { Default, ImageAndText }
+    public enum eCalendarType { } // only as the type of an unused field (170)
     public enum eColorSchemePart
     {
         None, BarBackground, BarBackground2, BarDockedBorder, ExplorerBarBackground, ExplorerBarBackground2, ItemText,

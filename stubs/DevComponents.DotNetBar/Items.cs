@@ -198,11 +198,12 @@ namespace DevComponents.DotNetBar
         internal override bool PictureOnTop => ImagePosition == eImagePosition.Top;
         internal override bool Highlighted => isChecked;
 
-        /// <summary>Raises Click; a button with sub-items then drops them down under itself.</summary>
+        /// <summary>Raises Click; a button with sub-items then drops them down under itself (also when
+        /// AutoExpandOnClick asks it to, as the start button of a ribbon does).</summary>
         internal override void OnClick(ItemControl host)
         {
             base.OnClick(host);
-            if (host == null || !ShowSubItems || SubItems.Count == 0) return;
+            if (host == null || !(ShowSubItems || AutoExpandOnClick) || SubItems.Count == 0) return;
             ContextMenuStrip menu = new ContextMenuStrip { RightToLeft = host.RightToLeft };
             AddMenuItems(menu.Items, SubItems);
             menu.Show(host, new Point(Bounds.Left, Bounds.Bottom));

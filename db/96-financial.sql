@@ -1,0 +1,7 @@
+-- FinancialMain (170) (PostgreSQL, see schema.sql for the dialect): the account classes, whose names are the
+-- captions of the entity buttons frmMain shows (LoadAccountClass); ViewMajor is the selector view of a class,
+-- as the report control reads it.
+create table if not exists tblAccountClass (ID integer primary key, Name varchar(100), ViewMajor varchar(128));
+insert into tblAccountClass (ID, Name, ViewMajor) values
+  (1, 'افراد و سازمانها', null), (2, 'کارمندان', null), (3, 'شعب', 'vwAccountBranchMajor'), (4, 'حسابهای بانکی', 'vwRecPayBankAccountMajor')
+  on conflict (ID) do nothing;
