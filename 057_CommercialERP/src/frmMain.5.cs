@@ -61,7 +61,7 @@ namespace CommercialERP
 				ResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 
 				// comReport
-				this.comReport = new AxObvoVex.AxObvoVex1();
+				this.comReport = new ZenveLio.ObvoVex1();
 				this.tabControlPanel12.Controls.Add(this.comReport);
 				this.comReport.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
 					| System.Windows.Forms.AnchorStyles.Left)

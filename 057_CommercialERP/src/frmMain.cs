@@ -142,7 +142,7 @@ namespace CommercialERP
 		/// </summary>
 		private AxcomSaleOrder.AxcomSaleOrder1 comSaleOrderGot;
 		private AxcomSaleOrder.AxcomSaleOrder1 comSaleOrderFinal;
-		private AxObvoVex.AxObvoVex1 comReport;
+		private ZenveLio.ObvoVex1 comReport;
 		private AxcomSaleOrder.AxcomSaleOrder1 comSaleOrderNonGot;
 		private AxcomSaleReturn.AxcomSaleRtrn comSaleRtrnFinal;
 		private AxcomSaleInvoice.AxcomSaleInvoice1 comSaleInvoiceFinal;

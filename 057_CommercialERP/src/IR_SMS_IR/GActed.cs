@@ -30,4 +30,8 @@ namespace CommercialERP.IR_SMS_IR {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
     public delegate void reserveDelCompletedEventHandler(object sender, reserveDelCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    public delegate void sendCompletedEventHandler(object sender, sendCompletedEventArgs e);
 }
