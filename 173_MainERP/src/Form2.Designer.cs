@@ -32,7 +32,7 @@ namespace MainERP
             this.rControl = new DevComponents.DotNetBar.RibbonControl();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btmCreateObject = new System.Windows.Forms.Button();
-            this.comRep = new AxObvoVex.AxObvoVex1();
+            this.comRep = new ZenveLio.ObvoVex1();
             this.comToday = new AxAtashControls.AxAtashDate();
             this.office2007StartButton = new DevComponents.DotNetBar.Office2007StartButton();
             this.itemContainerStart = new DevComponents.DotNetBar.ItemContainer();
@@ -327,7 +327,7 @@ namespace MainERP
         private DevComponents.DotNetBar.RibbonControl rControl;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button btmCreateObject;
-        private AxObvoVex.AxObvoVex1 comRep;
+        private ZenveLio.ObvoVex1 comRep;
         private AxAtashControls.AxAtashDate comToday;
         private DevComponents.DotNetBar.Office2007StartButton office2007StartButton;
         private DevComponents.DotNetBar.ItemContainer itemContainerStart;

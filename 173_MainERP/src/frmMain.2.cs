@@ -96,7 +96,7 @@ namespace MainERP
             this.tabControl1 = new DevComponents.DotNetBar.TabControl();
             this.groupPanel1 = new DevComponents.DotNetBar.Controls.GroupPanel();
             this.btmCreateObject = new System.Windows.Forms.Button();
-            this.comRep = new AxObvoVex.AxObvoVex1();
+            this.comRep = new ZenveLio.ObvoVex1();
             this.comToday = new AxAtashControls.AxAtashDate();
             this.lblDocumentType = new DevComponents.DotNetBar.LabelX();
             this.sltDocumentType = new AxAtashControls.AxAtashSelector();
@@ -1376,7 +1376,6 @@ namespace MainERP
             this.btmProcessBuilder.Name = "btmProcessBuilder";
             this.btmProcessBuilder.SubItemsExpandWidth = 24;
             this.btmProcessBuilder.Text = "فرآیندساز";
-            this.btmProcessBuilder.Click += new System.EventHandler(this.btmProcessBuilder_Click);
             // 
             // btmERDBuilder
             // 

@@ -73,7 +73,7 @@ namespace MainERP
                                 switch (Util.LCase(strFileDLL))
                                 {
                                     //****************** Èò ŒÕÊœ  
-                                    case "BrariBex.AtashFormGenClass":
+                                    case "braribex.atashformgenclass":
                                         BrariBex.AtashFormGenClass objForm = (BrariBex.AtashFormGenClass)obj;
                                         objForm.OleConnectionString = FormExecuter.Classes.UserSession.OLEConnectionString;
                                         objForm.UserID = (short)FormExecuter.Classes.UserSession.ID;
@@ -83,7 +83,7 @@ namespace MainERP
                                         break;
 
                                     //****************** ObvoVex Generator  
-                                    case "ObvoVexGenerator.ObvoVexGenCM":
+                                    case "obvovexgenerator.obvovexgencls":
                                         ObvoVexGenerator.ObvoVexGenClsClass objRep = (ObvoVexGenerator.ObvoVexGenClsClass)obj;
                                         objRep.OleConnectionString = FormExecuter.Classes.UserSession.OLEConnectionString;
                                         objRep.UserID = (short)FormExecuter.Classes.UserSession.ID;
@@ -93,7 +93,7 @@ namespace MainERP
                                         break;
 
                                     //****************** ê“«—‘
-                                    case "Obvovex.ObvoVex1":
+                                    case "obvovex.obvovex1":
                                         ObvoVex.ObvoVex1 objRep1 = (ObvoVex.ObvoVex1)obj;
                                         objRep1.OleConnectionString = FormExecuter.Classes.UserSession.OLEConnectionString;
                                         objRep1.UserID = (short)FormExecuter.Classes.UserSession.ID;

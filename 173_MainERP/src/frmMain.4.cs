@@ -575,10 +575,6 @@ namespace MainERP
 
             strSQL = getUserReportSQL_by_SystemID(newSystemID, FormExecuter.Classes.UserSession.ID);
 
-            // A negative ReportID refers to the general reports tab of this system. The check
-            // below can reset only a positive ID, so the negative value stays and selects the last
-            // tab.
-            FormExecuter.Classes.UserSession.ReportID = -newSystemID;
             ADORecordSet rs = dte.rssqlDynamic;
             try
             {
@@ -590,6 +586,9 @@ namespace MainERP
                 }
                 rs.Close();
                 if (!rcount && FormExecuter.Classes.UserSession.ReportID > 0) FormExecuter.Classes.UserSession.ReportID = -1;
+                // The saved report (parameter 2002) is kept when this system lists it; otherwise the
+                // negative ReportID selects the general reports tab of this system, added last.
+                if (!rcount) FormExecuter.Classes.UserSession.ReportID = -newSystemID;
             }
             finally
             {

@@ -261,7 +261,7 @@ namespace MainERP
                 if (isSystemBuilt)
                 {
 
-                    AxObvoVex.AxObvoVex1 rep = new AxObvoVex.AxObvoVex1();
+                    ZenveLio.ObvoVex1 rep = new ZenveLio.ObvoVex1();
                     PlaceReportOnScreen(rep, rID, RepTabItem);
 
                     rep.OleConnectionString = UserSession.OLEConnectionString;

@@ -36,12 +36,12 @@ namespace MainERP
             xReport.TabIndex = 0;
             xReport.Visible = true;
             xReport.BringToFront();
-            AxObvoVex1 axReport;
+            ZenveLio.ObvoVex1 axReport;
             // Only AxObvoVex1 controls get the report event handlers. Any other control fails
             // the cast and is left on screen without them.
             try
             {
-                axReport = (AxObvoVex1)xReport;
+                axReport = (ZenveLio.ObvoVex1)xReport;
                 axReport.InvokeView += new AxObvoVex.__ObvoVex1_InvokeViewEventHandler(comReport_InvokeView);
                 axReport.InvokeClearShow += new AxObvoVex.__ObvoVex1_InvokeClearShowEventHandler(comReport_InvokeClearShow);
                 axReport.ViewCelChange += new System.EventHandler(comReport_ViewCelChange);
@@ -71,7 +71,7 @@ namespace MainERP
         /// </summary>
         private void comReport_InvokeClearShow(object sender, AxObvoVex.__ObvoVex1_InvokeClearShowEvent e)
         {
-            AxObvoVex1 axReport = (AxObvoVex1)sender;
+            ZenveLio.ObvoVex1 axReport = (ZenveLio.ObvoVex1)sender;
             int FormTypeID = e.formTypeID;
             string invokedValueStr = e.invokedValueStr;
             Util.NonformClearShow(FormTypeID, invokedValueStr);
@@ -81,7 +81,7 @@ namespace MainERP
         /// </summary>
         private void comReport_InvokeView(object sender, AxObvoVex.__ObvoVex1_InvokeViewEvent e)
         {
-            AxObvoVex1 axReport = (AxObvoVex1)sender;
+            ZenveLio.ObvoVex1 axReport = (ZenveLio.ObvoVex1)sender;
             int FormTypeID = e.formTypeID;
             string uniqueWC = e.uniqueWC;
             string invokedValueStr = e.invokedValueStr;
@@ -134,7 +134,7 @@ namespace MainERP
         /// </summary>
         private void InitiateWorkFlow()
         {
-            AxObvoVex1 xReport = (AxObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
+            ZenveLio.ObvoVex1 xReport = (ZenveLio.ObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
             FormID = xReport.FormID;
             FormTypeID = xReport.FormTypeID;
             frmflowwork.CS = UserSession.ConnectionString;
@@ -149,7 +149,7 @@ namespace MainERP
             {
                 // The attachment manager works on the record of the report in the selected tab,
                 // with delete, edit and new all allowed.
-                AxObvoVex1 xReport = (AxObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
+                ZenveLio.ObvoVex1 xReport = (ZenveLio.ObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
                 FormID = xReport.FormID;
                 FormTypeID = xReport.FormTypeID;
                 AtashControlsLx.AtashMediumClass AttachmentManager = new AtashControlsLx.AtashMediumClassClass();
@@ -200,7 +200,7 @@ namespace MainERP
                 InitiateWorkFlow();
                 // This report reference is not used after the cast. The cast still throws if the
                 // selected panel does not hold a report.
-                AxObvoVex1 xReport = (AxObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
+                ZenveLio.ObvoVex1 xReport = (ZenveLio.ObvoVex1)((Control)tbcMain.SelectedPanel).Controls[0];
                 frmflowwork.ShowHistory();
             }
             catch (Exception Ex)
@@ -214,7 +214,7 @@ namespace MainERP
             {
                 // Without wildcards, LIKE matches the whole table name. Only the first matching
                 // row's form type is used.
-                rs.Open("select * from tblAtashTableFormRelationship where tablename like 'tbldeclaration'");
+                rs.Open("select * from tblAtashTableFormRelationship where tablename like 'tblAtashDeclaration'");
                 if (rs.RecordCount > 0)
                 {
                     int FormTypeID = Util.DBVal(rs.Fields("formtypeid").ToString());
@@ -246,7 +246,7 @@ namespace MainERP
                 // relative to the report that had focus and not to a stale selection.
                 for (int i = 0; i <= tbcMain.Tabs.Count - 1; i++)
                 {
-                    if (((Control)(AxObvoVex1)sender).Name == tbcMain.Tabs[i].AttachedControl.Controls[0].Name)
+                    if (((Control)(ZenveLio.ObvoVex1)sender).Name == tbcMain.Tabs[i].AttachedControl.Controls[0].Name)
                     {
                         tbcMain.SelectedTabIndex = i;
                         break;
@@ -330,7 +330,7 @@ namespace MainERP
 
         private void comReport_ViewCelChange(System.Object sender, System.EventArgs e)
         {
-            AxObvoVex1 axReport = (AxObvoVex1)sender;
+            ZenveLio.ObvoVex1 axReport = (ZenveLio.ObvoVex1)sender;
             if (axReport.ShowDiagram)
             {
                 // Shows attachments only for reports whose Tag is not -1. Errors from the viewer
@@ -460,9 +460,7 @@ namespace MainERP
         {
             Object o;
             // Returns silently when the COM class is not registered, so the button does nothing.
-            System.Type t = System.Type.GetTypeFromProgID("comRole.comRol1");
-            if (t == null) return;
-            o = System.Activator.CreateInstance(t);
+            if (!Util.CreateComObject(out o, "comRole.comRol1")) return;
             comRole.comRol1 xRole = (comRole.comRol1)o;
             xRole.OLEConnectionString = UserSession.OLEConnectionString;
             xRole.UserID = (short)UserSession.ID;
@@ -479,9 +477,7 @@ namespace MainERP
         private void btnOrg_Click(object sender, EventArgs e)
         {
             Object o;
-            System.Type t = System.Type.GetTypeFromProgID("comOrganization.comOrganization1");
-            if (t == null) return;
-            o = System.Activator.CreateInstance(t);
+            if (!Util.CreateComObject(out o, "comOrganization.comOrganization1")) return;
             comOrganization.comOrganization1 xOrg = (comOrganization.comOrganization1)o;
             xOrg.OLEConnectionString = UserSession.OLEConnectionString;
             xOrg.UserID = (short)UserSession.ID;

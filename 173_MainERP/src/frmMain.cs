@@ -100,7 +100,7 @@ namespace MainERP
 		private DevComponents.DotNetBar.TabControl tbcMain;
 		private DevComponents.DotNetBar.Controls.GroupPanel groupPanel1;
 		private System.Windows.Forms.Button btmCreateObject;
-		private AxObvoVex.AxObvoVex1 comRep;
+		private ZenveLio.ObvoVex1 comRep;
 		private AxAtashControls.AxAtashDate comToday;
 		private AxAtashControls.AxAtashMdiViewer axcomMdiViewer1;
 		private System.ComponentModel.IContainer components;

@@ -1,0 +1,37 @@
+// Web-service proxy of the smsonline.ir SMS gateway (document/literal), with the one operation the program
+// calls: SendSms.
+namespace MainERP.ir_smsonline {
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.ComponentModel;
+    using System.Web.Services;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.4927")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="SendSoap", Namespace="http://tempuri.org/")]
+    public class Send : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        public Send() {
+            this.Url = global::MainERP.Properties.Settings.Default.MainERP_ir_smsonline_Send;
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/SendSms", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int SendSms(string username, string password, string[] to, string from, string text, bool isflash, string udh, ref string[] recId, ref sbyte[] status) {
+            object[] results = this.Invoke("SendSms", new object[] {
+                        username,
+                        password,
+                        to,
+                        from,
+                        text,
+                        isflash,
+                        udh,
+                        recId,
+                        status});
+            recId = ((string[])(results[1]));
+            status = ((sbyte[])(results[2]));
+            return ((int)(results[0]));
+        }
+    }
+}
