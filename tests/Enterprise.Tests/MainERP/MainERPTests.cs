@@ -1,0 +1,292 @@
+using System;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Enterprise.Tests.SqlServer;
+using FormExecuter.Classes;
+using FormExecuter.Forms;
+using Xunit;
+
+namespace Enterprise.Tests.MainERP
+{
+    // MainERP (173) as a user runs it against the SQL Server stand-in's seed (db/seed.sql, db/95-mainerp.sql): frmSplash,
+    // the login dialog, the main window with the ribbon built from the database, and the jobs started from it.
+    public class MainERPTests
+    {
+        class Stop : Exception { }
+
+        /// <summary>
+        /// Shows frmSplash, types user and password into the login dialog and confirms it; once the main window is up,
+        /// runs the steps one after another (each until it returns true; what it opens runs in a call it posts). After the
+        /// last step, once no dialog is open, an exception from the timer unwinds the splash's ShowDialog of the main
+        /// window before the splash ends the process (Process.Kill); the open windows are then closed.
+        /// </summary>
+        static void Run(string user, params Func<global::MainERP.frmMain, bool>[] steps)
+        {
+            SqlServerStandIn.Ensure();
+            int next = 0;
+            bool loggedIn = false;
+            Exception failure = null;
+            DateTime deadline = DateTime.Now.AddSeconds(60);
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                Form login = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.Find("txtUserName", true).Length > 0);
+                if (login != null && !loggedIn)
+                {
+                    loggedIn = true;
+                    login.Controls.Find("txtUserName", true)[0].Text = user;
+                    login.Controls.Find("txtPassword", true)[0].Text = user;
+                    ((Button)login.Controls.Find("btnOK", true)[0]).PerformClick();
+                    return;
+                }
+                var main = Application.OpenForms.OfType<global::MainERP.frmMain>().FirstOrDefault(f => f.Visible);
+                try
+                {
+                    if (DateTime.Now > deadline) throw new TimeoutException("step " + next + " did not end");
+                    if (main == null) return;
+                    if (next < steps.Length && steps[next](main)) next++;
+                }
+                catch (Exception ex) { failure = ex; }
+                if (failure != null || next == steps.Length)
+                {
+                    // Ended only from the main window's own loop: a dialog's loop runs in a handler of the program,
+                    // which would catch the exception (a failed step closes the dialog).
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f != main);
+                    if (dialog != null && failure != null) dialog.Close();
+                    if (dialog != null || ModalLoops() > 1) return;
+                    timer.Stop();
+                    throw new Stop();
+                }
+            };
+            var splash = new global::MainERP.frmSplash();
+            timer.Start();
+            try
+            {
+                splash.Show();
+                while (true)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            catch (Stop)
+            {
+                // The main window's modal loop was left by the exception: what the end of that loop does (Mono's
+                // Application.RunLoop) is done here, so that the next window's loop runs.
+                const BindingFlags any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+                Assembly forms = typeof(Form).Assembly;
+                object thread = forms.GetType("System.Windows.Forms.Application+MWFThread").GetProperty("Current", any).GetValue(null);
+                thread.GetType().GetProperty("MessageLoop", any).SetValue(thread, false);
+                thread.GetType().GetProperty("Context", any).SetValue(thread, null);
+                Type xplatUI = forms.GetType("System.Windows.Forms.XplatUI");
+                xplatUI.GetMethod("EndLoop", any).Invoke(null, new object[] { System.Threading.Thread.CurrentThread });
+                foreach (var main in Application.OpenForms.OfType<global::MainERP.frmMain>())
+                    xplatUI.GetMethod("SetModal", any).Invoke(null, new object[] { main.Handle, false });
+            }
+            finally
+            {
+                timer.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
+            }
+            if (failure != null) throw failure;
+        }
+
+        /// <summary>The modal loops the current call runs in (the main window's is the splash's one).</summary>
+        static int ModalLoops() => new System.Diagnostics.StackTrace().GetFrames().Count(f =>
+            f.GetMethod()?.Name == "ShowDialog" && f.GetMethod().DeclaringType == typeof(Form) && f.GetMethod().GetParameters().Length == 1);
+
+        /// <summary>A left-button press and release (twice: a double click) on the item, in the control that shows it, posted as a user's click.</summary>
+        static void Click(ItemControl host, BaseItem item, bool twice = false)
+        {
+            host.Refresh();
+            Rectangle area = item.Bounds;
+            Assert.False(area.IsEmpty, item.Text + " is not shown");
+            IntPtr at = (IntPtr)(((area.Y + area.Height / 2) << 16) | (area.X + area.Width / 2));
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            host.BeginInvoke((Action)(() =>
+            {
+                wndProc.Invoke(host, new object[] { Message.Create(host.Handle, 0x201, (IntPtr)1, at) });
+                wndProc.Invoke(host, new object[] { Message.Create(host.Handle, 0x202, IntPtr.Zero, at) });
+                if (!twice) return;
+                wndProc.Invoke(host, new object[] { Message.Create(host.Handle, 0x203, (IntPtr)1, at) });
+                wndProc.Invoke(host, new object[] { Message.Create(host.Handle, 0x202, IntPtr.Zero, at) });
+            }));
+        }
+
+        static RibbonControl Ribbon(Form main) => (RibbonControl)main.Controls.Find("rControl", true)[0];
+
+        static RibbonBar Bar(Form main, string name) => (RibbonBar)main.Controls.Find(name, true)[0];
+
+        /// <summary>Clicks the group's tab of the ribbon; done when its panel shows.</summary>
+        static Func<global::MainERP.frmMain, bool> OpenGroup(string text)
+        {
+            bool clicked = false;
+            return main =>
+            {
+                RibbonTabItem tab = Ribbon(main).Items.OfType<RibbonTabItem>().Single(t => t.Text == text);
+                if (tab.Checked && tab.Panel.Visible && tab.Panel.Controls.Count > 0) return true;
+                if (!clicked) Click(Ribbon(main), tab);
+                clicked = true;
+                return false;
+            };
+        }
+
+        static Form MessageBoxShown() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+
+        static object Scalar(string sql, params object[] values)
+        {
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                var command = new SqlCommand(sql, cn);
+                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
+                return command.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void StartLogsInLogsTheSessionAndShowsTheRibbonOfTheDatabase()
+        {
+            string[] groups = null, bar = null;
+            Run("admin", main =>
+            {
+                groups = Ribbon(main).Items.OfType<RibbonTabItem>().Select(t => t.Text).ToArray();
+                return true;
+            }, OpenGroup("مدیریت سیستم"), main =>
+            {
+                RibbonBar security = Bar(main, "rBar1");
+                bar = new[] { security.Text }.Concat(security.Items.Cast<BaseItem>().Select(i => i.Tag + " " + i.Text)).ToArray();
+                return true;
+            });
+
+            Assert.Equal(new[] { "مدیریت سیستم", "مالی و اداری" }, groups);
+            Assert.Equal(new[] { "امنیت", "p1 کاربران", "p2 سازمان", "s1 سایر عملیات" }, bar);
+            Assert.Equal("مدیر سیستم", UserSession.FullName);
+            Assert.Equal(1, Scalar("select UserID from tblAtashUserSession where EndDate is null and ID=" + UserSession.SessionID));
+        }
+
+        [Fact]
+        public void AFormButtonOpensTheFormTheSystemBuilds()
+        {
+            frmNonform opened = null;
+            Run("admin", OpenGroup("مدیریت سیستم"), main =>
+            {
+                RibbonBar security = Bar(main, "rBar1");
+                Click(security, security.Items.Cast<BaseItem>().Single(i => (string)i.Tag == "p1"));
+                return true;
+            }, main =>
+            {
+                opened = Application.OpenForms.OfType<frmNonform>().FirstOrDefault(f => f.Visible);
+                return opened != null;
+            });
+
+            Assert.Equal("کاربران", opened.Text);
+        }
+
+        [Fact]
+        public void TheHRMonthCloseIsRefusedToAUserWithoutItsPermission()
+        {
+            string month = (string)Scalar("select Value from tblAtashSystemParameters where ID=3450");
+            string title = null;
+            Run("clerk", OpenGroup("مالی و اداری"), main =>
+            {
+                RibbonBar payroll = Bar(main, "rBar20");
+                Click(payroll, payroll.Items.Cast<BaseItem>().Single(i => (string)i.Tag == "p1409"));
+                return true;
+            }, main =>
+            {
+                Form box = MessageBoxShown();
+                if (box == null) return false;
+                title = box.Text;
+                box.Close();
+                return true;
+            });
+
+            // The refusal, not the question whether to close the month.
+            Assert.Equal("اشکال", title);
+            Assert.Equal(month, Scalar("select Value from tblAtashSystemParameters where ID=3450"));
+        }
+
+        [Fact]
+        public void TheProcessStartCreatesAProcessInstanceAndOpensItsFirstForm()
+        {
+            int before = Convert.ToInt32(Scalar("select count(*) from tblAtashModelInstances where ModelID=1730"));
+            frmRun first = null;
+            Run("admin", main =>
+            {
+                var explorer = (ExplorerBar)main.Controls.Find("expBar", true)[0];
+                BaseItem start = explorer.Groups.Cast<BaseItem>().SelectMany(g => g.SubItems.Cast<BaseItem>()).Single(i => i.Name == "expBarBtiProcessStart");
+                Click(explorer, start);
+                return true;
+            }, main =>
+            {
+                Form run = Application.OpenForms.OfType<global::MainERP.frmRunProcess>().FirstOrDefault(f => f.Visible);
+                if (run == null) return false;
+                var choose = (Button)run.Controls.Find("btnSelect", true)[0];
+                run.BeginInvoke((Action)choose.PerformClick);
+                return true;
+            }, main =>
+            {
+                Form selector = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.Find("lvMajor", true).Length > 0);
+                if (selector == null) return false;
+                var list = (ListView)selector.Controls.Find("lvMajor", true)[0];
+                list.Items.Cast<ListViewItem>().Single(i => i.Text == "انتشار اطلاعیه").Selected = true;
+                ((Button)selector.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            }, main =>
+            {
+                Form run = Application.OpenForms.OfType<global::MainERP.frmRunProcess>().First(f => f.Visible);
+                var ok = (Button)run.Controls.Find("cmdOk", true)[0];
+                run.BeginInvoke((Action)ok.PerformClick);
+                return true;
+            }, main =>
+            {
+                first = Application.OpenForms.OfType<frmRun>().FirstOrDefault(f => f.Visible);
+                return first != null;
+            });
+
+            Assert.Equal(before + 1, Convert.ToInt32(Scalar("select count(*) from tblAtashModelInstances where ModelID=1730")));
+            Assert.Equal(Convert.ToInt32(Scalar("select Max(ID) from tblAtashModelInstances where ModelID=1730 and CreatorUserID=1")), first.ProcessInstanceID);
+            Assert.Equal("اطلاعیه ها", first.Text);
+        }
+
+        [Fact]
+        public void TheReportTabOfTheLastSessionIsOpenedAgain()
+        {
+            // The user's saved group, system and report (parameters 2000, 2001, 2002): accounting's documents tab.
+            foreach (var saved in new[] { (2000, 2), (2001, 3), (2002, 1733) })
+                Scalar("Delete From tblAtashSystemParametersUser Where UserID=1 and SystemParameterID=@p0; " +
+                       "Insert Into tblAtashSystemParametersUser (UserID, SystemParameterID, Value) Values (1, @p0, @p1)", saved.Item1, saved.Item2.ToString());
+            string selected = null;
+            Run("admin", main =>
+            {
+                selected = ((DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0]).SelectedTab.Tag.ToString();
+                return true;
+            });
+
+            Assert.Equal("1733", selected);
+        }
+
+        [Fact]
+        public void ADoubleClickOnTheAnnouncementsOpensTheirForm()
+        {
+            frmNonform opened = null;
+            Run("admin", main =>
+            {
+                var explorer = (ExplorerBar)main.Controls.Find("expBar", true)[0];
+                Click(explorer, explorer.Groups.Cast<BaseItem>().Single(g => g.Name == "expBarGroupItemDeclaration"), twice: true);
+                return true;
+            }, main =>
+            {
+                opened = Application.OpenForms.OfType<frmNonform>().FirstOrDefault(f => f.Visible);
+                return opened != null;
+            });
+
+            Assert.Equal("اطلاعیه ها", opened.Text);
+        }
+    }
+}
