@@ -19,7 +19,7 @@ create table if not exists tblAtashColumn (TableName varchar(128) not null, Name
 
 -- The account documents: their form type (hidden from the panels), whose search report is report 101.
 insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, SearchReportID, IsSystemBuilt)
-  values (100, 'اسناد حسابداری', false, false, 100, true, null, 101, true);
+  values (100, 'اسناد حسابداری', false, false, 100, true, null, 101, 1);
 insert into tblAtashTableFormRelationship (TableName, FormTypeID, IsMaster) values ('tblAccountDocument', 100, true);
 insert into tblAtashTable (Name, Description) values ('tblAccountDocument', 'اسناد حسابداری');
 insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsNullable) values

@@ -3,10 +3,6 @@
 -- left-panel filters (frmMain.8.cs setVisibleLeftPanel), and the payroll system with the month close and back
 -- forms (1409, 1410); a user without rights on them; reports of the security system (a tab and a list entry);
 -- the announcements and their form; the views the left-panel selectors read.
--- tblAtashFormType.IsSystemBuilt is read as a number (frmMain.3.cs and 001 ObvoVex1.cs: DBVal(...) == 1), which a bit
--- column read through SqlClient (True) never gives: it is an int, 1 for a form the system builds.
-alter table tblAtashFormType alter column IsSystemBuilt drop default,
-  alter column IsSystemBuilt type integer using IsSystemBuilt::integer, alter column IsSystemBuilt set default 0;
 insert into tblAtashSystemGroup (ID, Description, MakeHide, Sequence) values (2, 'مالی و اداری', false, 2);
 insert into tblAtashSystem (ID, Name, Description, Disable, MakeHide, GroupID, Sequence) values
   (3, 'Accounting', 'حسابداری', false, false, 2, 1),

@@ -14,8 +14,8 @@ insert into tblAtashSystemGroup (ID, Description, MakeHide, Sequence) values (1,
 insert into tblAtashSystem (ID, Name, Description, Disable, MakeHide, GroupID, Sequence) values (1, 'Security', 'امنیت', false, false, 1, 1);
 insert into tblRolePermissionOnSystem (RoleID, SystemID, HasFullAccess) values (1, 1, true);
 insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, FileName, MethodName, IsSystemBuilt) values
-  (1, 'کاربران', true, false, 1, false, 1, null, null, true),
-  (2, 'سازمان', true, true, 2, false, 1, 'comOrganization.comOrganization1.dll', 'ClearShow', false);
+  (1, 'کاربران', true, false, 1, false, 1, null, null, 1),
+  (2, 'سازمان', true, true, 2, false, 1, 'comOrganization.comOrganization1.dll', 'ClearShow', 0);
 insert into tblAtashTableFormRelationship (TableName, FormTypeID, IsMaster) values ('tblUser', 1, true);
 insert into tblAtashSystemParameters (ID, Name, Value) values (3450, 'HR month', '1403/01/01');
 insert into txUser (ID, Username, Password) values (1, 'admin', 'admin');
