@@ -24,9 +24,11 @@ insert into tblUserRole (UserID, RoleID) values (2, 2);
 insert into tblRolePermissionOnSystem (RoleID, SystemID, HasFullAccess) values (2, 20, true);
 -- Reports: of the security system one on its own tab and one in the "گزارش ها" list, of accounting one on its tab.
 insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery) values
-  (1731, 'کاربران سیستم', 1, false, 1, true, true, 'Select ID, UserName, FullName From tblUser'),
+  (1731, 'کاربران سیستم', 1, false, 1, true, true, 'Select tblUser.ID, tblUser.UserName, tblUser.FullName From tblUser'),
   (1732, 'نقش ها', 1, false, 2, false, true, 'Select ID, Name, IsAdmin From tblRole'),
   (1733, 'اسناد', 3, false, 1, true, true, 'Select ID, Code, FarsiDate, Description From tblAccountDocument');
+-- The users report is the search report of the users' form (1): its row is the record of tblUser.ID, which the workflow buttons flow.
+update tblAtashFormType set SearchReportID = 1731 where ID = 1;
 insert into tblAtashDeclaration (ID, Subject, IsExpired) values (1, 'آغاز سال مالی جدید', false), (2, 'به روز رسانی سامانه', false),
   (3, 'اطلاعیه قدیمی', true);
 -- The left-panel selectors (frmMain.3.cs LoadComponents): list views (ID, Description) and tree views (ID, ParentID, Description).

@@ -41,16 +41,18 @@ namespace CanvasDemo
 
         /// <summary>
         /// Save and validate need a model on the canvas, delete a saved one. The palette tab of
-        /// the model's type is shown: process for type 1, ERD for type 2.
+        /// the model's type is shown: process for type 1, ERD for type 2; the fixed type's, since a
+        /// new model calls this before it takes that type.
         /// </summary>
         public void EnDisControls()
         {
+            int modelType = FixedModelTypeID == -1 ? CurModelTypeID : FixedModelTypeID;
             btnSave.Enabled = formmode != FormMode.None;
             btnSaveAs.Enabled = formmode != FormMode.None;
             btnValidateModel.Enabled = formmode != FormMode.None;
             btnDelete.Enabled = formmode == FormMode.Edit;
-            ribbonTabItem2.Visible = CurModelTypeID == 1;
-            ribbonTabItem3.Visible = CurModelTypeID == 2;
+            ribbonTabItem2.Visible = modelType == 1;
+            ribbonTabItem3.Visible = modelType == 2;
         }
 
         /// <summary>

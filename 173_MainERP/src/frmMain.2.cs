@@ -1147,6 +1147,7 @@ namespace MainERP
             this.btmFormGenerator,
             this.btmReportGenerator,
             this.btmProcessBuilder,
+            this.btmERDBuilder,
             this.btmShare,
             this.btmClose});
             // 

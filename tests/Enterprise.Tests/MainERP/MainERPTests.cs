@@ -105,7 +105,13 @@ namespace Enterprise.Tests.MainERP
             host.Refresh();
             Rectangle area = item.Bounds;
             Assert.False(area.IsEmpty, item.Text + " is not shown");
-            IntPtr at = (IntPtr)(((area.Y + area.Height / 2) << 16) | (area.X + area.Width / 2));
+            Click(host, new Point(area.X + area.Width / 2, area.Y + area.Height / 2), twice);
+        }
+
+        /// <summary>A left-button press and release (twice: a double click) at the point of the control, posted as a user's click.</summary>
+        static void Click(Control host, Point point, bool twice = false)
+        {
+            IntPtr at = (IntPtr)((point.Y << 16) | point.X);
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             host.BeginInvoke((Action)(() =>
             {
@@ -133,6 +139,59 @@ namespace Enterprise.Tests.MainERP
                 clicked = true;
                 return false;
             };
+        }
+
+        /// <summary>
+        /// Opens the security system's reports (a click on its ribbon bar, where it has no button) and the tab of its users
+        /// report (1731); then, once the report control in the tab shows its grid, runs the step on that control.
+        /// </summary>
+        static Func<global::MainERP.frmMain, bool>[] UsersReport(Func<ZenveLio.ObvoVex1, bool> then)
+        {
+            bool barClicked = false, tabClicked = false;
+            return new Func<global::MainERP.frmMain, bool>[] { OpenGroup("مدیریت سیستم"), main =>
+            {
+                var tabs = (DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0];
+                if ((string)tabs.Tag == "1") return true;
+                RibbonBar security = Bar(main, "rBar1");
+                if (!barClicked) Click(security, new Point(security.Width / 2, security.Height - 4));
+                barClicked = true;
+                return false;
+            }, main =>
+            {
+                var tabs = (DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0];
+                if (tabs.SelectedPanel.Controls.Count > 0 && tabs.SelectedPanel.Controls[0].Name == "comReport1731") return true;
+                if (!tabClicked) Click(tabs, tabs.Tabs.Cast<TabItem>().Single(t => t.Text == "کاربران سیستم"));
+                tabClicked = true;
+                return false;
+            }, main => then((ZenveLio.ObvoVex1)((DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0]).SelectedPanel.Controls[0]) };
+        }
+
+        static AxMSHierarchicalFlexGridLib.AxMSHFlexGrid Grid(Control report) => (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)report.Controls.Find("flxMain", true)[0];
+
+        /// <summary>Clicks the explorer bar's item of that name.</summary>
+        static bool ClickExplorer(global::MainERP.frmMain main, string name)
+        {
+            var explorer = (ExplorerBar)main.Controls.Find("expBar", true)[0];
+            Click(explorer, explorer.Groups.Cast<BaseItem>().SelectMany(g => g.SubItems.Cast<BaseItem>()).Single(i => i.Name == name));
+            return true;
+        }
+
+        /// <summary>Clicks the start button, then its menu's item of that text (found among Mono's open tool strips).</summary>
+        static Func<global::MainERP.frmMain, bool>[] StartMenu(string text)
+        {
+            return new Func<global::MainERP.frmMain, bool>[] { main =>
+            {
+                Click(Ribbon(main), Ribbon(main).Items.OfType<Office2007StartButton>().Single());
+                return true;
+            }, main =>
+            {
+                var strips = (System.Collections.Generic.List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ToolStripItem item = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Where(m => m.Visible)
+                    .SelectMany(m => m.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Text == text);
+                if (item == null) return false;
+                main.BeginInvoke((Action)item.PerformClick);
+                return true;
+            } };
         }
 
         static Form MessageBoxShown() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
@@ -287,6 +346,81 @@ namespace Enterprise.Tests.MainERP
             });
 
             Assert.Equal("اطلاعیه ها", opened.Text);
+        }
+    
+
+        [Fact]
+        public void AReportTabShowsItsReportsRowsThroughTheReportControl()
+        {
+            string[] rows = null;
+            Run("admin", UsersReport(report =>
+            {
+                var grid = Grid(report);
+                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 2)).ToArray();
+                return true;
+            }));
+
+            Assert.Equal(Convert.ToInt32(Scalar("select count(*) from tblUser")), rows.Length);
+            Assert.Contains("1 admin", rows);
+            Assert.Contains("2 clerk", rows);
+        }
+
+        [Fact]
+        public void TheWorkflowButtonsReferTheChosenRowsRecordAndListItsHistory()
+        {
+            // The clerk's record (user 2) with no flow yet.
+            Scalar("Delete From tblAtashWFWorkHistory Where WorkID in (Select ID From tblAtashWFWork Where FormTypeID=1 and FormID=2); " +
+                   "Delete From tblAtashWFWork Where FormTypeID=1 and FormID=2; Delete From tblAtashModelInstances Where FormTypeID=1 and FormID=2");
+            string referred = null;
+            string[] history = null;
+            var steps = UsersReport(report =>
+            {
+                var grid = Grid(report);
+                grid.CurrentCell = grid[1, Enumerable.Range(1, grid.Rows - 1).Single(r => grid.get_TextMatrix(r, 2) == "clerk")];
+                return report.FormID == 2 && report.FormTypeID == 1;
+            }).Concat(new Func<global::MainERP.frmMain, bool>[] { main => ClickExplorer(main, "expBarBtiWorkflow"), main =>
+            {
+                Form box = MessageBoxShown();
+                if (box == null) return false;
+                box.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                return true;
+            }, main =>
+            {
+                Form refer = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("cmdSend", true).Length > 0);
+                if (refer == null) return false;
+                referred = refer.Controls.Find("lblFormVal", true)[0].Text;
+                ((Button)refer.Controls.Find("cmdCancel", true)[0]).PerformClick();
+                return true;
+            }, main => Application.OpenForms.Cast<Form>().All(f => f == main || !f.Modal) && ClickExplorer(main, "expBarBtiWorkflowHistory"), main =>
+            {
+                Form shown = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("grdHistory", true).Length > 0);
+                if (shown == null) return false;
+                history = ((DataGridView)shown.Controls.Find("flx", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[3].Value)).ToArray();
+                shown.Close();
+                return true;
+            } }).ToArray();
+            Run("admin", steps);
+
+            Assert.Equal("2", referred);
+            Assert.Equal(1, Scalar("select count(*) from tblAtashWFWork where FormTypeID=1 and FormID=2 and CurrentPositionID=1"));
+            Assert.Equal(new[] { "مدیر سیستم" }, history.Distinct());
+        }
+
+        [Fact]
+        public void TheDesignerButtonsOfTheStartMenuOpenTheDesignerOnTheirModelType()
+        {
+            var palettes = new System.Collections.Generic.List<string>();
+            Func<global::MainERP.frmMain, bool> designer = main =>
+            {
+                var shown = Application.OpenForms.OfType<CanvasDemo.Form1>().FirstOrDefault(f => f.Visible);
+                if (shown == null) return false;
+                palettes.Add(string.Join(" ", Ribbon(shown).Items.OfType<RibbonTabItem>().Where(t => t.Visible).Select(t => t.Text)));
+                shown.Close();
+                return true;
+            };
+            Run("admin", StartMenu("فرآیندساز").Concat(new[] { designer }).Concat(StartMenu("نمودار موجودیت ارتباط")).Concat(new[] { designer }).ToArray());
+
+            Assert.Equal(new[] { "مدل فرآیند", "مدل نمودار ER" }, palettes);
         }
     }
 }
