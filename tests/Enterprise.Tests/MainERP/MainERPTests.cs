@@ -125,6 +125,8 @@ namespace Enterprise.Tests.MainERP
 
         static RibbonControl Ribbon(Form main) => (RibbonControl)main.Controls.Find("rControl", true)[0];
 
+        static DevComponents.DotNetBar.TabControl Tabs(Form main) => (DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0];
+
         static RibbonBar Bar(Form main, string name) => (RibbonBar)main.Controls.Find(name, true)[0];
 
         /// <summary>Clicks the group's tab of the ribbon; done when its panel shows.</summary>
@@ -150,7 +152,7 @@ namespace Enterprise.Tests.MainERP
             bool barClicked = false, tabClicked = false;
             return new Func<global::MainERP.frmMain, bool>[] { OpenGroup("مدیریت سیستم"), main =>
             {
-                var tabs = (DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0];
+                var tabs = Tabs(main);
                 if ((string)tabs.Tag == "1") return true;
                 RibbonBar security = Bar(main, "rBar1");
                 if (!barClicked) Click(security, new Point(security.Width / 2, security.Height - 4));
@@ -158,12 +160,12 @@ namespace Enterprise.Tests.MainERP
                 return false;
             }, main =>
             {
-                var tabs = (DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0];
+                var tabs = Tabs(main);
                 if (tabs.SelectedPanel.Controls.Count > 0 && tabs.SelectedPanel.Controls[0].Name == "comReport1731") return true;
                 if (!tabClicked) Click(tabs, tabs.Tabs.Cast<TabItem>().Single(t => t.Text == "کاربران سیستم"));
                 tabClicked = true;
                 return false;
-            }, main => then((ZenveLio.ObvoVex1)((DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0]).SelectedPanel.Controls[0]) };
+            }, main => then((ZenveLio.ObvoVex1)Tabs(main).SelectedPanel.Controls[0]) };
         }
 
         static AxMSHierarchicalFlexGridLib.AxMSHFlexGrid Grid(Control report) => (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)report.Controls.Find("flxMain", true)[0];
@@ -275,13 +277,7 @@ namespace Enterprise.Tests.MainERP
         {
             int before = Convert.ToInt32(Scalar("select count(*) from tblAtashModelInstances where ModelID=1730"));
             frmRun first = null;
-            Run("admin", main =>
-            {
-                var explorer = (ExplorerBar)main.Controls.Find("expBar", true)[0];
-                BaseItem start = explorer.Groups.Cast<BaseItem>().SelectMany(g => g.SubItems.Cast<BaseItem>()).Single(i => i.Name == "expBarBtiProcessStart");
-                Click(explorer, start);
-                return true;
-            }, main =>
+            Run("admin", main => ClickExplorer(main, "expBarBtiProcessStart"), main =>
             {
                 Form run = Application.OpenForms.OfType<global::MainERP.frmRunProcess>().FirstOrDefault(f => f.Visible);
                 if (run == null) return false;
@@ -323,7 +319,7 @@ namespace Enterprise.Tests.MainERP
             string selected = null;
             Run("admin", main =>
             {
-                selected = ((DevComponents.DotNetBar.TabControl)main.Controls.Find("tbcMain", true)[0]).SelectedTab.Tag.ToString();
+                selected = Tabs(main).SelectedTab.Tag.ToString();
                 return true;
             });
 
