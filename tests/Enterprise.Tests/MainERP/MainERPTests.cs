@@ -372,7 +372,7 @@ namespace Enterprise.Tests.MainERP
             var steps = UsersReport(report =>
             {
                 var grid = Grid(report);
-                grid.CurrentCell = grid[1, Enumerable.Range(1, grid.Rows - 1).Single(r => grid.get_TextMatrix(r, 2) == "clerk")];
+                grid.CurrentCell = grid[1, Enumerable.Range(1, grid.Rows - 1).Single(r => grid.get_TextMatrix(r, 1) == "2")];
                 return report.FormID == 2 && report.FormTypeID == 1;
             }).Concat(new Func<global::MainERP.frmMain, bool>[] { main => ClickExplorer(main, "expBarBtiWorkflow"), main =>
             {
