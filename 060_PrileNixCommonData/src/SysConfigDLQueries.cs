@@ -43,6 +43,7 @@ namespace PrileNix.Common.Data
                 {
                     SysQueryFieldInfo fi = new SysQueryFieldInfo();
                     int dataTypeID;
+                    string fieldAlias;
                     SQLHelper.GetColumnValue(idr, 0, out fi.ID);
                     SQLHelper.GetColumnValue(idr, 1, out fi.SysQueryID);
                     SQLHelper.GetColumnValue(idr, 2, out fi.Sequence);
@@ -50,7 +51,8 @@ namespace PrileNix.Common.Data
                     SQLHelper.GetColumnValue(idr, 4, out fi.TableName);
                     SQLHelper.GetColumnValue(idr, 5, out fi.RefSysQueryID);
                     SQLHelper.GetColumnValue(idr, 6, out fi.LevelUID, 0);
-                    SQLHelper.GetColumnValue(idr, 7, out fi.FieldAlias);
+                    SQLHelper.GetColumnValue(idr, 7, out fieldAlias);
+                    fi.FieldAlias = fieldAlias;
                     SQLHelper.GetColumnValue(idr, 8, out dataTypeID, 0);
                     fi.DataType = (DbType)dataTypeID;
                     SQLHelper.GetColumnValue(idr, 9, out fi.DataTypeDescr);

@@ -10,7 +10,7 @@ namespace PrileNix.Common.Model
 		public string							FieldName			=	string.Empty;
 		public string							TableName			=	string.Empty;
 		public int								RefSysQueryID		=	-1;
-		public string							FieldAlias			=	string.Empty;
+		public string							FieldAlias			{ get; set; }	=	string.Empty;
 		/// <summary>
 		/// Starts at 0, unlike the -1 defaults around it.
 		/// </summary>

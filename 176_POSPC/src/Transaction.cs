@@ -1754,7 +1754,7 @@ namespace POS_PC
                 {
                     String MerchantMsgUC = MerchantMsg.ToUpper();
                     String MerchantMsgNoColon = MerchantMsgUC.Replace(":", "");
-                    String MerchantMsgNox = MerchantMsgNoColon.Replace("0x", "");
+                    String MerchantMsgNox = MerchantMsgNoColon.Replace("0X", "");
                     String MerchantMsgNo_x = MerchantMsgNox.Replace("\\x", "");
                     String MerchantMsgNoX_ = MerchantMsgNo_x.Replace("\\X", "");
                     if (MerchantMsgNoX_.Length % 2 == 0)
@@ -2125,7 +2125,7 @@ namespace POS_PC
                 {
                     String MerchantMsgUC = MerchantMsg.ToUpper();
                     String MerchantMsgNoColon = MerchantMsgUC.Replace(":", "");
-                    String MerchantMsgNox = MerchantMsgNoColon.Replace("0x", "");
+                    String MerchantMsgNox = MerchantMsgNoColon.Replace("0X", "");
                     String MerchantMsgNo_x = MerchantMsgNox.Replace("\\x", "");
                     String MerchantMsgNoX_ = MerchantMsgNo_x.Replace("\\X", "");
                     if (MerchantMsgNoX_.Length % 2 == 0)

@@ -18,16 +18,17 @@ namespace Enterprise.Tests.Pos
         }
 
         [Fact]
-        public void PurchaseApprovedByTheTerminalReturnsItsTraceAndTerminal()
+        public void PurchaseWithMerchantMessageApprovedByTheTerminalReturnsItsTraceAndTerminal()
         {
             int port = FreePort();
             var terminal = AnswerOnce(port, "00", Field(0xc2, 0x45, 0x67, 0x89), Field(0xc7, 0x12, 0x34, 0x56, 0x78));
             var t = NewTransaction(port);
 
-            Assert.Equal(return_codes.RET_OK, t.Debits_Goods_And_Service("125000", "", ""));
+            Assert.Equal(return_codes.RET_OK, t.Debits_Goods_And_Service("125000", "", "0x41:0x42"));
             var request = terminal.Result;
             Assert.Equal(new byte[] { 0x01 }, request[0xa2]);
             Assert.Equal(new byte[] { 0x12, 0x50, 0x00 }, request[0xb0]);
+            Assert.Equal(new byte[] { 0x41, 0x42 }, request[0xb6]);
             Assert.Equal("456789", t.TraceNumber);
             Assert.Equal("12345678", t.TerminalNo);
         }

@@ -23,7 +23,7 @@ namespace Enterprise.Tests.PrileNixForms
         }
 
         [Fact]
-        public void AdvancedSearchInTheBrowserListsTheMatchingRowsOfTheQuery()
+        public void AdvancedSearchInTheBrowserNamesTheQueryFieldsAndListsTheMatchingRows()
         {
             Ui.Login();
             Ui.InProgramFolder(() =>
@@ -38,6 +38,8 @@ namespace Enterprise.Tests.PrileNixForms
                     Ui.Run(() => browser.Field<ToolStripButton>("tsbAdvSearchMain").PerformClick(), ("frmSearch", f =>
                     {
                         var field = (ComboBox)f.Find<DUCSysQueryPicker>("dscField1").Controls[0];
+                        Assert.Equal("ID,PersonID,ManagerID,ContactPersonID,FullName,LastName1,LastName2,RegNr,RegStateID,RegCityID,RegDateCx,RegTypeID,FundationDateCx".Split(','),
+                            field.Items.Cast<object>().Select(field.GetItemText));
                         field.SelectedItem = field.Items.Cast<SysQueryFieldInfo>().Single(x => x.FieldName == "FullName");
                         var op = f.Find<ComboBox>("cmbOperator1");
                         op.SelectedItem = op.Items.Cast<Jalsario.Utility.ListTwin>().Single(x => x.Tag.ToString() == " LIKE ");
