@@ -15,7 +15,7 @@ namespace FormExecuter.Forms
         private readonly ctlNonformFields fields = new ctlNonformFields { Dock = DockStyle.Fill };
         private readonly Button cmdSave = new Button { Name = "cmdSave", Text = My.Resources.Save };
         private readonly Button cmdNew = new Button { Name = "cmdNew", Text = My.Resources.New };
-        private NonformTable table;
+        protected NonformTable table;
         private string whereClause = "";
 
         /// <summary>The SqlClient connection string; the session's when empty.</summary>

@@ -34,6 +34,8 @@ namespace FormExecuter.UserControls
                 grid.Controls.Add(new Label { Text = column.ColumnName, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Right });
                 grid.Controls.Add(new TextBox { Name = column.ColumnName, Dock = DockStyle.Fill });
             }
+            // An empty last row takes the height the fields leave, which would else stretch the last field's row.
+            grid.RowCount = columns.Count + 1;
         }
 
         public TextBox Field(string columnName)

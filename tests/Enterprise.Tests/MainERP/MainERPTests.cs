@@ -273,7 +273,7 @@ namespace Enterprise.Tests.MainERP
         }
 
         [Fact]
-        public void TheProcessStartCreatesAProcessInstanceAndOpensItsFirstForm()
+        public void TheProcessStartsFirstFormFlowsInTheNewInstanceWhenSaved()
         {
             int before = Convert.ToInt32(Scalar("select count(*) from tblAtashModelInstances where ModelID=1730"));
             frmRun first = null;
@@ -301,12 +301,26 @@ namespace Enterprise.Tests.MainERP
             }, main =>
             {
                 first = Application.OpenForms.OfType<frmRun>().FirstOrDefault(f => f.Visible);
-                return first != null;
+                if (first == null) return false;
+                first.Controls.Find("Subject", true)[0].Text = "اطلاعیه فرآیند";
+                first.Controls.Find("IsExpired", true)[0].Text = "0";
+                first.BeginInvoke((Action)((Button)first.Controls.Find("cmdSave", true)[0]).PerformClick);
+                return true;
+            }, main =>
+            {
+                // The saved row's flow opens the refer form on its work.
+                Form refer = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Controls.Find("cmdSend", true).Length > 0);
+                if (refer == null) return false;
+                ((Button)refer.Controls.Find("cmdCancel", true)[0]).PerformClick();
+                return true;
             });
 
             Assert.Equal(before + 1, Convert.ToInt32(Scalar("select count(*) from tblAtashModelInstances where ModelID=1730")));
             Assert.Equal(Convert.ToInt32(Scalar("select Max(ID) from tblAtashModelInstances where ModelID=1730 and CreatorUserID=1")), first.ProcessInstanceID);
             Assert.Equal("اطلاعیه ها", first.Text);
+            // The saved announcement's work in the new instance, at the model's starting step (1730).
+            Assert.Equal(1730, Scalar("select w.CurrentProcessStepID from tblAtashWFWork w join tblAtashDeclaration d on d.ID=w.FormID " +
+                "where w.FormTypeID=1730 and d.Subject=@p0 and w.ProcessInstanceID=@p1", "اطلاعیه فرآیند", first.ProcessInstanceID));
         }
 
         [Fact]
