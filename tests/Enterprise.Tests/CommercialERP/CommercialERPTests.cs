@@ -1,11 +1,15 @@
 using System;
+using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CommercialERP;
+using DevComponents.DotNetBar;
 using Enterprise.Tests.AtashControls;
 using Enterprise.Tests.SqlServer;
 using FormExecuter.Classes;
+using FormExecuter.Forms;
 using Xunit;
 
 namespace Enterprise.Tests.CommercialERP
@@ -72,6 +76,35 @@ namespace Enterprise.Tests.CommercialERP
                 // The storekeeper's role holds the inventory system (8) only: purchase (7) is refused.
                 Assert.True((bool)checkRoleSystem.Invoke(main, new object[] { 57, 8 }));
                 Assert.False((bool)checkRoleSystem.Invoke(main, new object[] { 57, 7 }));
+            }
+        }
+
+        [Fact]
+        public void AMasterTableButtonOpensItsTablesFormWhichSavesARow()
+        {
+            SqlServerStandIn.Ensure();
+            UserSession.ConnectionString = SqlServerStandIn.ConnectionString;
+            using (var main = new frmMain())
+            {
+                // A click on «انواع ارز» in the base-information bar, as the bar hands it to the button (the main window
+                // itself can't be shown here).
+                var bar = (RibbonBar)typeof(frmMain).GetField("ribbonBarComBaseInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                BaseItem currencies = bar.Items.Cast<BaseItem>().Single(i => i.Text == "انواع ارز");
+                typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(currencies, new object[] { bar });
+            }
+            frmNonform form = Application.OpenForms.OfType<frmNonform>().Last();
+            string caption = form.Text;
+            ((TextBox)form.Controls.Find("Name", true)[0]).Text = "دلار";
+            ((Button)form.Controls.Find("cmdSave", true)[0]).PerformClick();
+            string where = form.WhereClause;
+            form.Close();
+
+            Assert.Equal("انواع ارز", caption);
+            // The row is in the table, and in the view of it that FinancialMain opens.
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                Assert.Equal("دلار", new SqlCommand("Select Name From tblBelrovioCurrencyType Where " + where, cn).ExecuteScalar());
             }
         }
     }
