@@ -8,7 +8,7 @@ insert into tblPosition (ID, Name, EmployeeID) values (1, 'مدیر سیستم',
 insert into tblRole (ID, Name, IsAdmin) values (1, 'مدیران', true);
 insert into tblUserRole (UserID, RoleID) values (1, 1);
 insert into tblAccountPeriod (ID, Name, IsActive, BeginDate, EndDate, FarsiBeginDate, FarsiEndDate)
-  values (1, 'سال مالی 1403', true, '2024-03-20', '2025-03-20', '1403/01/01', '1403/12/30');
+  values (1, 'سال مالی 1403', 1, '2024-03-20', '2025-03-20', '1403/01/01', '1403/12/30');
 insert into tblUserAccountPeriod (UserID, AccountPeriodID) values (1, 1);
 insert into tblAtashSystemGroup (ID, Description, MakeHide, Sequence) values (1, 'مدیریت سیستم', false, 1);
 insert into tblAtashSystem (ID, Name, Description, Disable, MakeHide, GroupID, Sequence) values (1, 'Security', 'امنیت', false, false, 1, 1);

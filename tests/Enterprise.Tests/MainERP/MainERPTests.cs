@@ -212,7 +212,7 @@ namespace Enterprise.Tests.MainERP
         [Fact]
         public void StartLogsInLogsTheSessionAndShowsTheRibbonOfTheDatabase()
         {
-            string[] groups = null, bar = null;
+            string[] groups = null, bar = null, periods = null;
             Run("admin", main =>
             {
                 groups = Ribbon(main).Items.OfType<RibbonTabItem>().Select(t => t.Text).ToArray();
@@ -221,11 +221,16 @@ namespace Enterprise.Tests.MainERP
             {
                 RibbonBar security = Bar(main, "rBar1");
                 bar = new[] { security.Text }.Concat(security.Items.Cast<BaseItem>().Select(i => i.Tag + " " + i.Text)).ToArray();
+                // The period gallery (nothing in 173 places it on a bar): one check box per period of the user, the active one checked.
+                var periodBar = new RibbonBar();
+                typeof(global::MainERP.frmMain).GetMethod("addAccountPeriodBar", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { periodBar });
+                periods = periodBar.Items.OfType<GalleryContainer>().Single().SubItems.OfType<CheckBoxItem>().Select(c => c.Text + " " + c.Checked).ToArray();
                 return true;
             });
 
             Assert.Equal(new[] { "مدیریت سیستم", "مالی و اداری" }, groups);
             Assert.Equal(new[] { "امنیت", "p1 کاربران", "p2 سازمان", "s1 سایر عملیات" }, bar);
+            Assert.Equal(new[] { "سال مالی 1403 True" }, periods);
             Assert.Equal("مدیر سیستم", UserSession.FullName);
             Assert.Equal(1, Scalar("select UserID from tblAtashUserSession where EndDate is null and ID=" + UserSession.SessionID));
         }
