@@ -380,7 +380,7 @@ namespace CommercialERP
 					dsTemp=new System.Data.DataSet();
 					string strSelect;
 					// Only reports of the current system are listed, in Sequence order.
-					strSelect= "Select * from tblObvoVex Where SystemID=" + sysName + "   order by Sequence";
+					strSelect= "Select * from tblObvoVex Where SystemID=" + ((int)(sysName)) + "   order by Sequence";
 					sqlCmd.CommandText = strSelect;
 					System.Data.SqlClient.SqlDataAdapter ad=new System.Data.SqlClient.SqlDataAdapter(sqlCmd);
 					sqlCon.Open();
