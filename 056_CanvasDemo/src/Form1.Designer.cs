@@ -238,6 +238,7 @@ namespace CanvasDemo
             this.Load += new EventHandler(this.Form1_Load);
             this.Activated += new EventHandler(this.Form1_Activated);
             this.rControl.ResumeLayout(false);
+            this.rControl.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

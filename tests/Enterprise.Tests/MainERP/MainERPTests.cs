@@ -429,6 +429,10 @@ namespace Enterprise.Tests.MainERP
             {
                 var shown = Application.OpenForms.OfType<CanvasDemo.Form1>().FirstOrDefault(f => f.Visible);
                 if (shown == null) return false;
+                // Unresized: the first tab's panel fills the ribbon under its tab strip, its groups docked in the panel.
+                RibbonPanel first = Ribbon(shown).SelectedRibbonTabItem.Panel;
+                Assert.Equal(Ribbon(shown).DisplayRectangle, first.Bounds);
+                Assert.All(first.Controls.Cast<Control>(), group => Assert.Equal(first.ClientSize.Height, group.Height));
                 palettes.Add(string.Join(" ", Ribbon(shown).Items.OfType<RibbonTabItem>().Where(t => t.Visible).Select(t => t.Text)));
                 shown.Close();
                 return true;
