@@ -29,6 +29,10 @@ insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, 
   (1733, 'اسناد', 3, false, 1, true, true, 'Select ID, Code, FarsiDate, Description From tblAccountDocument');
 -- The users report is the search report of the users' form (1): its row is the record of tblUser.ID, which the workflow buttons flow.
 update tblAtashFormType set SearchReportID = 1731 where ID = 1;
+-- The columns of tblUser the report shows, by which the report control saves a row edited in it.
+insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsNullable) values
+  ('tblUser', 'ID', 'int', true, true, false), ('tblUser', 'UserName', 'varchar', false, false, true),
+  ('tblUser', 'FullName', 'nvarchar', false, false, true);
 insert into tblAtashDeclaration (ID, Subject, IsExpired) values (1, 'آغاز سال مالی جدید', false), (2, 'به روز رسانی سامانه', false),
   (3, 'اطلاعیه قدیمی', true);
 -- The left-panel selectors (frmMain.3.cs LoadComponents): list views (ID, Description) and tree views (ID, ParentID, Description).

@@ -486,7 +486,7 @@ namespace ZenveLio
             flxMain.Redraw = true;
             flxMain.Refresh();
             txtFloatText.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            txtFloatText.Text = Util.IIf((Util.IsNumericDBType(SelectCols[inCol].Type)), SelectCols[inCol].NumericValue, SelectCols[inCol].StringValue);
+            txtFloatText.Text = Util.IIf((Util.IsNumericDBType(SelectCols[inCol].Type)), SelectCols[inCol].NumericValue, flxMain.get_TextMatrix(flxMain.Row, inCol));
             txtFloatText.Left = flxMain.Left + flxMain.CellLeft / 15 + FlxScrollBarVerticallWidth(flxMain) / 15;
             txtFloatText.Top = flxMain.Top + flxMain.CellTop / 15;
             txtFloatText.Height = flxMain.CellHeight / 15;

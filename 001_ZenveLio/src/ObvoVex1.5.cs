@@ -130,7 +130,7 @@ namespace ZenveLio
                         if ((LCase(SelectCol.ColumnName) == FieldName) || ((LCase(SelectCol.Alias) == ControlName) && (ControlName != "")))
                         {
                             SelectCol.NumericValue = (DBVal(FieldValue).ToString() ?? "");
-                            SelectCol.StringValue = (FieldValue ?? "");
+                            SelectCol.StringValue = "'" + (FieldValue ?? "").Replace("'", "''") + "'";
                             SelectCol.IsEmpty = false;
                         }
                         break;

@@ -32,8 +32,7 @@ namespace ZenveLio
         private AxAtashTime datFloatTime;
         private AxAtashDuration datFloatDur;
         private AxAtashSelector sltFloatSelector;
-        // The account picker is a VB6 component: it is made, but can't be placed on a control here.
-        private AxcomAccountPicker sltFloatAccount;
+        private AxAccountPicker sltFloatAccount;
         private AxAtashDate datToday;
 
         // The report and its query
@@ -295,7 +294,7 @@ namespace ZenveLio
             this.datFloatTime = new AxAtashTime();
             this.datFloatDur = new AxAtashDuration();
             this.sltFloatSelector = new AxAtashSelector();
-            this.sltFloatAccount = new AxcomAccountPicker();
+            this.sltFloatAccount = new AxAccountPicker();
             this.datToday = new AxAtashDate();
             this.frameMain.SuspendLayout();
             this.SuspendLayout();
@@ -361,6 +360,7 @@ namespace ZenveLio
             this.sltFloatSelector.KeyDownEvent += new __AtashSelector_KeyDownEventHandler(this.sltFloatSelector_KeyDownEvent);
             this.sltFloatSelector.KeyPressEvent += new __AtashSelector_KeyPressEventHandler(this.sltFloatSelector_KeyPressEvent);
             this.sltFloatAccount.Name = "sltFloatAccount";
+            this.sltFloatAccount.Visible = false;
             this.sltFloatAccount.KeyDownEvent += new __comAccountPicker_KeyDownEventHandler(this.sltFloatAccount_KeyDownEvent);
             this.sltFloatAccount.KeyPressEvent += new __comAccountPicker_KeyPressEventHandler(this.sltFloatAccount_KeyPressEvent);
             this.datToday.Name = "datToday";
@@ -375,6 +375,7 @@ namespace ZenveLio
             this.frameMain.Controls.Add(this.datFloatTime);
             this.frameMain.Controls.Add(this.datFloatDur);
             this.frameMain.Controls.Add(this.sltFloatSelector);
+            this.frameMain.Controls.Add(this.sltFloatAccount);
             this.frameMain.Controls.Add(this.flxMain);
             this.frameMain.Controls.Add(this.flxTranspose);
             this.frameMain.Name = "frameMain";

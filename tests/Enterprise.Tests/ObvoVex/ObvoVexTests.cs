@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -122,6 +123,42 @@ namespace Enterprise.Tests.ObvoVex
                 Assert.Equal(100, report.FormTypeID);
                 Assert.Equal(2, report.FormID);
                 Assert.Equal("ID=2", report.UniqueWC);
+            }
+        }
+
+        // A click on a data cell of report 101 (the account documents' search report) edits its row in place: the cell's
+        // floating editor opens on its text, and Enter in the row's last column saves the row (Save) to tblAccountDocument.
+        [Fact]
+        public void AClickOnACellEditsItsRowAndEnterSavesIt()
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.Action<Control, int, int, int> send = (c, msg, w, l) => wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                ObvoVex1 report = Place(host);
+                report.View(101);
+                host.Find<Button>("cmdOK").PerformClick();
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(4, 2, false);
+                int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+                send(grid, 0x201, 1, at); // the left button pressed and released on the cell
+                send(grid, 0x202, 0, at);
+
+                var editor = host.Find<TextBox>("txtFloatText");
+                Assert.True(editor.Visible);
+                Assert.Equal("فروش نقدی", editor.Text);
+                editor.Text = "فروش اعتباری";
+                cn.Open();
+                try
+                {
+                    send(editor, 0x102, 13, 0); // Enter typed
+                    Assert.Equal("فروش اعتباری 1403/01/10 2", new SqlCommand("select Description + ' ' + FarsiDate + ' ' + cast(Code as varchar) from tblAccountDocument where ID=2", cn).ExecuteScalar());
+                }
+                finally
+                {
+                    new SqlCommand("update tblAccountDocument set Description='فروش نقدی' where ID=2", cn).ExecuteNonQuery();
+                }
             }
         }
     }
