@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using FormExecuter.Classes;
 using FormExecuter.UserControls;
@@ -17,6 +18,11 @@ namespace FormExecuter.Forms
         private readonly Button cmdNew = new Button { Name = "cmdNew", Text = My.Resources.New };
         protected NonformTable table;
         private string whereClause = "";
+        // Mono's message-loop context of a form (no such field on .NET). When a form becomes active, Mono activates the modal
+        // window instead if the two have the same context; the end of a dialog over the programs' modal main windows leaves
+        // those with none, as a form shown with Show has. With its own, this form takes the focus over them, as on Windows.
+        private static readonly FieldInfo loopContext = typeof(Form).GetField("context", BindingFlags.Instance | BindingFlags.NonPublic);
+        private readonly ApplicationContext ownContext = new ApplicationContext();
 
         /// <summary>The SqlClient connection string; the session's when empty.</summary>
         public string ConnectionString = "";
@@ -34,6 +40,16 @@ namespace FormExecuter.Forms
             Controls.Add(commands);
             cmdSave.Click += cmdSave_Click;
             cmdNew.Click += (s, e) => { fields.Clear(); whereClause = ""; };
+            loopContext?.SetValue(this, ownContext);
+        }
+
+        /// <summary>Mono disables the window itself under a dialog only when it has no context; so disabled, it stays out of
+        /// the dialog's loop, whose end clears the context of the last window that loop enables again.</summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            loopContext?.SetValue(this, null);
+            base.OnEnabledChanged(e);
+            loopContext?.SetValue(this, ownContext);
         }
 
         /// <summary>The form's row: where its last save or its opening put it ("" when new).</summary>
