@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using FormExecuter.Classes;
@@ -55,13 +56,16 @@ namespace FormExecuter.Forms
         /// <summary>The form's row: where its last save or its opening put it ("" when new).</summary>
         public string WhereClause => whereClause;
 
+        /// <summary>The program's main window, which its splash shows modally: owned by it, the form stays above it.</summary>
+        private static Form ProgramWindow => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+
         public void ClearShow(int formTypeID, string invokedValues, bool hideExtraCommands)
         {
             if (!Prepare(formTypeID))
                 return;
             fields.FillEmpty(invokedValues);
             cmdNew.Visible = !hideExtraCommands;
-            Show();
+            Show(ProgramWindow);
         }
 
         public void View(int formTypeID, string where, string invokedValues, bool modal)
@@ -81,7 +85,7 @@ namespace FormExecuter.Forms
             if (modal)
                 ShowDialog();
             else
-                Show();
+                Show(ProgramWindow);
         }
 
         private bool Prepare(int formTypeID)
