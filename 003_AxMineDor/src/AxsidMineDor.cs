@@ -12,7 +12,7 @@ namespace AxMineDor
     /// </summary>
     [AxHost.ClsidAttribute("{d6037f20-a21d-4437-aedb-b45503713418}")]
     [DesignTimeVisibleAttribute(true)]
-    public class AxsidMineDor : AxHost
+    public class AxsidMineDor : ActiveXHost.AxHost
     {
 
         private MineDor._pelrorixMineDor ocx;

@@ -9,7 +9,7 @@ namespace AxBrariBex
 
     [AxHost.ClsidAttribute("{772bac35-3c77-4e28-8f10-1e566aadb9d1}")]
     [DesignTimeVisible(true)]
-    public class AxBelrovioFormGen : AxHost
+    public class AxBelrovioFormGen : ActiveXHost.AxHost
     {
         private BrariBex._AtashFormGen ocx;
         private AxBelrovioFormGenEventMulticaster eventMulticaster;

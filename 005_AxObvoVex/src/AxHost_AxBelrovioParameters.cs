@@ -104,7 +104,7 @@ namespace AxObvoVex
 	/// control is created.
 	/// </summary>
 	[AxHost.ClsidAttribute("{29478e99-93af-40dd-918b-8d5573c68d21}"), DefaultEvent("Search"), DesignTimeVisible(true)]
-	public class AxBelrovioParameters : AxHost
+	public class AxBelrovioParameters : ActiveXHost.AxHost
 	{
 		private _BelrovioParameters ocx;
 

@@ -9,7 +9,7 @@ namespace AxObvoVex {
     [System.Windows.Forms.AxHost.ClsidAttribute("{3805da3e-29b9-42a7-8629-5cb293ae5b1a}")]
     [DesignTimeVisibleAttribute(true)]
     [DefaultEventAttribute("DblClick")]
-    public class AxObvoVex1 : System.Windows.Forms.AxHost {
+    public class AxObvoVex1 : ActiveXHost.AxHost {
         
         /// <summary>
         /// This stays null until AttachInterfaces succeeds. Every wrapper member depends on that

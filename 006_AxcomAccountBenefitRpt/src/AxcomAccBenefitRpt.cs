@@ -8,7 +8,7 @@ namespace AxcomAccountBenefitRpt
 
     [AxHost.ClsidAttribute("{13af22c6-b5df-4451-9d81-b0bed74c6191}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccBenefitRpt : AxHost
+    public class AxcomAccBenefitRpt : ActiveXHost.AxHost
     {
         private comAccountBenefitRpt._comAccBenefitRpt ocx;
         private AxcomAccBenefitRptEventMulticaster eventMulticaster;

@@ -7,7 +7,7 @@ namespace AxcomAccountChart
 
     [AxHost.ClsidAttribute("{70e5acf8-bf00-468b-82d6-cbebf8067a40}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccountChart1 : AxHost
+    public class AxcomAccountChart1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Null until AttachInterfaces runs, and stays null if the cast there fails; every member

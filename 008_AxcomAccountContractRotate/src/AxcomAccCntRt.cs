@@ -8,7 +8,7 @@ namespace AxcomAccountContractRotate
 
     [AxHost.ClsidAttribute("{f262e87a-33b2-4c4b-be13-b8806d199fef}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccCntRt : AxHost
+    public class AxcomAccCntRt : ActiveXHost.AxHost
     {
         private comAccountContractRotate._comAccCntRt ocx;
         private AxcomAccCntRtEventMulticaster eventMulticaster;

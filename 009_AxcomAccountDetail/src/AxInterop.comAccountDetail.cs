@@ -11,7 +11,7 @@ namespace AxcomAccountDetail
     /// the control's COM interface once AxHost has created it.
     /// </summary>
     [DefaultEvent("CreateNewRelationship"), DesignTimeVisible(true), AxHost.Clsid("{f20ef274-fa99-4e6c-abf3-a4777117a131}")]
-    public class AxcomAccountDetail1 : AxHost
+    public class AxcomAccountDetail1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Null until AttachInterfaces succeeds; every property and method checks it and throws

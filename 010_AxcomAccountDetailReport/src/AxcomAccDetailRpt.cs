@@ -7,7 +7,7 @@ namespace AxcomAccountDetailReport
     using System.Windows.Forms;
 
     [DesignTimeVisible(true)]
-    public class AxcomAccDetailRpt : AxHost
+    public class AxcomAccDetailRpt : ActiveXHost.AxHost
     {
         private comAccountDetailReport._comAccDetailRpt ocx;
         private AxcomAccDetailRptEventMulticaster eventMulticaster;

@@ -8,7 +8,7 @@ namespace AxcomAccountDocAction
 
     [AxHost.ClsidAttribute("{40493dda-bf5c-45a4-8854-a6075994eb46}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccDocAction1 : AxHost
+    public class AxcomAccDocAction1 : ActiveXHost.AxHost
     {
         private comAccountDocAction._comAccDocAction1 ocx;
         private AxcomAccDocAction1EventMulticaster eventMulticaster;

@@ -14,7 +14,7 @@ namespace AxcomAccountDocClass
     /// because AxHost creates the COM control from that class ID.
     /// </summary>
     [DesignTimeVisible(true), DefaultEvent("CreateNewRelationship"), ClsidAttribute("{a386435a-3b6a-40c5-82b0-06108b8b64bf}")]
-    public class AxcomAccountDocClass1 : AxHost
+    public class AxcomAccountDocClass1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Every member below checks this field first, so no call reaches the control until

@@ -9,7 +9,7 @@ namespace AxcomAccountDocFind
     /// </summary>
     [System.ComponentModel.DesignTimeVisibleAttribute(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{733b02fa-dc24-4a5a-b689-4cee147b46f5}")]
-    public class AxcomAccountDocFind1 : System.Windows.Forms.AxHost
+    public class AxcomAccountDocFind1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Set only by AttachInterfaces. It stays null until the control's handle exists and again

@@ -12,7 +12,7 @@ namespace AxcomAccountingPicker
     [DefaultEvent("Change")]
     [ClsidAttribute("{845376f2-2e21-4ab1-8ed0-761eea35c74e}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccountPicker : AxHost
+    public class AxcomAccountPicker : ActiveXHost.AxHost
     {
         
         /// <summary>

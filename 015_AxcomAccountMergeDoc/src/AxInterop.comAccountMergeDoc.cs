@@ -7,7 +7,7 @@ namespace AxcomAccountMergeDoc
     /// </summary>
     [System.ComponentModel.DesignTimeVisibleAttribute(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{e009f2da-c974-468c-b549-f25cb5393e38}")]
-    public class AxcomAccountMergeDoc1 : System.Windows.Forms.AxHost
+    public class AxcomAccountMergeDoc1 : ActiveXHost.AxHost
     {
         
         /// <summary>

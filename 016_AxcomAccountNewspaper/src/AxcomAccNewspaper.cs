@@ -8,7 +8,7 @@ namespace AxcomAccountNewspaper
 
     [AxHost.ClsidAttribute("{d8a420dd-d455-45d5-ae69-5914e914c623}")]
     [DesignTimeVisible(true)]
-    public class AxcomAccNewspaper : AxHost
+    public class AxcomAccNewspaper : ActiveXHost.AxHost
     {
         private comAccountNewspaper._comAccNewspaper ocx;
         private AxcomAccNewspaperEventMulticaster eventMulticaster;

@@ -9,7 +9,7 @@ namespace AxcomBackToTempState
 
     [AxHost.ClsidAttribute("{abfe74fc-25a9-46be-a9fd-56a707c80304}")]
     [DefaultEvent("ClickEvent"), DesignTimeVisible(true)]
-    public class AxcomBackToTemp : AxHost
+    public class AxcomBackToTemp : ActiveXHost.AxHost
     {
         private comBackToTempState._comBackToTemp ocx;
         private AxcomBackToTempEventMulticaster eventMulticaster;

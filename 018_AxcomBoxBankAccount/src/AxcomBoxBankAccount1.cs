@@ -12,7 +12,7 @@ namespace AxcomBoxBankAccount
     /// </summary>
     [System.ComponentModel.DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{ceac3f16-c53b-4cea-9075-292d217364df}")]
-    public class AxcomBoxBankAccount1 : System.Windows.Forms.AxHost
+    public class AxcomBoxBankAccount1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Null until AttachInterfaces succeeds; every member checks it before calling through.

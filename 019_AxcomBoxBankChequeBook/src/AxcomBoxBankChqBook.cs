@@ -7,7 +7,7 @@ namespace AxcomBoxBankChequeBook
 
     [DesignTimeVisibleAttribute(true), AxHost.ClsidAttribute("{328eba3a-5162-4cc6-a8b0-8bf3555a7e89}")]
 public class AxcomBoxBankChqBook
-: AxHost
+: ActiveXHost.AxHost
 	{
 		/// <summary>
 		/// Set only by AttachInterfaces; null before the control is created.

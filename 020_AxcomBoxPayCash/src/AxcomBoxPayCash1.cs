@@ -7,7 +7,7 @@ namespace AxcomBoxPayCash
     using System.Windows.Forms;
 
     [DefaultEvent("PrintByDotNet"), DesignTimeVisible(true)]
-    public class AxcomBoxPayCash1 : AxHost
+    public class AxcomBoxPayCash1 : ActiveXHost.AxHost
     {
         private comBoxPayCash._comBoxPayCash1 ocx;
         private AxcomBoxPayCash1EventMulticaster eventMulticaster;

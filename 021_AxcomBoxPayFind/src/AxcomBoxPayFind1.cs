@@ -8,7 +8,7 @@ namespace AxcomBoxPayFind
 
     [AxHost.ClsidAttribute("{315408d3-1350-4a0e-b53d-e65f377b535f}")]
     [DesignTimeVisible(true)]
-    public class AxcomBoxPayFind1 : AxHost
+    public class AxcomBoxPayFind1 : ActiveXHost.AxHost
     {
         private comBoxPayFind._comBoxPayFind1 ocx;
         private AxcomBoxPayFind1EventMulticaster eventMulticaster;

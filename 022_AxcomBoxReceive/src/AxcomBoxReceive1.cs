@@ -14,7 +14,7 @@ namespace AxcomBoxReceive {
     [DefaultEvent("CreateNewRelationship")]
     [AxHost.ClsidAttribute("{f5672417-8078-48a8-96c1-5c2333ab589d}")]
     [DesignTimeVisibleAttribute(true)]
-    public class AxcomBoxReceive1 : AxHost {
+    public class AxcomBoxReceive1 : ActiveXHost.AxHost {
         /// <summary>
         /// Typed COM interface of the hosted control. It is null until AttachInterfaces runs, and
         /// stays null if the cast there fails.

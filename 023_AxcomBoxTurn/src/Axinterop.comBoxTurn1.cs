@@ -12,7 +12,7 @@ namespace AxcomBoxTurn {
     /// </summary>
     [AxHost.ClsidAttribute("{b34315fd-c7c1-4a1a-9825-6378a880490e}")]
     [DesignTimeVisibleAttribute(true)]
-    public class AxcomBoxTurn1 : AxHost {
+    public class AxcomBoxTurn1 : ActiveXHost.AxHost {
         /// <summary>
         /// Set only in AttachInterfaces, which runs once the ActiveX instance has been created.
         /// Until then it is null.

@@ -8,7 +8,7 @@ namespace AxcomButton
     using System.Windows.Forms;
 
     [DefaultEvent("ClickEvent"), DesignTimeVisible(true)]
-    public class AxcomButton1 : AxHost
+    public class AxcomButton1 : ActiveXHost.AxHost
     {
         private comButton._comButton1 ocx;
         private AxcomButton1EventMulticaster eventMulticaster;

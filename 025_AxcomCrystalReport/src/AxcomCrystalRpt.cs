@@ -12,7 +12,7 @@ namespace AxcomCrystalReport
 	/// </summary>
 	[DesignTimeVisible(true),
 	 AxHost.ClsidAttribute("{d236b9f8-870d-488c-a943-68da8b6597c9}")]
-	public class AxcomCrystalRpt : AxHost
+	public class AxcomCrystalRpt : ActiveXHost.AxHost
 	{
 		/// <summary>
 		/// Null until AttachInterfaces succeeds; every wrapper member tests this field before

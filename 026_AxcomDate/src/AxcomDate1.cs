@@ -9,7 +9,7 @@ namespace AxcomDate
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{afa8c4e1-b0f2-4357-abec-e73638a90790}"), DesignTimeVisible(true), DefaultEvent("Changed")]
-    public class AxcomDate1 : AxHost
+    public class AxcomDate1 : ActiveXHost.AxHost
     {
         private comDate._comDate1 ocx;
         private AxcomDate1EventMulticaster eventMulticaster;

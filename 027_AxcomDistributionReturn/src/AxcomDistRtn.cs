@@ -9,7 +9,7 @@ namespace AxcomDistributionReturn
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{3524f822-d8c1-452e-bccf-e75e5cce7867}"), DesignTimeVisible(true), DefaultEvent("CreateNewRelationship")]
-    public class AxcomDistRtn : AxHost
+    public class AxcomDistRtn : ActiveXHost.AxHost
     {
         private comDistributionReturn._comDistRtn ocx;
         private AxcomDistRtnEventMulticaster eventMulticaster;

@@ -12,7 +12,7 @@ namespace AxcomDistributionSaleDiscount
     /// the hosted ActiveX control.
     /// </summary>
     [AxHost.Clsid("{96caf8ea-cfe2-43fe-9bee-f949027ad81a}"), DesignTimeVisible(true), DefaultEvent("CreateNewRelationship")]
-    public class AxcomDiscount : AxHost
+    public class AxcomDiscount : ActiveXHost.AxHost
     {
         /// <summary>
         /// Stays null until AttachInterfaces succeeds, so every member below checks it and throws

@@ -9,7 +9,7 @@ namespace AxcomDuration
 
 
 	[DefaultEvent("Change"), DesignTimeVisible(true), System.Windows.Forms.AxHost.ClsidAttribute("{3f1b61c2-c82b-4043-8c50-a0c770953017}")]
-	public class AxcomDuration1 : AxHost
+	public class AxcomDuration1 : ActiveXHost.AxHost
 	{
 		/// <summary>
 		/// Stays null until AttachInterfaces succeeds; every member checks it so calls made before

@@ -9,7 +9,7 @@ namespace AxcomEmployee
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{e207d097-25f1-416f-8b84-d55c64d676c0}"), DesignTimeVisible(true)]
-    public class AxcomEmployee1 : AxHost
+    public class AxcomEmployee1 : ActiveXHost.AxHost
     {
         private comEmployee._comEmployee1 ocx;
         private AxcomEmployee1EventMulticaster eventMulticaster;

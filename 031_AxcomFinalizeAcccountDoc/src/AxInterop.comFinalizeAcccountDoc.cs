@@ -11,7 +11,7 @@ namespace AxcomFinalizeAcccountDoc {
     /// </summary>
     [DesignTimeVisibleAttribute(true)]
     [AxHost.ClsidAttribute("{4f75b83a-2bc5-4b6d-9eec-ecf5bc1ab024}")]
-    public class AxcomFinalAccDoc : AxHost {
+    public class AxcomFinalAccDoc : ActiveXHost.AxHost {
         
         private comFinalizeAcccountDoc._comFinalAccDoc ocx;
         

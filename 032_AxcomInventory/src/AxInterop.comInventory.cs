@@ -12,7 +12,7 @@ namespace AxcomInventory
 	[System.Windows.Forms.AxHost.ClsidAttribute("{6956efda-02ee-4430-8041-7db4e9b4ffe4}")]
 	[DefaultEvent("CreateNewRelationship")]
 	[DesignTimeVisible(true)]
-	public  class AxcomInv : System.Windows.Forms.AxHost
+	public  class AxcomInv : ActiveXHost.AxHost
 	{
 		private comInventory._comInv ocx;  // link to the activeX OCX
 

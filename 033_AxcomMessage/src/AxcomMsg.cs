@@ -9,7 +9,7 @@ namespace AxcomMessage
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{f0d0d27d-0784-4027-8345-c13c7418a84e}"), DesignTimeVisible(true), DefaultEvent("Timer")]
-    public class AxcomMsg : AxHost
+    public class AxcomMsg : ActiveXHost.AxHost
     {
         private comMessage._comMsg ocx;
         private AxcomMsgEventMulticaster eventMulticaster;

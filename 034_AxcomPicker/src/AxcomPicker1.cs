@@ -9,7 +9,7 @@ namespace AxcomPicker
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{ed6d70ba-0873-48ad-8640-b8c8b155fcca}"), DesignTimeVisible(true), DefaultEvent("Change")]
-    public class AxcomPicker1 : AxHost
+    public class AxcomPicker1 : ActiveXHost.AxHost
     {
         private comPicker._comPicker1 ocx;
         private AxcomPicker1EventMulticaster eventMulticaster;

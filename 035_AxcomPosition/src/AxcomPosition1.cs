@@ -9,7 +9,7 @@ namespace AxcomPosition
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{c9bf7723-2342-474d-8eba-8ee26025dd45}"), DesignTimeVisible(true)]
-    public class AxcomPosition1 : AxHost
+    public class AxcomPosition1 : ActiveXHost.AxHost
     {
         private comPosition._comPosition1 ocx;
         private AxcomPosition1EventMulticaster eventMulticaster;

@@ -12,7 +12,7 @@ namespace AxcomPurchaseInvoiceFind
     /// </summary>
     [AxHost.ClsidAttribute("{3a22d9e9-2c8f-4464-a866-2f2954ebd55d}")]
     [DesignTimeVisibleAttribute(true)]
-    public class AxcomPCHInvcFind : AxHost
+    public class AxcomPCHInvcFind : ActiveXHost.AxHost
     {
         /// <summary>
         /// Set only by AttachInterfaces once the control has been created. Every member checks it

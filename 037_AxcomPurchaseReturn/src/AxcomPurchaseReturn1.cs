@@ -9,7 +9,7 @@ namespace AxcomPurchaseReturn
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{833d8154-c7fb-4710-8e46-29b617ab5cb2}"), DesignTimeVisible(true)]
-    public class AxcomPurchaseReturn1 : AxHost
+    public class AxcomPurchaseReturn1 : ActiveXHost.AxHost
     {
         private comPurchaseReturn._comPurchaseReturn1 ocx;
         private AxcomPurchaseReturn1EventMulticaster eventMulticaster;

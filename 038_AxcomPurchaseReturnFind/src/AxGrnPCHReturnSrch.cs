@@ -9,7 +9,7 @@ namespace AxcomPurchaseReturnFind
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{b7ec3bd7-535d-4be9-adf8-d6980085e0bf}"), DesignTimeVisible(true)]
-    public class AxGrnPCHReturnSrch : AxHost
+    public class AxGrnPCHReturnSrch : ActiveXHost.AxHost
     {
         private comPurchaseReturnFind._GrnPCHReturnSrch ocx;
         private AxGrnPCHReturnSrchEventMulticaster eventMulticaster;

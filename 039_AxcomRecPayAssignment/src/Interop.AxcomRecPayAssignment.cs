@@ -10,7 +10,7 @@ namespace AxcomRecPayAssignment
     [System.ComponentModel.DefaultEvent("CreateNewRelationship")]
     [System.ComponentModel.DesignTimeVisible(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{d09a4ae9-e541-472f-bc0f-2641d59fdf6e}")]
-    public class AxcomRecPayAssign : System.Windows.Forms.AxHost
+    public class AxcomRecPayAssign : ActiveXHost.AxHost
     {
         /// <summary>
         /// Set only by AttachInterfaces; stays null if the cast there fails, so every property and

@@ -8,7 +8,7 @@ namespace AxcomRecPayAssignment
     /// </summary>
     [System.Windows.Forms.AxHost.ClsidAttribute("{0ddfb535-ed93-497c-a422-0b5ca8ce2d91}")]
     [System.ComponentModel.DesignTimeVisible(true)]
-    public class AxcomRecPayHistory : System.Windows.Forms.AxHost
+    public class AxcomRecPayHistory : ActiveXHost.AxHost
     {
         /// <summary>
         /// Set only by AttachInterfaces; stays null if that cast fails, so each member then throws.

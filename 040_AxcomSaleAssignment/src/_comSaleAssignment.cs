@@ -44,7 +44,7 @@ namespace AxcomSaleAssignment
     [System.ComponentModel.DefaultEvent("CreateNewRelationship")]
     [System.ComponentModel.DesignTimeVisibleAttribute(true)]
     [System.Windows.Forms.AxHost.ClsidAttribute("{a35fa05a-db1a-4d95-a897-5085cc8dd069}")]
-    public class AxcomSaleAssign : AxHost
+    public class AxcomSaleAssign : ActiveXHost.AxHost
     {
         /// <summary>
         /// Null until AttachInterfaces runs after the ActiveX control is created, and null again if

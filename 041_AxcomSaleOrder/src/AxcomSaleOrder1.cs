@@ -9,7 +9,7 @@ namespace AxcomSaleOrder
     /// ActiveX wrapper of the sale-order control, in the pattern of the wrappers beside it; members from comSaleOrder1___v0 (156), events from the multicaster. The control's CLSID is not in the repo; the all-zero id stands in for it.
     /// </summary>
     [AxHost.Clsid("{00000000-0000-0000-0000-000000000000}"), DesignTimeVisible(true), DefaultEvent("CreateNewRelationship")]
-    public class AxcomSaleOrder1 : AxHost
+    public class AxcomSaleOrder1 : ActiveXHost.AxHost
     {
         private comSaleOrder._comSaleOrder1 ocx;
         private AxcomSaleOrder1EventMulticaster eventMulticaster;

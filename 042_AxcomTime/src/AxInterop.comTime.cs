@@ -15,7 +15,7 @@ namespace AxcomTime
     [DefaultEvent("Change")]
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{95cdbe34-4ce6-4f64-a834-3708fc756f49}")]
-    public class AxcomTime1 : AxHost
+    public class AxcomTime1 : ActiveXHost.AxHost
     {
         private comTime._comTime1 ocx;
         private AxcomTime1EventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomUser
     /// fails to create one.
     /// </summary>
     [AxHost.ClsidAttribute("{8e6d2938-fce7-49f6-bc25-160ef34b3913}"), DesignTimeVisible(true)]
-    public class AxcomUser1 : AxHost
+    public class AxcomUser1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Stays null until AttachInterfaces succeeds; every member checks this before delegating.

@@ -9,7 +9,7 @@ namespace AxDistPromoterProgram
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{bbcd91b1-2070-45e2-b88f-0af380d52257}"), DesignTimeVisible(true), DefaultEvent("CreateNewRelationship")]
-    public class AxDistPromoterProg : AxHost
+    public class AxDistPromoterProg : ActiveXHost.AxHost
     {
         private DistPromoterProgram._DistPromoterProg ocx;
         private AxDistPromoterProgEventMulticaster eventMulticaster;

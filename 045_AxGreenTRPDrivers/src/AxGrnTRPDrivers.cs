@@ -9,7 +9,7 @@ namespace AxGreenTRPDrivers
     /// ActiveX wrapper of the control, in the pattern of the wrappers beside it: each member checks the control is attached and forwards to it.
     /// </summary>
     [AxHost.Clsid("{1c56375d-734f-4ee9-9d55-6de5735950f3}"), DesignTimeVisible(true)]
-    public class AxGrnTRPDrivers : AxHost
+    public class AxGrnTRPDrivers : ActiveXHost.AxHost
     {
         private GreenTRPDrivers._GrnTRPDrivers ocx;
         private AxGrnTRPDriversEventMulticaster eventMulticaster;

@@ -7,7 +7,7 @@ namespace AxGreenTRPVehicle
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{62f4bf77-cab9-44d1-b61c-868d785fdc41}")]
-    public class AxGrnTRPVehicle : AxHost
+    public class AxGrnTRPVehicle : ActiveXHost.AxHost
     {
         private GreenTRPVehicle._GrnTRPVehicle ocx;
         private AxGrnTRPVehicleEventMulticaster eventMulticaster;

@@ -9,7 +9,7 @@ namespace AxwelraTo
     /// ActiveX wrapper of the cost-document control pelrorixCostDoc ("sid" is the other spelling of "pelrorix"), in the pattern of the wrappers beside it.
     /// </summary>
     [AxHost.Clsid("{b57b33f9-3531-4ef7-8e4f-dfaede2beeb8}"), DesignTimeVisible(true), DefaultEvent("CreateNewRelationship")]
-    public class AxsidCostDoc : AxHost
+    public class AxsidCostDoc : ActiveXHost.AxHost
     {
         private welraTo._pelrorixCostDoc ocx;
         private AxsidCostDocEventMulticaster eventMulticaster;

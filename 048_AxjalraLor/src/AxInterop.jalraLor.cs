@@ -15,7 +15,7 @@ namespace AxjalraLor
     [DefaultEvent("CreateNewRelationship")]
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{d5ccc40f-110c-43f2-a55a-9dd8ca35a2cf}")]
-    public class AxjalraLor1 : AxHost
+    public class AxjalraLor1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// This stays null until AttachInterfaces succeeds, and every member below checks it before

@@ -8,7 +8,7 @@ namespace AxtormeVik {
     
     [DesignTimeVisibleAttribute(true)]
     [ClsidAttribute("{f73e8557-d3ba-4926-9866-f53e501c470a}")]
-    public class AxjalraLorAccBatch : AxHost {
+    public class AxjalraLorAccBatch : ActiveXHost.AxHost {
         /// <summary>
         /// Null until AttachInterfaces succeeds. Every public member checks it first and throws if
         /// it is null.

@@ -14,7 +14,7 @@ namespace AxselreVio {
     [ClsidAttribute("{b2514a17-dae8-4e7e-b430-6fdc67f1c62d}")]
     [DefaultEvent("CreateNewRelationship")]
     [DesignTimeVisible(true)]
-    public class AxjalraLorEst : AxHost {
+    public class AxjalraLorEst : ActiveXHost.AxHost {
         
         /// <summary>
         /// Set only by AttachInterfaces. It stays null before the handle exists or if the cast

@@ -8,7 +8,7 @@ namespace AxgalmeZo
 	[System.ComponentModel.DesignTimeVisible(true)]
 	[System.ComponentModel.DefaultEvent("CreateNewRelationship")]
 	[AxHost.ClsidAttribute("{b7cb8b85-d48b-46de-bf94-938de2c534e9}")]
-	public class AxgalmeZo1 : AxHost
+	public class AxgalmeZo1 : ActiveXHost.AxHost
 	{
 		private galmeZo._galmeZo1 ocx;
 		private AxgalmeZo1EventMulticaster eventMulticaster;

@@ -9,7 +9,7 @@ namespace AxWelleTec{
 [System.ComponentModel.DefaultEvent("CreateNewRelationship")]
 [System.ComponentModel.DesignTimeVisible(true)]
 [AxHost.ClsidAttribute("{0fdcc5bf-107f-4922-b3e6-ee9a77491d85}")]
-public class AxsidInvTracePpt : AxHost
+public class AxsidInvTracePpt : ActiveXHost.AxHost
 {
     /// <summary>
     /// Null until AttachInterfaces succeeds; every property and method checks it first and throws

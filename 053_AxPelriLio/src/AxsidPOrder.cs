@@ -9,7 +9,7 @@ namespace AxPelriLio
     /// ActiveX wrapper of the purchase-order control pelrorixPOrder ("sid" is the other spelling of "pelrorix"), in the pattern of the wrappers beside it.
     /// </summary>
     [AxHost.Clsid("{c6a85bdf-c4c2-49fa-ab92-c73e4e66dd6a}"), DesignTimeVisible(true)]
-    public class AxsidPOrder : AxHost
+    public class AxsidPOrder : ActiveXHost.AxHost
     {
         private PelriLio._pelrorixPOrder ocx;
         private AxsidPOrderEventMulticaster eventMulticaster;

@@ -12,7 +12,7 @@ namespace AxSolraRio
     [DefaultEvent("CreateNewRelationship")]
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{bbf9a02e-f815-40f7-8df0-d68c6557a8dc}")]
-    public class AxsidPromotion : AxHost
+    public class AxsidPromotion : ActiveXHost.AxHost
     {
         private SolraRio._pelrorixPromotion ocx;
         

@@ -20,7 +20,7 @@ namespace Axvbskpro {
 	/// double-click.
 	/// </summary>
 	[DefaultEvent("HelpButtonClick"), DesignTimeVisible(true), AxHost.Clsid("{ab374906-2a03-4ef7-bdc0-7dc2d5bc2f55}")]
-	public class AxSkinner : AxHost {
+	public class AxSkinner : ActiveXHost.AxHost {
 		private _Skinner ocx;
 		private AxSkinnerEventMulticaster eventMulticaster;
 		private ConnectionPointCookie cookie;

@@ -10,7 +10,7 @@ namespace AxcomAccountBlcDetailRpt
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{2f5a5ca2-d28e-45c0-878c-ff9708f56db0}")]
-    public class AxcomAccBlcDetRpt : AxHost
+    public class AxcomAccBlcDetRpt : ActiveXHost.AxHost
     {
         private comAccountBlcDetailRpt._comAccBlcDetRpt ocx;
         private AxcomAccBlcDetRptEventMulticaster eventMulticaster;

@@ -14,7 +14,7 @@ namespace AxcomBoxHeadDate
 	/// </summary>
 	[DesignTimeVisible(true)]
 	[AxHost.ClsidAttribute("{0a8d06c1-7f9a-42d1-aa04-5f6daf3795bf}")]
-	public class AxcomBoxHeadDate1 : AxHost
+	public class AxcomBoxHeadDate1 : ActiveXHost.AxHost
 	{
 		#pragma warning disable 169,414
 		/// <summary>

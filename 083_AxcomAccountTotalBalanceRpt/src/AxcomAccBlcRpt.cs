@@ -10,7 +10,7 @@ namespace AxcomAccountTotalBalanceRpt
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{acc519de-2793-41d2-8481-7c1b68f1a5e0}")]
-    public class AxcomAccBlcRpt : AxHost
+    public class AxcomAccBlcRpt : ActiveXHost.AxHost
     {
         private comAccountTotalBalanceRpt._comAccBlcRpt ocx;
         private AxcomAccBlcRptEventMulticaster eventMulticaster;

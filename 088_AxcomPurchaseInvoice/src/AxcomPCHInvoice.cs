@@ -11,7 +11,7 @@ namespace AxcomPurchaseInvoice
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomPCHInvoice : AxHost
+    public class AxcomPCHInvoice : ActiveXHost.AxHost
     {
         private comPurchaseInvoice._comPCHInvoice ocx;
         private AxcomPCHInvoiceEventMulticaster eventMulticaster;

@@ -8,7 +8,7 @@ namespace AxcomRole
 {
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{f6705ccc-cf94-4de4-85bf-83602f7eb088}")]
-    public class AxcomRol1 : AxHost
+    public class AxcomRol1 : ActiveXHost.AxHost
     {
         /// <summary>
         /// Assigned only in AttachInterfaces. It is null until the ActiveX control has been

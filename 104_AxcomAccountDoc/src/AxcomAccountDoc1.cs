@@ -10,7 +10,7 @@ namespace AxcomAccountDoc
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{7bda662a-5367-429f-9b8b-48e8626ea78e}")]
-    public class AxcomAccountDoc1 : AxHost
+    public class AxcomAccountDoc1 : ActiveXHost.AxHost
     {
         private comAccountDoc._comAccountDoc1 ocx;
         private AxcomAccountDoc1EventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomPurchaseOrder
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomPurchaseOrder1 : AxHost
+    public class AxcomPurchaseOrder1 : ActiveXHost.AxHost
     {
         private comPurchaseOrder._comPurchaseOrder1 ocx;
         private AxcomPurchaseOrder1EventMulticaster eventMulticaster;

@@ -10,7 +10,7 @@ namespace AxcomAccountMainBook
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{416a4146-dd9c-4bcf-ac2f-f17d91cfc041}")]
-    public class AxcomAccountMainBook1 : AxHost
+    public class AxcomAccountMainBook1 : ActiveXHost.AxHost
     {
         private comAccountMainBook._comAccountMainBook1 ocx;
         private AxcomAccountMainBook1EventMulticaster eventMulticaster;

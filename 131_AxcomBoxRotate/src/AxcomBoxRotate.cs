@@ -13,7 +13,7 @@ namespace AxcomBoxRotate
     /// constructor.
     /// </summary>
     [DefaultEvent("PrintByDotNet"), AxHost.ClsidAttribute("{0524c55d-4dcc-4111-ae33-acb34d752857}"), DesignTimeVisible(true)]
-    public class AxcomBoxRotate1 : AxHost
+    public class AxcomBoxRotate1 : ActiveXHost.AxHost
     {
         private comBoxRotate._comBoxRotate1 ocx;
         private AxcomBoxRotate1EventMulticaster eventMulticaster;

@@ -10,7 +10,7 @@ namespace AxcomPurchaseOrderFind
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{738ca9da-9863-4cd0-85a4-1363695dd011}")]
-    public class AxcomPCHOrderFind : AxHost
+    public class AxcomPCHOrderFind : ActiveXHost.AxHost
     {
         private comPurchaseOrderFind._comPCHOrderFind ocx;
         private AxcomPCHOrderFindEventMulticaster eventMulticaster;

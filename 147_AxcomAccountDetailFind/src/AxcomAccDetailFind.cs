@@ -12,7 +12,7 @@ namespace AxcomAccountDetailFind
     /// </summary>
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{4fe005b8-adf7-4184-b44b-fda792ceb07b}")]
-    public class AxcomAccDetailFind : AxHost
+    public class AxcomAccDetailFind : ActiveXHost.AxHost
     {
         /// <summary>
         /// Stays null until AttachInterfaces runs after the native control is created, and stays

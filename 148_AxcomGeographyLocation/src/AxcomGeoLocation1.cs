@@ -10,7 +10,7 @@ namespace AxcomGeographyLocation
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{195e1c39-1941-404d-995c-1f72c6e4c3a0}")]
-    public class AxcomGeoLocation1 : AxHost
+    public class AxcomGeoLocation1 : ActiveXHost.AxHost
     {
         private comGeographyLocation._comGeoLocation1 ocx;
         private AxcomGeoLocation1EventMulticaster eventMulticaster;

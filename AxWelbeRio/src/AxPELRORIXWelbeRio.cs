@@ -10,7 +10,7 @@ namespace AxWelbeRio
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{f9744d6d-8d44-4c6d-a8b3-92bbcbdfac1a}")]
-    public class AxPELRORIXWelbeRio : AxHost
+    public class AxPELRORIXWelbeRio : ActiveXHost.AxHost
     {
         private WelbeRio._PELRORIXWelbeRio ocx;
         private AxPELRORIXWelbeRioEventMulticaster eventMulticaster;

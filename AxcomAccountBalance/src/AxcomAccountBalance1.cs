@@ -10,7 +10,7 @@ namespace AxcomAccountBalance
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{b79afc47-3295-4f71-8278-f5bf0826bbad}")]
-    public class AxcomAccountBalance1 : AxHost
+    public class AxcomAccountBalance1 : ActiveXHost.AxHost
     {
         private comAccountBalance._comAccountBalance1 ocx;
         private AxcomAccountBalance1EventMulticaster eventMulticaster;

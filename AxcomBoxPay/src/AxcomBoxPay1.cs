@@ -11,7 +11,7 @@ namespace AxcomBoxPay
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomBoxPay1 : AxHost
+    public class AxcomBoxPay1 : ActiveXHost.AxHost
     {
         private comBoxPay._comBoxPay1 ocx;
         private AxcomBoxPay1EventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomBoxReceiveFind
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomBoxReceiveFind1 : AxHost
+    public class AxcomBoxReceiveFind1 : ActiveXHost.AxHost
     {
         private comBoxReceiveFind._comBoxReceiveFind1 ocx;
         private AxcomBoxReceiveFind1EventMulticaster eventMulticaster;

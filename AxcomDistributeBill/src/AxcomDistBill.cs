@@ -10,7 +10,7 @@ namespace AxcomDistributeBill
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{356d54de-9ad9-46b9-925c-07140016d083}")]
-    public class AxcomDistBill : AxHost
+    public class AxcomDistBill : ActiveXHost.AxHost
     {
         private comDistributeBill._comDistBill ocx;
         private AxcomDistBillEventMulticaster eventMulticaster;

@@ -10,7 +10,7 @@ namespace AxcomInventoryExit
 
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{2bc65e16-c4f5-450e-9c4c-2b37f76810af}")]
-    public class AxcomInvExit : AxHost
+    public class AxcomInvExit : ActiveXHost.AxHost
     {
         private comInventoryExit._comInvExit ocx;
         private AxcomInvExitEventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomInventoryMove
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomInvMove : AxHost
+    public class AxcomInvMove : ActiveXHost.AxHost
     {
         private comInventoryMove._comInvMove ocx;
         private AxcomInvMoveEventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomInventoryReceipt
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomInvReceipt : AxHost
+    public class AxcomInvReceipt : ActiveXHost.AxHost
     {
         private comInventoryReceipt._comInvReceipt ocx;
         private AxcomInvReceiptEventMulticaster eventMulticaster;

@@ -11,7 +11,7 @@ namespace AxcomOrganization
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomOrganization1 : AxHost
+    public class AxcomOrganization1 : ActiveXHost.AxHost
     {
         private comOrganization._comOrganization1 ocx;
         private AxcomOrganization1EventMulticaster eventMulticaster;

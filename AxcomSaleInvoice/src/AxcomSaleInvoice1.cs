@@ -11,7 +11,7 @@ namespace AxcomSaleInvoice
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomSaleInvoice1 : AxHost
+    public class AxcomSaleInvoice1 : ActiveXHost.AxHost
     {
         private comSaleInvoice._comSaleInvoice1 ocx;
         private AxcomSaleInvoice1EventMulticaster eventMulticaster;

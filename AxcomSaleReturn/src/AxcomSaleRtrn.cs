@@ -11,7 +11,7 @@ namespace AxcomSaleReturn
     // The repo holds no CLSID for this control; the zero GUID stands in for it.
     [DesignTimeVisible(true)]
     [AxHost.ClsidAttribute("{00000000-0000-0000-0000-000000000000}")]
-    public class AxcomSaleRtrn : AxHost
+    public class AxcomSaleRtrn : ActiveXHost.AxHost
     {
         private comSaleReturn._comSaleRtrn ocx;
         private AxcomSaleRtrnEventMulticaster eventMulticaster;
