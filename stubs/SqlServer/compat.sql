@@ -5,9 +5,11 @@ create extension if not exists citext;
 create schema if not exists dbo;
 set search_path = dbo, public;
 
--- isnull(x, y); a bit column (boolean here) with an integer default, as in isnull(MakeHide, 0) = 0.
+-- isnull(x, y); a bit column (boolean here) with an integer default, as in isnull(MakeHide, 0) = 0; a text with a
+-- default of another type gives text, as in isnull(Value, -1).
 create function isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
 create function isnull(boolean, integer) returns boolean language sql immutable as 'select coalesce($1, $2 <> 0)';
+create function isnull(text, anycompatiblenonarray) returns text language sql immutable as 'select coalesce($1, $2::text)';
 create function getdate() returns timestamp(3) language sql stable as 'select localtimestamp(3)';
 create function len(text) returns integer language sql immutable as 'select length(rtrim($1))';
 create function object_id(text) returns integer language sql stable as 'select to_regclass(lower($1))::oid::bigint::integer';
