@@ -2,11 +2,9 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CommercialERP;
 using DevComponents.DotNetBar;
-using Enterprise.Tests.AtashControls;
 using Enterprise.Tests.SqlServer;
 using FormExecuter.Classes;
 using FormExecuter.Forms;
@@ -17,65 +15,59 @@ namespace Enterprise.Tests.CommercialERP
     // CommercialERP (057) as Program.Main starts it, against the SQL Server stand-in's seed (db/seed.sql, db/97-commercial.sql).
     public class CommercialERPTests
     {
-        [Fact]
-        public void SplashLogsInSetsTheSessionAndOpensTheMainWindowUpToItsDocumentLists()
-        {
-            SqlServerStandIn.Ensure();
-            var splash = new frmSplash();
-            Exception stop = null;
-            bool splashHidden = false;
-            // Showing the main window stops at its first ActiveX list (Mono's AxHost can't create one). Each such
-            // exception is turned into one that leaves the message loops, so that the splash's Shown handler ends
-            // there and does not go on to Process.Kill; back in the splash's loop the splash is closed.
-            ThreadExceptionEventHandler stopped = (s, e) =>
-            {
-                if (e.Exception is OperationCanceledException) { splash.Close(); return; }
-                if (stop == null)
-                {
-                    stop = e.Exception;
-                    splashHidden = !splash.Visible;
-                }
-                throw new OperationCanceledException();
-            };
-            Application.ThreadException += stopped;
-            try
-            {
-                Dialogs.Drive("txtUserName", dialog =>
-                {
-                    dialog.Find<TextBox>("txtUserName").Text = "admin";
-                    dialog.Find<TextBox>("txtPassword").Text = "admin";
-                    dialog.Find<Button>("btnOK").PerformClick();
-                }, () => { try { Application.Run(splash); } catch (OperationCanceledException) { } });
-            }
-            finally { Application.ThreadException -= stopped; }
+        static object Field(frmMain main, string name) => typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
-            Assert.Equal(1, UserSession.ID);
-            Assert.Equal(1, UserSession.PositionID);
-            Assert.Equal(1, UserSession.EmployeeID);
+        [Fact]
+        public void SplashLogsInSetsTheSessionAndTheMainWindowOpensOnlyTheSystemsOfTheUsersRoles()
+        {
+            string user = null, position = null;
+            bool[] enabled = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "store", main =>
+            {
+                var status = (Bar)Field(main, "Statusbar1");
+                (user, position) = (status.Items[0].Text, status.Items[1].Text);
+                enabled = new[] { "ribbonBarInv", "ribbonBarSales", "ribbonBarPurchase", "ribbonBarDist" }.Select(n => ((RibbonBar)Field(main, n)).Enabled).ToArray();
+                return true;
+            });
+
+            Assert.Equal(57, UserSession.ID);
             Assert.Equal(SqlServerStandIn.UserID, UserSession.UserName);
             Assert.Equal(SqlServerStandIn.Password, UserSession.Password);
             Assert.Equal(SqlServerStandIn.Database, UserSession.DBName);
             Assert.Equal(SqlServerStandIn.Server, UserSession.ServerName);
             Assert.Equal(SqlServerStandIn.ConnectionString, UserSession.ConnectionString);
-            // The splash has hidden itself and shown the main window, whose showing stops at its first ActiveX document list.
-            Assert.True(splashHidden);
-            Assert.IsType<NotSupportedException>(stop);
-            Assert.Contains("AxHost.CreateHandle", stop.StackTrace);
-            Assert.Contains("WmShowWindow", stop.StackTrace);
+            // frmMain_Load has run: the storekeeper, who holds no position, and whose role has the inventory system only.
+            Assert.Equal("کاربر: انباردار", user);
+            Assert.Equal("موقعیت سازمانی: نامشخص", position);
+            Assert.Equal(new[] { true, false, false, false }, enabled);
         }
 
         [Fact]
-        public void RoleCheckAllowsOnlyTheSystemsOfTheUsersRoles()
+        public void TheRegionsButtonOpensTheRegionsFormThroughTheProgramsConnectionWhichSavesARow()
         {
-            using (var main = new frmMain())
+            string caption = null, where = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
             {
-                typeof(frmMain).GetField("DataHub", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(main, new DataEnvironment(SqlServerStandIn.ConnectionString));
-                MethodInfo checkRoleSystem = typeof(frmMain).GetMethod("checkRoleSystem", BindingFlags.NonPublic | BindingFlags.Instance);
+                var bar = (RibbonBar)Field(main, "ribbonBarComBaseInfo");
+                Programs.Click(bar, bar.Items.Cast<BaseItem>().Single(i => i.Text == "مناطق"));
+                return true;
+            }, main =>
+            {
+                frmNonform form = Application.OpenForms.OfType<frmNonform>().FirstOrDefault(f => f.Visible);
+                if (form == null) return false;
+                caption = form.Text;
+                ((TextBox)form.Controls.Find("Name", true)[0]).Text = "شمال";
+                ((Button)form.Controls.Find("cmdSave", true)[0]).PerformClick();
+                where = form.WhereClause;
+                form.Close();
+                return true;
+            });
 
-                // The storekeeper's role holds the inventory system (8) only: purchase (7) is refused.
-                Assert.True((bool)checkRoleSystem.Invoke(main, new object[] { 57, 8 }));
-                Assert.False((bool)checkRoleSystem.Invoke(main, new object[] { 57, 7 }));
+            Assert.Equal("مناطق", caption);
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                Assert.Equal("شمال", new SqlCommand("Select Name From tblRegion Where " + where, cn).ExecuteScalar());
             }
         }
 
@@ -87,8 +79,8 @@ namespace Enterprise.Tests.CommercialERP
             using (var main = new frmMain())
             {
                 // A click on «انواع ارز» in the base-information bar, as the bar hands it to the button (the main window
-                // itself can't be shown here).
-                var bar = (RibbonBar)typeof(frmMain).GetField("ribbonBarComBaseInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                // is not shown).
+                var bar = (RibbonBar)Field(main, "ribbonBarComBaseInfo");
                 BaseItem currencies = bar.Items.Cast<BaseItem>().Single(i => i.Text == "انواع ارز");
                 typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(currencies, new object[] { bar });
             }

@@ -2,10 +2,9 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using AxAtashControls;
-using Enterprise.Tests.AtashControls;
+using DevComponents.DotNetBar;
 using Enterprise.Tests.SqlServer;
 using FinancialMain;
 using FormExecuter.Classes;
@@ -13,27 +12,21 @@ using Xunit;
 
 namespace Enterprise.Tests.FinancialMain
 {
-    // FinancialMain (170) against the SQL Server stand-in's seed: the start from frmSplash through the login,
-    // and the period dates of the main window's tabs.
+    // FinancialMain (170) against the SQL Server stand-in's seed: the start from frmSplash through the login to the
+    // main window, and the period dates of the main window's tabs.
     public class FinancialMainTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         [Fact]
-        public void SplashLogsInSetsTheSessionAndTheMainWindowStopsAtItsActiveXControls()
+        public void SplashLogsInSetsTheSessionAndShowsTheMainWindow()
         {
-            SqlServerStandIn.Ensure();
-            var splash = new frmSplash();
-            Exception stop = null;
-            Dialogs.Drive("txtUserName", dialog =>
+            string position = null, caption = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
             {
-                dialog.Find<TextBox>("txtUserName").Text = "admin";
-                dialog.Find<TextBox>("txtPassword").Text = "admin";
-                dialog.Find<Button>("btnOK").PerformClick();
-            }, () =>
-            {
-                try { typeof(frmSplash).GetMethod("frmSplash_Shown", Private).Invoke(splash, new object[] { splash, EventArgs.Empty }); }
-                catch (TargetInvocationException e) { stop = e.InnerException; }
+                position = ((Bar)main.Controls.Find("Statusbar1", true)[0]).Items[2].Text;
+                caption = main.Text;
+                return true;
             });
 
             Assert.Equal(new object[] { 1, 1, 1, 1, "سال مالی 1403", "مدیر سیستم" },
@@ -44,18 +37,16 @@ namespace Enterprise.Tests.FinancialMain
                 cn.Open();
                 Assert.Equal(1, new SqlCommand("select UserID from tblAtashUserSession where EndDate is null and ID=" + UserSession.SessionID, cn).ExecuteScalar());
             }
-            // The main window is built up to the first VB6 control it places, which Mono's AxHost can't host.
-            Assert.IsType<NotImplementedException>(stop);
-            Assert.Contains("AxHost", stop.StackTrace);
+            // frmMain_Load has run: the user's position in the status bar, the company in the caption.
+            Assert.Equal("موقعیت سازمانی: مدیر سیستم", position);
+            Assert.EndsWith("شرکت نمونه", caption);
         }
 
-        // The main window without its InitializeComponent (it stops at its ActiveX controls): the fields
-        // InitDatePickers reads, as the constructor, frmMain_Load and InitAccounting set them.
+        // The main window, not shown: the fields InitDatePickers reads, as frmMain_Load and InitAccounting set them.
         static frmMain MainWindow(short periodSpecID)
         {
-            var main = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
-            foreach (var field in new (string, object)[] { ("strAccessCon", SqlServerStandIn.ConnectionString), ("tabInfo", new ArrayList()),
-                ("tabsNum", 24), ("PeriodSpecID", periodSpecID), ("gdcFromDate", new AxAtashDate()), ("gdcToDate", new AxAtashDate()) })
+            var main = new frmMain();
+            foreach (var field in new (string, object)[] { ("strAccessCon", SqlServerStandIn.ConnectionString), ("PeriodSpecID", periodSpecID) })
                 typeof(frmMain).GetField(field.Item1, Private).SetValue(main, field.Item2);
             typeof(frmMain).GetMethod("InitDatePickers", Private).Invoke(main, null);
             return main;
