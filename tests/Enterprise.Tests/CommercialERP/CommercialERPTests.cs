@@ -72,6 +72,35 @@ namespace Enterprise.Tests.CommercialERP
         }
 
         [Fact]
+        public void TheReportsTabListsTheSystemsReportsAndADoubleClickShowsTheChosenOnesRows()
+        {
+            string[] listed = null, rows = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // The first system opened at the start is the inventory (8).
+                var tabs = (DevComponents.DotNetBar.TabControl)Field(main, "tabControl1");
+                Programs.Click(tabs, tabs.Tabs.Cast<TabItem>().Single(t => t.Text == "گزارش ها"));
+                return true;
+            }, main =>
+            {
+                var list = (ListView)Field(main, "lvReports");
+                if (list.Items.Count == 0) return false;
+                listed = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Text).ToArray();
+                list.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                return true;
+            }, main =>
+            {
+                var grid = (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)((Control)Field(main, "comReport")).Controls.Find("flxMain", true)[0];
+                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 2)).ToArray();
+                return true;
+            });
+
+            Assert.Equal(new[] { "2708 انبار" }, listed);
+            Assert.Equal(new[] { "1 انبار مرکزی" }, rows);
+        }
+
+        [Fact]
         public void AMasterTableButtonOpensItsTablesFormWhichSavesARow()
         {
             SqlServerStandIn.Ensure();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AxAtashControls;
@@ -40,6 +41,36 @@ namespace Enterprise.Tests.FinancialMain
             // frmMain_Load has run: the user's position in the status bar, the company in the caption.
             Assert.Equal("موقعیت سازمانی: مدیر سیستم", position);
             Assert.EndsWith("شرکت نمونه", caption);
+        }
+
+        [Fact]
+        public void TheJournalTabShowsTheJournalReportsRows()
+        {
+            string[] rows = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // A click on the accounting bar lays out its tabs (as the window's first activation does).
+                var bar = (RibbonBar)main.Controls.Find("ribbonBarAccounting", true)[0];
+                Programs.Click(bar, new System.Drawing.Point(bar.Width / 2, bar.Height - 4));
+                return true;
+            }, main =>
+            {
+                var tabs = (DevComponents.DotNetBar.TabControl)main.Controls.Find("tabControl1", true)[0];
+                TabItem journal = tabs.Tabs.Cast<TabItem>().FirstOrDefault(t => t.Text == "دفتر روزنامه");
+                if (journal == null) return false;
+                Programs.Click(tabs, journal);
+                return true;
+            }, main =>
+            {
+                var report = main.Controls.Find("panel1", true)[0].Controls.OfType<ZenveLio.ObvoVex1>().FirstOrDefault();
+                if (report == null) return false;
+                var grid = (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)report.Controls.Find("flxMain", true)[0];
+                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 4)).ToArray();
+                return true;
+            });
+
+            // Report 2834: the rows of the seeded documents, by date, code and row.
+            Assert.Equal(new[] { "1 صندوق", "1 سرمایه", "2 صندوق", "2 فروش" }, rows);
         }
 
         // The main window, not shown: the fields InitDatePickers reads, as frmMain_Load and InitAccounting set them.
