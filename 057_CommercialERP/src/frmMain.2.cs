@@ -22,7 +22,7 @@ namespace CommercialERP
         private AtashPrintClass crp = new AtashPrintClass();
 
 
-        private int tabsNum = 40;
+        private int tabsNum = 43;
         private ArrayList tabInfo = new ArrayList();
 
         #endregion
@@ -442,7 +442,7 @@ namespace CommercialERP
             object oleOganization;
             // The COM class is late-bound by ProgID. If it is not registered, the click does
             // nothing.
-            Type TypeClassOne = Type.GetTypeFromProgID(
+            Type TypeClassOne = Util.GetTypeFromProgID(
                 "comOrganization.comOrganization1");
             if (TypeClassOne == null) return;
             oleOganization = System.Activator.CreateInstance(TypeClassOne);
@@ -463,7 +463,7 @@ namespace CommercialERP
         private void button7_Click(object sender, EventArgs e)
         {
             object oleOganization;
-            Type TypeClassOne = Type.GetTypeFromProgID(
+            Type TypeClassOne = Util.GetTypeFromProgID(
                 "comRole.comRol1");
             if (TypeClassOne == null) return;
             oleOganization = System.Activator.CreateInstance(TypeClassOne);
@@ -498,7 +498,7 @@ namespace CommercialERP
         private void buttonItem12_Click(object sender, EventArgs e)
         {
             object oleOganization;
-            Type TypeClassOne = Type.GetTypeFromProgID(
+            Type TypeClassOne = Util.GetTypeFromProgID(
                 "comBasicGood.comBasicGood1");
             if (TypeClassOne == null) return;
             oleOganization = System.Activator.CreateInstance(TypeClassOne);
@@ -655,7 +655,7 @@ namespace CommercialERP
         private void buttonItem7_Click(object sender, EventArgs e)
         {
             object oleOganization;
-            Type TypeClassOne = Type.GetTypeFromProgID(
+            Type TypeClassOne = Util.GetTypeFromProgID(
                 "comRole.comRol1");
             if (TypeClassOne == null) return;
             oleOganization = System.Activator.CreateInstance(TypeClassOne);

@@ -303,7 +303,7 @@ namespace CommercialERP
         {
             // GetTypeFromProgID returns null when the COM class is not registered. In that case
             // the click silently does nothing.
-            Type type = Type.GetTypeFromProgID("comSaleChangeInventory.comSLSChangeInv");
+            Type type = Util.GetTypeFromProgID("comSaleChangeInventory.comSLSChangeInv");
             if (type == null) { return; }
             object instance = Activator.CreateInstance(type);
             // The cast to the interop type fails if the registered class does not implement that
@@ -460,7 +460,7 @@ namespace CommercialERP
 
         private void buttonItem32_Click(object sender, EventArgs e)
         {
-            Type type1 = Type.GetTypeFromProgID("comSaleReport.comSaleRpt");
+            Type type1 = Util.GetTypeFromProgID("comSaleReport.comSaleRpt");
             if (type1 == null) { return; }
             object instance1 = Activator.CreateInstance(type1);
             comSaleReport.comSaleRpt SaleReport1 = (comSaleReport.comSaleRpt)instance1;
@@ -475,7 +475,7 @@ namespace CommercialERP
 
         private void buttonItem29_Click(object sender, EventArgs e)
         {
-            Type type = Type.GetTypeFromProgID("PELRORIXInventoryCounting.comInvCounting");
+            Type type = Util.GetTypeFromProgID("PELRORIXInventoryCounting.comInvCounting");
             if (type == null) { return; }
             object instance = Activator.CreateInstance(type);
             PELRORIXInventoryCounting.comInvCounting info1 = (PELRORIXInventoryCounting.comInvCounting)instance;
@@ -524,7 +524,7 @@ namespace CommercialERP
 
         private void buttonItem24_Click_1(object sender, EventArgs e)
         {
-            Type type1 = Type.GetTypeFromProgID("comPurchaseReport.comPurchaseReport1");
+            Type type1 = Util.GetTypeFromProgID("comPurchaseReport.comPurchaseReport1");
             if (type1 == null) { return; }
             object instance1 = Activator.CreateInstance(type1);
             comPurchaseReport.comPurchaseReport1 PurchaseReport1 = (comPurchaseReport.comPurchaseReport1)instance1;
@@ -537,7 +537,7 @@ namespace CommercialERP
 
         private void buttonItem35_Click(object sender, EventArgs e)
         {
-            Type type = Type.GetTypeFromProgID("comInventoryQuantity.comInventoryQty");
+            Type type = Util.GetTypeFromProgID("comInventoryQuantity.comInventoryQty");
             if (type == null) { return; }
             object instance = Activator.CreateInstance(type);
             comInventoryQuantity.comInventoryQty info1 = (comInventoryQuantity.comInventoryQty)instance;
@@ -553,7 +553,7 @@ namespace CommercialERP
 
         private void buttonItem37_Click(object sender, EventArgs e)
         {
-            Type type = Type.GetTypeFromProgID("comInventoryCardex.comInvCardex");
+            Type type = Util.GetTypeFromProgID("comInventoryCardex.comInvCardex");
             if (type == null) { return; }
             object instance = Activator.CreateInstance(type);
             comInventoryCardex.comInvCardex info1 = (comInventoryCardex.comInvCardex)instance;

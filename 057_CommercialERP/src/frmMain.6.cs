@@ -357,7 +357,7 @@ namespace CommercialERP
         {
             // The purchase order component is created late-bound by ProgID. If it is not
             // registered, the click does nothing.
-            Type t = Type.GetTypeFromProgID("PelriLio.pelrorixPOrder");
+            Type t = Util.GetTypeFromProgID("PelriLio.pelrorixPOrder");
             if (t == null)
             {
 

@@ -391,7 +391,7 @@ namespace FinancialMain
 			argType = null;
 			// The component is late bound through its ProgID. If it is not registered, the click
 			// does nothing.
-			argType = Type.GetTypeFromProgID("comOrganization.comOrganization1");
+			argType = Util.GetTypeFromProgID("comOrganization.comOrganization1");
 			if (argType == null)
 				return;
 
@@ -419,7 +419,7 @@ namespace FinancialMain
 			Type argType;
 			
 			argType = null;
-			argType = Type.GetTypeFromProgID("comRole.comRol1");
+			argType = Util.GetTypeFromProgID("comRole.comRol1");
 			if (argType == null)
 				return;
 
@@ -495,7 +495,7 @@ namespace FinancialMain
             Type argType;
 
             argType = null;
-            argType = Type.GetTypeFromProgID("comRole.comRol1");
+            argType = Util.GetTypeFromProgID("comRole.comRol1");
             if (argType == null)
                 return;
 

@@ -173,7 +173,7 @@ namespace FinancialMain
             {
                 // Late-bound lookup by ProgID. If the component is not registered, the click does
                 // nothing and shows no message.
-                System.Type ComType = System.Type.GetTypeFromProgID("comAccountDocFind.comAccountDocFind1");
+                System.Type ComType = Util.GetTypeFromProgID("comAccountDocFind.comAccountDocFind1");
                 if (ComType == null)
                     return;
 
@@ -198,7 +198,7 @@ namespace FinancialMain
         {
             try
             {
-                System.Type ComType = System.Type.GetTypeFromProgID("comAccountDetailFind.comAccDetailFind");
+                System.Type ComType = Util.GetTypeFromProgID("comAccountDetailFind.comAccDetailFind");
                 if (ComType == null)
                     return;
 
@@ -221,7 +221,7 @@ namespace FinancialMain
         {
             try
             {
-                System.Type ComType = System.Type.GetTypeFromProgID("comAccountChart.comAccountChart1");
+                System.Type ComType = Util.GetTypeFromProgID("comAccountChart.comAccountChart1");
                 if (ComType == null)
                     return;
 
@@ -259,7 +259,7 @@ namespace FinancialMain
         {
             try
             {
-                    System.Type ComType = System.Type.GetTypeFromProgID("comAccountContractRotate.comAccCntRt");
+                    System.Type ComType = Util.GetTypeFromProgID("comAccountContractRotate.comAccCntRt");
                     if (ComType == null)
                         return;
                     object _Object = System.Activator.CreateInstance(ComType);
@@ -386,7 +386,7 @@ namespace FinancialMain
         {
             try
             {
-                System.Type ComType = System.Type.GetTypeFromProgID("comBoxBankChequeBook.comBoxBankChqBook");
+                System.Type ComType = Util.GetTypeFromProgID("comBoxBankChequeBook.comBoxBankChqBook");
                 if (ComType == null)
                     return;
 

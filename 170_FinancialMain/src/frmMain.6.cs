@@ -427,7 +427,7 @@ namespace FinancialMain
         {
             try
             {
-                Type t = Type.GetTypeFromProgID("comOrganization.comOrganization1");
+                Type t = Util.GetTypeFromProgID("comOrganization.comOrganization1");
                 if (t == null)
                     return;
                 comOrganization.comOrganization1 xOrg = (comOrganization.comOrganization1)Activator.CreateInstance(t);
@@ -449,7 +449,7 @@ namespace FinancialMain
         /// </summary>
         private MineDor.pelrorixMineDor dataTransfer()
         {
-            Type t = Type.GetTypeFromProgID("MineDor.pelrorixMineDor");
+            Type t = Util.GetTypeFromProgID("MineDor.pelrorixMineDor");
             if (t == null)
                 return null;
             MineDor.pelrorixMineDor com = (MineDor.pelrorixMineDor)Activator.CreateInstance(t);

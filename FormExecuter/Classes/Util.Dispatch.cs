@@ -42,16 +42,25 @@ namespace FormExecuter.Classes
         }
 
         /// <summary>
-        /// Creates the class of the program whose ProgId, or else whose full name, is progID,
-        /// looking through the program's loaded assemblies. False when there is none or it can't be made.
+        /// The class of the program whose ProgId, or else whose full name, is progID, looking through the
+        /// program's loaded assemblies; null when there is none, as Type.GetTypeFromProgID gives for a class
+        /// that is not registered (under Mono that throws).
+        /// </summary>
+        public static Type GetTypeFromProgID(string progID)
+        {
+            var types = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.GlobalAssemblyCache).SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
+                .Where(t => t.IsClass && !t.IsAbstract).ToList();
+            return types.FirstOrDefault(t => t.GetCustomAttributes(typeof(ProgIdAttribute), false).Cast<ProgIdAttribute>().Any(p => string.Equals(p.Value, progID, StringComparison.OrdinalIgnoreCase)))
+                ?? types.FirstOrDefault(t => string.Equals(t.FullName, progID, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Creates the class of the program that GetTypeFromProgID finds. False when there is none or it can't be made.
         /// </summary>
         public static bool CreateComObject(out object obj, string progID)
         {
             obj = null;
-            var types = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.GlobalAssemblyCache).SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); } })
-                .Where(t => t.IsClass && !t.IsAbstract).ToList();
-            Type type = types.FirstOrDefault(t => t.GetCustomAttributes(typeof(ProgIdAttribute), false).Cast<ProgIdAttribute>().Any(p => string.Equals(p.Value, progID, StringComparison.OrdinalIgnoreCase)))
-                ?? types.FirstOrDefault(t => string.Equals(t.FullName, progID, StringComparison.OrdinalIgnoreCase));
+            Type type = GetTypeFromProgID(progID);
             if (type == null)
                 return false;
             try

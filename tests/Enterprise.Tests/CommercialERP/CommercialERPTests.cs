@@ -101,6 +101,53 @@ namespace Enterprise.Tests.CommercialERP
         }
 
         [Fact]
+        public void TheInventorysLastTabShowsItsListOnTheSessionWithTheTabsDates()
+        {
+            bool shown = false;
+            string connection = null, listTo = null, pickerTo = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // The inventory's final moves (tab 12, the last of TabName's tabs), as the start opens the inventory.
+                var tabs = (DevComponents.DotNetBar.TabControl)Field(main, "tabControl1");
+                Programs.Click(tabs, (TabItem)Field(main, "tabItem12"));
+                return true;
+            }, main =>
+            {
+                var list = (AxcomInventoryMove.AxcomInvMove)Field(main, "comInvMoveFinall");
+                if (!(shown = list.Visible)) return false;
+                connection = list.OLEConnectionString;
+                listTo = ((SysTabInfo)((System.Collections.ArrayList)Field(main, "tabInfo"))[40]).ToDate; // TabName.InvMoveFinal
+                pickerTo = ((AxAtashControls.AxAtashDate)Field(main, "gdcToDate")).FarsiDate;
+                return true;
+            });
+
+            Assert.True(shown);
+            Assert.Equal(UserSession.OLEConnectionString, connection);
+            // The tab keeps the dates its pickers show (to today; parameter 20 sets no lower bound).
+            Assert.NotEmpty(pickerTo);
+            Assert.Equal(pickerTo, listTo);
+        }
+
+        [Fact]
+        public void AButtonWhoseComponentIsNotHereDoesNothing()
+        {
+            int before = -1, after = -1;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // A click on «تعریف کالا», as the bar hands it to the button: it opens the goods component by its ProgID,
+                // which no class of the program has.
+                var bar = (RibbonBar)Field(main, "ribbonBarComBaseInfo");
+                BaseItem goods = bar.Items.Cast<BaseItem>().Single(i => i.Text == "تعریف کالا");
+                before = Application.OpenForms.Count;
+                typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(goods, new object[] { bar });
+                after = Application.OpenForms.Count;
+                return true;
+            });
+
+            Assert.Equal(before, after);
+        }
+
+        [Fact]
         public void AMasterTableButtonOpensItsTablesFormWhichSavesARow()
         {
             SqlServerStandIn.Ensure();
