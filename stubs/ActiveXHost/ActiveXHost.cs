@@ -60,6 +60,7 @@ public class ActiveXHost : Control
             public InvalidActiveXStateException(string name, ActiveXInvokeKind kind) : base(kind + " " + name) { }
         }
 
+        // No sink is connected (CreateSink never runs); the conversion lets a wrapper that names Mono's cookie compile.
         public class ConnectionPointCookie
         {
             public ConnectionPointCookie(object source, object sink, Type eventInterface) { }
