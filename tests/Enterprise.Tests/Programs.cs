@@ -119,5 +119,12 @@ namespace Enterprise.Tests
                 wndProc.Invoke(host, new object[] { Message.Create(host.Handle, 0x202, IntPtr.Zero, at) });
             }));
         }
+
+        /// <summary>The data rows of a report control's grid (ObvoVex1's flxMain), each as the texts of two of its columns.</summary>
+        public static string[] ReportRows(Control report, int column, int other)
+        {
+            var grid = (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)report.Controls.Find("flxMain", true)[0];
+            return Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, column) + " " + grid.get_TextMatrix(r, other)).ToArray();
+        }
     }
 }

@@ -17,6 +17,10 @@ namespace Enterprise.Tests.CommercialERP
     {
         static object Field(frmMain main, string name) => typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
+        /// <summary>A click on the item, as its bar hands it to the item.</summary>
+        static void Press(RibbonBar bar, string text) => typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(bar.Items.Cast<BaseItem>().Single(i => i.Text == text), new object[] { bar });
+
         [Fact]
         public void SplashLogsInSetsTheSessionAndTheMainWindowOpensOnlyTheSystemsOfTheUsersRoles()
         {
@@ -91,8 +95,7 @@ namespace Enterprise.Tests.CommercialERP
                 return true;
             }, main =>
             {
-                var grid = (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)((Control)Field(main, "comReport")).Controls.Find("flxMain", true)[0];
-                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 2)).ToArray();
+                rows = Programs.ReportRows((Control)Field(main, "comReport"), 1, 2);
                 return true;
             });
 
@@ -134,12 +137,9 @@ namespace Enterprise.Tests.CommercialERP
             int before = -1, after = -1;
             Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
             {
-                // A click on «تعریف کالا», as the bar hands it to the button: it opens the goods component by its ProgID,
-                // which no class of the program has.
-                var bar = (RibbonBar)Field(main, "ribbonBarComBaseInfo");
-                BaseItem goods = bar.Items.Cast<BaseItem>().Single(i => i.Text == "تعریف کالا");
+                // A click on «تعریف کالا», which opens the goods component by its ProgID; no class of the program has it.
                 before = Application.OpenForms.Count;
-                typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(goods, new object[] { bar });
+                Press((RibbonBar)Field(main, "ribbonBarComBaseInfo"), "تعریف کالا");
                 after = Application.OpenForms.Count;
                 return true;
             });
@@ -156,9 +156,7 @@ namespace Enterprise.Tests.CommercialERP
             {
                 // A click on «انواع ارز» in the base-information bar, as the bar hands it to the button (the main window
                 // is not shown).
-                var bar = (RibbonBar)Field(main, "ribbonBarComBaseInfo");
-                BaseItem currencies = bar.Items.Cast<BaseItem>().Single(i => i.Text == "انواع ارز");
-                typeof(BaseItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(currencies, new object[] { bar });
+                Press((RibbonBar)Field(main, "ribbonBarComBaseInfo"), "انواع ارز");
             }
             frmNonform form = Application.OpenForms.OfType<frmNonform>().Last();
             string caption = form.Text;

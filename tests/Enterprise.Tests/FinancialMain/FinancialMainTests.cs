@@ -64,8 +64,7 @@ namespace Enterprise.Tests.FinancialMain
             {
                 var report = main.Controls.Find("panel1", true)[0].Controls.OfType<ZenveLio.ObvoVex1>().FirstOrDefault();
                 if (report == null) return false;
-                var grid = (AxMSHierarchicalFlexGridLib.AxMSHFlexGrid)report.Controls.Find("flxMain", true)[0];
-                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 4)).ToArray();
+                rows = Programs.ReportRows(report, 1, 4);
                 return true;
             });
 

@@ -267,8 +267,7 @@ namespace Enterprise.Tests.MainERP
             string[] rows = null;
             Run("admin", UsersReport(report =>
             {
-                var grid = Grid(report);
-                rows = Enumerable.Range(1, grid.Rows - 1).Select(r => grid.get_TextMatrix(r, 1) + " " + grid.get_TextMatrix(r, 2)).ToArray();
+                rows = ReportRows(report, 1, 2);
                 return true;
             }));
 
