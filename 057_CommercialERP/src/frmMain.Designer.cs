@@ -1,9 +1,10 @@
 // The designer part of frmMain, missing from the part: it creates the controls the fields declare (frmMain.cs) and
 // wires the handlers of frmMain.2.cs to .6.cs by their names, in the plainest layout: the ribbon with its two tabs
-// and bars, the filter panel, the thirteen document tabs, each holding the document lists the tab handlers show
-// for each system, and the status bar. Where a control has several handlers (buttonItem41_Click, _Click_1,
-// _Click_2), the last one is wired; btnReceipt and btnDispatch take buttonItem19_Click and buttonItem20_Click,
-// which open new receipts and dispatches. The ActiveX lists carry no OcxState.
+// and bars (each as wide as its items take in the DotNetBar stand-in), the filter panel, the thirteen document
+// tabs, each holding the document lists the tab handlers show for each system, and the status bar. Where a control
+// has several handlers (buttonItem41_Click, _Click_1, _Click_2), the last one is wired; btnReceipt and btnDispatch
+// take buttonItem19_Click and buttonItem20_Click, which open new receipts and dispatches. The ActiveX lists carry
+// no OcxState. The window starts where the splash places it (its top-left corner).
 namespace CommercialERP
 {
 	public partial class frmMain
@@ -244,7 +245,7 @@ namespace CommercialERP
 			this.rPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ribbonPanel2.Controls.Add(this.ribbonBarDist);
 			this.ribbonBarDist.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBarDist.Width = 490;
+			this.ribbonBarDist.Width = 569;
 			this.ribbonBarDist.Text = "پخش";
 			this.ribbonBarDist.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem25, this.buttonItem54, this.buttonItem64, this.buttonItem20, this.buttonItem67, this.buttonItem68, this.buttonItem65 });
 			this.ribbonBarDist.Click += new System.EventHandler(this.ribbonBarDist_Click);
@@ -264,7 +265,7 @@ namespace CommercialERP
 			this.buttonItem65.Click += new System.EventHandler(this.buttonItem65_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBarSales);
 			this.ribbonBarSales.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBarSales.Width = 1400;
+			this.ribbonBarSales.Width = 2027;
 			this.ribbonBarSales.Text = "فروش";
 			this.ribbonBarSales.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem21, this.buttonItem22, this.buttonItem55, this.buttonItem23, this.buttonItem26, this.buttonItem60, this.btiSaleAssignment, this.btiSaleAssignmentFind, this.buttonItem56, this.buttonItem58, this.buttonItem32, this.buttonItem53, this.btiSaleInvoiceDiscountSetting, this.btiSaleAddedTaxConfiguration, this.buttonItem48, this.buttonItem49, this.buttonItem61, this.buttonItem62, this.buttonItem63, this.btnComGroup });
 			this.ribbonBarSales.Click += new System.EventHandler(this.ribbonBarSales_Click);
@@ -310,7 +311,7 @@ namespace CommercialERP
 			this.btnComGroup.Click += new System.EventHandler(this.btnComGroup_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBarInv);
 			this.ribbonBarInv.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBarInv.Width = 980;
+			this.ribbonBarInv.Width = 892;
 			this.ribbonBarInv.Text = "انبار";
 			this.ribbonBarInv.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.btnReceipt, this.btnDispatch, this.buttonItem28, this.btnMoveConvert, this.buttonItem29, this.buttonItem35, this.buttonItem37, this.buttonItem36, this.buttonItem30, this.buttonItem15, this.buttonItem27, this.buttonItem38, this.buttonItem39, this.buttonItem40 });
 			this.ribbonBarInv.Click += new System.EventHandler(this.ribbonBarInv_Click);
@@ -343,7 +344,7 @@ namespace CommercialERP
 			this.buttonItem40.Click += new System.EventHandler(this.buttonItem40_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBar3);
 			this.ribbonBar3.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBar3.Width = 280;
+			this.ribbonBar3.Width = 232;
 			this.ribbonBar3.Text = "دوره انبار";
 			this.ribbonBar3.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.btnInventoryOpen, this.buttonItem57, this.btnInventoryClose, this.btnInventoryUpdate });
 			this.btnInventoryOpen.Text = "باز کردن دوره";
@@ -354,7 +355,7 @@ namespace CommercialERP
 			this.btnInventoryUpdate.Click += new System.EventHandler(this.btnInventoryUpdate_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBarPurchase);
 			this.ribbonBarPurchase.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBarPurchase.Width = 700;
+			this.ribbonBarPurchase.Width = 887;
 			this.ribbonBarPurchase.Text = "خرید";
 			this.ribbonBarPurchase.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem66, this.buttonItem16, this.buttonItem17, this.btiPurchaseInviceReturn, this.btiPurchaseReturn, this.buttonItem24, this.buttonItem46, this.btiPurchaseAddedTaxConfiguration, this.buttonItem33, this.buttonItem34 });
 			this.ribbonBarPurchase.Click += new System.EventHandler(this.ribbonBarPurchase_Click);
@@ -378,7 +379,7 @@ namespace CommercialERP
 			this.buttonItem34.Click += new System.EventHandler(this.buttonItem34_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBarComBaseInfo);
 			this.ribbonBarComBaseInfo.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBarComBaseInfo.Width = 980;
+			this.ribbonBarComBaseInfo.Width = 707;
 			this.ribbonBarComBaseInfo.Text = "اطلاعات پایه";
 			this.ribbonBarComBaseInfo.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem12, this.buttonItem13, this.buttonItem14, this.buttonItem10, this.buttonItem2, this.buttonItem8, this.buttonItem47, this.buttonItem9, this.buttonItem31, this.buttonItem19, this.buttonItem11, this.buttonItem18, this.buttonItem45, this.buttonItem52 });
 			this.buttonItem12.Text = "تعریف کالا";
@@ -406,13 +407,13 @@ namespace CommercialERP
 			this.buttonItem52.Click += new System.EventHandler(this.buttonItem52_Click);
 			this.ribbonPanel2.Controls.Add(this.ribbonBar2);
 			this.ribbonBar2.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBar2.Width = 80;
+			this.ribbonBar2.Width = 73;
 			this.ribbonBar2.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem59 });
 			this.buttonItem59.Text = "WelbeRio";
 			this.buttonItem59.Click += new System.EventHandler(this.buttonItem59_Click);
 			this.rPanel2.Controls.Add(this.ribbonBar1);
 			this.ribbonBar1.Dock = System.Windows.Forms.DockStyle.Right;
-			this.ribbonBar1.Width = 280;
+			this.ribbonBar1.Width = 311;
 			this.ribbonBar1.Text = "کاربران";
 			this.ribbonBar1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem6, this.buttonItem7, this.buttonItem50, this.buttonItem51 });
 			this.buttonItem6.Text = "کاربران";
@@ -425,7 +426,7 @@ namespace CommercialERP
 			this.buttonItem51.Click += new System.EventHandler(this.buttonItem51_Click_1);
 			this.rPanel2.Controls.Add(this.rBar2);
 			this.rBar2.Dock = System.Windows.Forms.DockStyle.Right;
-			this.rBar2.Width = 560;
+			this.rBar2.Width = 486;
 			this.rBar2.Text = "سازمان";
 			this.rBar2.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] { this.buttonItem3, this.buttonItem4, this.buttonItem5, this.buttonItem41, this.buttonItem42, this.buttonItem43, this.buttonItem44, this.buttonItem1 });
 			this.buttonItem3.Text = "کارکنان";
@@ -678,6 +679,7 @@ namespace CommercialERP
 			this.tbcMain.Visible = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] { this.tabControl1, this.distAchivement1, this.groupPanel1, this.rControl, this.Statusbar1, this.tbcMain, this.gdcFromDateTemp, this.comToday, this.pelrorixOrg, this.WelbeRio, this.comInv, this.pelrorixPromotion, this.pelrorixDistProgram });
 			this.ClientSize = new System.Drawing.Size(1024, 700);
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
 			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.Name = "frmMain";

@@ -1,8 +1,11 @@
 // Stand-in for DevComponents.DotNetBar: the styled WinForms controls (form, labels, buttons, panels,
 // group panel, list view, text box, check box, grid) and the style objects their designers set.
 // Styles are kept as set; drawing uses the plain WinForms look.
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
@@ -81,7 +84,20 @@ namespace DevComponents.DotNetBar
 
     public class PanelEx : PanelControl { }
     public class PanelDockContainer : PanelEx { }
-    public class RibbonPanel : PanelControl { }
+    /// <summary>A ribbon tab's panel: bars docked to its sides that don't fit are narrowed to a common cap, so each stays on it.</summary>
+    public class RibbonPanel : PanelControl
+    {
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            List<RibbonBar> bars = Controls.OfType<RibbonBar>().Where(b => b.Dock == DockStyle.Left || b.Dock == DockStyle.Right).ToList();
+            int cap = bars.Select(b => b.SetWidth).DefaultIfEmpty().Max();
+            while (cap > 0 && bars.Sum(b => Math.Min(b.SetWidth, cap)) > DisplayRectangle.Width) cap--;
+            SuspendLayout();
+            foreach (RibbonBar b in bars) b.Fit(Math.Min(b.SetWidth, cap));
+            ResumeLayout(false);
+            base.OnLayout(e);
+        }
+    }
 
     public class TabControlPanel : PanelEx
     {

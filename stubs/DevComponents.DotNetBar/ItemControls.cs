@@ -11,15 +11,21 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    /// <summary>Base of the controls that host items: layout, painting and click dispatch.</summary>
+    /// <summary>
+    /// Base of the controls that host items: layout, painting and click dispatch. Items laid in a row that don't
+    /// all fit give way, from the one that doesn't, to an overflow button at the row's end that drops them down.
+    /// </summary>
     public class ItemControl : Control, ISupportInitialize
     {
         internal readonly BaseItem root = new BaseItem();
+        readonly ButtonItem more = new ButtonItem { Text = "»" };
+        readonly List<BaseItem> shown = new List<BaseItem>(), over = new List<BaseItem>();
 
         public ItemControl()
         {
             root.host = this;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            more.Click += (s, e) => ButtonItem.DropDown(this, more, over);
         }
 
         public SubItemsCollection Items => root.SubItems;
@@ -35,17 +41,30 @@ namespace DevComponents.DotNetBar
 
         internal virtual void ItemsChanged() { Invalidate(); }
 
-        internal BaseItem ItemAt(Point p)
+        /// <summary>Lays the items out and returns those shown, with the overflow button when some don't fit.</summary>
+        List<BaseItem> LayItems()
         {
-            BaseItem.Arrange(ShownItems, ItemArea.Location, Vertical, Font);
-            return BaseItem.HitTest(ShownItems, p);
+            Rectangle area = ItemArea;
+            BaseItem.Arrange(ShownItems, area.Location, Vertical, Font);
+            shown.Clear();
+            over.Clear();
+            foreach (BaseItem i in ShownItems) if (i.Visible) shown.Add(i);
+            if (Vertical || shown.TrueForAll(i => i.Bounds.Right <= area.Right)) return shown;
+            int room = area.Right - more.Measure(Font).Width;
+            over.AddRange(shown.FindAll(i => i.Bounds.Right > room));
+            shown.RemoveAll(over.Contains);
+            over.ForEach(i => i.Bounds = Rectangle.Empty);
+            more.Bounds = Rectangle.FromLTRB(room, area.Top, area.Right, area.Bottom);
+            shown.Add(more);
+            return shown;
         }
+
+        internal BaseItem ItemAt(Point p) => BaseItem.HitTest(LayItems(), p);
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            BaseItem.Arrange(ShownItems, ItemArea.Location, Vertical, Font);
-            root.PaintItems(ShownItems, e.Graphics, Font);
+            root.PaintItems(LayItems(), e.Graphics, Font);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -54,7 +73,7 @@ namespace DevComponents.DotNetBar
             if (hit != null && hit.Enabled)
             {
                 hit.OnClick(this);
-                ItemClick?.Invoke(hit, EventArgs.Empty);
+                if (hit != more) ItemClick?.Invoke(hit, EventArgs.Empty);
             }
             base.OnMouseUp(e);
         }
@@ -76,6 +95,17 @@ namespace DevComponents.DotNetBar
 
         int CaptionHeight => Font.Height + 4;
         internal override Rectangle ItemArea => new Rectangle(2, 2, Width - 4, Height - CaptionHeight - 2);
+
+        bool fitting;
+        /// <summary>The width the bar's code gave it, which its panel narrows it from when the bars don't fit.</summary>
+        internal int SetWidth { get; private set; }
+        internal void Fit(int width) { fitting = true; Width = width; fitting = false; }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (!fitting && (specified & BoundsSpecified.Width) != 0) SetWidth = width;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -203,10 +203,15 @@ namespace DevComponents.DotNetBar
         internal override void OnClick(ItemControl host)
         {
             base.OnClick(host);
-            if (host == null || !(ShowSubItems || AutoExpandOnClick) || SubItems.Count == 0) return;
+            if (host != null && (ShowSubItems || AutoExpandOnClick) && SubItems.Count > 0) DropDown(host, this, SubItems);
+        }
+
+        /// <summary>Drops the items down under the button, in the control that shows it.</summary>
+        internal static void DropDown(ItemControl host, BaseItem button, IEnumerable items)
+        {
             ContextMenuStrip menu = new ContextMenuStrip { RightToLeft = host.RightToLeft };
-            AddMenuItems(menu.Items, SubItems);
-            menu.Show(host, new Point(Bounds.Left, Bounds.Bottom));
+            AddMenuItems(menu.Items, items);
+            menu.Show(host, new Point(button.Bounds.Left, button.Bounds.Bottom));
         }
 
         static void AddMenuItems(ToolStripItemCollection into, IEnumerable items)
@@ -351,7 +356,7 @@ namespace DevComponents.DotNetBar
 
         internal override void OnClick(ItemControl host)
         {
-            if (host is TabStrip strip) strip.SelectedTab = this;
+            if (ContainerControl is TabStrip strip) strip.SelectedTab = this;
             base.OnClick(host);
         }
     }

@@ -96,13 +96,28 @@ namespace Enterprise.Tests
         static int ModalLoops() => new System.Diagnostics.StackTrace().GetFrames().Count(f =>
             f.GetMethod()?.Name == "ShowDialog" && f.GetMethod().DeclaringType == typeof(Form) && f.GetMethod().GetParameters().Length == 1);
 
-        /// <summary>A left-button press and release (twice: a double click) on the item, in the control that shows it, posted as a user's click.</summary>
+        /// <summary>
+        /// A left-button press and release (twice: a double click) on the item, in the control that shows it, posted as a user's
+        /// click; an item that doesn't fit there is picked from the drop-down of the overflow button at the row's right end.
+        /// </summary>
         public static void Click(ItemControl host, BaseItem item, bool twice = false)
         {
             host.Refresh();
             Rectangle area = item.Bounds;
-            Assert.False(area.IsEmpty, item.Text + " is not shown");
-            Click(host, new Point(area.X + area.Width / 2, area.Y + area.Height / 2), twice);
+            if (!area.IsEmpty)
+            {
+                Assert.True(host.ClientRectangle.Contains(area), item.Text + " lies past its control's edge");
+                Click(host, new Point(area.X + area.Width / 2, area.Y + area.Height / 2), twice);
+                return;
+            }
+            Click(host, new Point(host.Width - 6, 8));
+            host.BeginInvoke((Action)(() =>
+            {
+                var menus = (System.Collections.Generic.List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                ContextMenuStrip menu = menus.Select(r => r.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);
+                menu.Items.Cast<ToolStripItem>().Single(i => i.Text == item.Text).PerformClick();
+                menu.Close();
+            }));
         }
 
         /// <summary>A left-button press and release (twice: a double click) at the point of the control, posted as a user's click.</summary>

@@ -47,6 +47,31 @@ namespace Enterprise.Tests.CommercialERP
         }
 
         [Fact]
+        public void EverySystemsBarIsOnTheScreenAndAClickOnTheSalesCaptionSwitchesTheTabsToSales()
+        {
+            bool onScreen = false;
+            object system = null;
+            string firstTab = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // The screen is 1280 px wide; the systems' bars, as the designer sizes them, take more than four times that.
+                var panel = (RibbonPanel)Field(main, "ribbonPanel2");
+                onScreen = panel.Controls.Cast<Control>().All(bar => bar.Left >= 0 && bar.Right <= panel.Width);
+                var sales = (RibbonBar)Field(main, "ribbonBarSales");
+                Programs.Click(sales, new System.Drawing.Point(sales.Width / 2, sales.Height - 4));
+                return true;
+            }, main =>
+            {
+                (system, firstTab) = (Field(main, "sysName"), ((TabItem)Field(main, "tabItem1")).Text);
+                return true;
+            });
+
+            Assert.True(onScreen);
+            Assert.Equal("Sales", system.ToString());
+            Assert.Equal("سفارشهای موقت", firstTab);
+        }
+
+        [Fact]
         public void TheRegionsButtonOpensTheRegionsFormThroughTheProgramsConnectionWhichSavesARow()
         {
             string caption = null, where = null;

@@ -72,6 +72,33 @@ namespace Enterprise.Tests.FinancialMain
             Assert.Equal(new[] { "1 صندوق", "1 سرمایه", "2 صندوق", "2 فروش" }, rows);
         }
 
+        [Fact]
+        public void TheTreasurysReceivableDocumentsButtonIsReachedOnTheScreenAndStartsANewReceipt()
+        {
+            int width = 0;
+            bool receipt = false;
+            string firstTab = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                // The window takes the 1280 px screen; the treasury bar's items are wider than its 186 px.
+                width = main.Width;
+                var bar = (RibbonBar)main.Controls.Find("ribbonBarTreasury", true)[0];
+                Programs.Click(bar, bar.Items.Cast<BaseItem>().Single(i => i.Text == "اسناد دریافتنی"));
+                return true;
+            }, main =>
+            {
+                receipt = main.Controls.Find("pnlTempObjs", true)[0].Controls.OfType<AxcomBoxReceive.AxcomBoxReceive1>().Any();
+                if (!receipt) return false;
+                firstTab = ((DevComponents.DotNetBar.TabControl)main.Controls.Find("tabControl1", true)[0]).Tabs[0].Text;
+                return true;
+            });
+
+            Assert.InRange(width, 1200, 1280);
+            Assert.True(receipt);
+            // The click on the bar has switched the tabs to the treasury's.
+            Assert.Equal("اسناد دریافتنی", firstTab);
+        }
+
         // The main window, not shown: the fields InitDatePickers reads, as frmMain_Load and InitAccounting set them.
         static frmMain MainWindow(short periodSpecID)
         {
