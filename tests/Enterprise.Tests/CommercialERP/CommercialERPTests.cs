@@ -129,6 +129,46 @@ namespace Enterprise.Tests.CommercialERP
         }
 
         [Fact]
+        public void TheDistributionAchievementPanelCoversTheTabsUntilItsCloseButtonGivesThemBack()
+        {
+            Control[] covering = new Control[2];
+            string[] listed = null;
+            Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+            {
+                var bar = (RibbonBar)Field(main, "ribbonBarDist");
+                Programs.Click(bar, bar.Items.Cast<BaseItem>().Single(i => i.Text == "عملکرد پخش"));
+                return true;
+            }, main =>
+            {
+                // The control the user sees at the tab strip's first point, while the panel is up and after its «بستن».
+                var tabs = (DevComponents.DotNetBar.TabControl)Field(main, "tabControl1");
+                var panel = (Control)Field(main, "distAchivement1");
+                if (!panel.Visible) return false;
+                covering[0] = main.GetChildAtPoint(tabs.Location + new System.Drawing.Size(10, 5), GetChildAtPointSkip.Invisible);
+                Programs.Click(panel.Controls.Find("btnClose", true)[0], new System.Drawing.Point(5, 5));
+                return true;
+            }, main =>
+            {
+                var tabs = (DevComponents.DotNetBar.TabControl)Field(main, "tabControl1");
+                if (((Control)Field(main, "distAchivement1")).Visible) return false;
+                covering[1] = main.GetChildAtPoint(tabs.Location + new System.Drawing.Size(10, 5), GetChildAtPointSkip.Invisible);
+                Programs.Click(tabs, (TabItem)Field(main, "tabItem13"));
+                return true;
+            }, main =>
+            {
+                var list = (ListView)Field(main, "lvReports");
+                if (list.Items.Count == 0) return false;
+                listed = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray();
+                return true;
+            });
+
+            Assert.IsType<DistributionAchievement.DistAchivement>(covering[0]);
+            Assert.IsType<DevComponents.DotNetBar.TabControl>(covering[1]);
+            // The click on the distribution bar chose that system; its reports are listed.
+            Assert.Equal(new[] { "2733" }, listed);
+        }
+
+        [Fact]
         public void TheInventorysLastTabShowsItsListOnTheSessionWithTheTabsDates()
         {
             bool shown = false;
