@@ -237,12 +237,12 @@ public partial class AtashParameters : UserControl
                             {
                                 using (var rssqlDynamic = UserSession.DtEn.rssqlDynamic)
                                 {
-                                    rssqlDynamic.Open("Select * from syscolumns where name in ('" + rs.Fields("MinorView").ToString() + "', 'ID') && id = object_id('" + rs.Fields("MajorView").ToString() + "')");
+                                    rssqlDynamic.Open("Select * from syscolumns where name in ('" + rs.Fields("MinorView").ToString() + "', 'ID') AND id = object_id('" + rs.Fields("MajorView").ToString() + "')");
                                     if (rssqlDynamic.RecordCount == 2)
                                     {
                                         rssqlDynamic.Close();
                                         FillListBox(listbox1, 
-                                            rssqlDynamic.Fields(rs.Fields("MinorView").ToString()).ToString(),
+                                            rs.Fields("MinorView").ToString(),
                                             "Select ID, " + rs.Fields("MinorView").ToString() + " from " + rs.Fields("MajorView").ToString() + (rs.IsNullFields("OrderByClause") ? "" : " Order By " + rs.Fields("OrderByClause").ToString()));
                                     }
                                 }
@@ -674,9 +674,9 @@ public partial class AtashParameters : UserControl
             {
                 var rssqlValue = UserSession.DtEn.rssqlValue;
                 rssqlValue.Open("Select * from tblObvoVexParameter Where ReportID=" 
-                         + ReportID.ToString() + " && ParameterID =" 
+                         + ReportID.ToString() + " AND ParameterID =" 
                          + Util.Val(lst_Ctrl(i).Tag.ToString()).ToString() 
-                         + " && (DepOnParameterIDForm is not null or DepOnParameterIDObject is not null)");
+                         + " AND (DepOnParameterIDForm is not null or DepOnParameterIDObject is not null)");
                 if (UserSession.DtEn.rssqlValue.RecordCount != 0)
                 {
                     lst_Ctrl(i).Items.Clear();
@@ -688,7 +688,7 @@ public partial class AtashParameters : UserControl
 
                     UserSession.DtEn.rssqlValue.Close();
                     lst_Ctrl(i).Items.Clear();
-                    UserSession.DtEn.rssqlValue.Open("Select * from tblObvoVexParameter Where ParameterID = " + Util.Val(lst_Ctrl(i).Tag.ToString()) + " && ReportID = " + ReportID);
+                    UserSession.DtEn.rssqlValue.Open("Select * from tblObvoVexParameter Where ParameterID = " + Util.Val(lst_Ctrl(i).Tag.ToString()) + " AND ReportID = " + ReportID);
                     if (!(UserSession.DtEn.rssqlValue.RecordCount == 0))
                     {
                         if (UserSession.DtEn.rssqlValue.Fields("MajorView").ToString() != "")
@@ -697,10 +697,12 @@ public partial class AtashParameters : UserControl
                             {
                                 if (rssqlDynamic.State != ADORecordSetStates.adStateClosed) rssqlDynamic.Close();
                                 rssqlDynamic.Open("Select * from syscolumns where name in ('" 
-                                    + UserSession.DtEn.rssqlValue.Fields("MinorView").ToString() + "', 'ID') && id = object_id('" 
+                                    + UserSession.DtEn.rssqlValue.Fields("MinorView").ToString() + "', 'ID') AND id = object_id('" 
                                     + UserSession.DtEn.rssqlValue.Fields("MajorView").ToString() 
                                     + "')");
-                                if (rssqlDynamic.RecordCount == 2) rssqlDynamic.Close();
+                                if (rssqlDynamic.RecordCount == 2)
+                                {
+                                rssqlDynamic.Close();
                                 rssqlDynamic.Open("Select ID, " 
                                     + UserSession.DtEn.rssqlValue.Fields("MinorView").ToString() 
                                     + " from " + UserSession.DtEn.rssqlValue.Fields("MajorView").ToString() 
@@ -716,6 +718,7 @@ public partial class AtashParameters : UserControl
                                         lst_Ctrl(i).Items.Add(CountryItem);
                                         rssqlDynamic.MoveNext();
                                     }
+                                }
                                 }
                                 rssqlDynamic.Close();
                             }
@@ -863,7 +866,7 @@ public partial class AtashParameters : UserControl
                             sDescription = sValue;
                             break;
                         case 4:
-                            break;
+                            goto case 2;
                         case 5:
                             break;
                         case 6:
@@ -1397,6 +1400,7 @@ public partial class AtashParameters : UserControl
                                         if (cond == false)
                                         {
                                             Util.FarsiMessageBox("خطا", "تاريخ بايد داراي مقدار باشد");
+                                            srcSQL = tmpSrcSQL;
                                             return;
                                         }
                                         OrParameterFactorString = " OR ''=''";
@@ -1463,7 +1467,7 @@ public partial class AtashParameters : UserControl
                                         ParameterArray[ParameterArray[0].ID].Value = "";
                                     }
                                     break;
-                                case "acr":
+                                case "cur":
                                     if (Util.Trim(acr_Ctrl(Seqindex).Text) == "")
                                     {
                                         OrParameterFactorString = " OR ''=''";
