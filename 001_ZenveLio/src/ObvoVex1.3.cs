@@ -85,6 +85,7 @@ namespace ZenveLio
                         if (Err.Number == 0)
                         {
                             this.Controls.Remove(d);
+                            Index--;
                         }
                     }
                 }
