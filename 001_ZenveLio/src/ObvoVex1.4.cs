@@ -32,6 +32,7 @@ namespace ZenveLio
                 {
                     if (this.flxMain.get_TextMatrix(this.flxMain.Row, Col) != string.Empty)
                     {
+                        this.FloatControl_KeyDown(e.keyCode, e.shift, Col);
                         return;
                     }
 
@@ -324,7 +325,10 @@ namespace ZenveLio
                         //// Down Key
                         if (this.formMode == FormStatus.Add || this.formMode == FormStatus.Edit)
                         {
-                            this.Save();
+                            if (!this.Save())
+                            {
+                                return;
+                            }
                         }
 
                         if (this.flxMain.Row == this.flxMain.Rows - 1)
