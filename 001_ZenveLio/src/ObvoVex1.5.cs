@@ -121,7 +121,7 @@ namespace ZenveLio
                             else
                             {
                                 SelectCol.NumericValue = DBVal((FieldValue ?? "")).ToString();
-                                SelectCol.IsEmpty = true;
+                                SelectCol.IsEmpty = false;
                             }
                         }
                         break;
