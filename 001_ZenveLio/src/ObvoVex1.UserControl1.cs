@@ -619,7 +619,7 @@ namespace ZenveLio
                     if(SelectCols[index].IsPrimaryKey)
                     {
                         bool ColumnContentFound = getValueOfControl(index, out FirstVal, out SecondVal, out FarsiCellString, out FarsiCellDate);
-                        Result += Util.IIf(Result != "", " AND ", "") + SelectCols[index].ColumnName + "=" + FirstVal;
+                        Result += Util.IIf(Result != "", " AND ", "") + SelectCols[index].ColumnName + "=" + (Util.IsNumericDBType(SelectCols[index].Type) ? FirstVal : SecondVal);
                         SelectCols[index].isUsedTag = true;
                     }
                 }
