@@ -31,7 +31,7 @@ namespace ZenveLio
 
             // The row must be a real grid row. Row 0 is the header, and its values would be passed
             // as parameters.
-            if (flxTranspose.Rows <= 0 || NormalRow >= flxTranspose.Rows) return;
+            if (flxTranspose.Rows <= 0 || NormalRow <= 0 || NormalRow >= flxTranspose.Rows) return;
             
             tf = -1;
             OwnerID = -1;
