@@ -126,7 +126,7 @@ namespace LorbeNia
                     }
                     else if ((this.flx.Rows.Count > (value - 1L)))
                     {
-                        long loopBound = (long)this.flx.Rows.Count - value;
+                        long loopBound = (long)this.flx.Rows.Count - Math.Max(value - 1L, 0L);
                         for (i = 1L; i <= loopBound; i++)
                         {
                             this.flx.Rows.RemoveAt(this.flx.Rows.Count - 1);
@@ -157,7 +157,7 @@ namespace LorbeNia
                     }
                     else if ((this.flx.ColumnCount > (value - 1L)))
                     {
-                        long loopBound = (long)this.flx.ColumnCount - value;
+                        long loopBound = (long)this.flx.ColumnCount - Math.Max(value - 1L, 0L);
                         for (i = 1L; i <= loopBound; i++)
                         {
                             this.flx.Columns.RemoveAt((this.flx.ColumnCount - 1));
@@ -169,7 +169,7 @@ namespace LorbeNia
 
         public long get_ColWidth(int Col)
         {
-            if ((checked((long)Col >= 0L) && checked((long)Col <= (this.Cols - 1L))))
+            if ((checked((long)Col > 0L) && checked((long)Col <= (this.Cols - 1L))))
             {
                 return (long)this.flx.Columns[checked(Col - 1)].Width;
             }
@@ -212,15 +212,15 @@ namespace LorbeNia
             {
                 if ((this.flx.SelectedRows.Count > 0))
                 {
-                    return this.flx.SelectedRows[0].Index;
+                    return checked(this.flx.SelectedRows[0].Index + 1);
                 }
                 return -1;
             }
             set
             {
-                if ((checked((long)value >= 0L) && (value <= checked(this.Rows - 1L))))
+                if ((checked((long)value > 0L) && (value <= checked(this.Rows - 1L))))
                 {
-                    this.flx.Rows[value].Selected = true;
+                    this.flx.Rows[checked(value - 1)].Selected = true;
                 }
             }
         }
@@ -231,7 +231,7 @@ namespace LorbeNia
             {
                 if ((this.flx.SelectedColumns.Count > 0))
                 {
-                    return this.flx.SelectedColumns[0].Index;
+                    return checked(this.flx.SelectedColumns[0].Index + 1);
                 }
                 return 0;
             }
