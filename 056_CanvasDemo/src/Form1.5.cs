@@ -328,7 +328,7 @@ namespace CanvasDemo
                 {
                     // Only the first row is used, since ID identifies one model. If no model row
                     // exists, the name attribute and the Entity element are never written.
-                    FileXml += (string)myrow[0] + "\" typeid=\"" + (int)myrow[1] + "\">" + Environment.NewLine + Environment.NewLine;
+                    FileXml += System.Security.SecurityElement.Escape((string)myrow[0]) + "\" typeid=\"" + (int)myrow[1] + "\">" + Environment.NewLine + Environment.NewLine;
                     FileXml += "    <Entity>" + Environment.NewLine;
                     FileXml += "      <clear />" + Environment.NewLine + Environment.NewLine;
                     break;
@@ -368,17 +368,19 @@ namespace CanvasDemo
                             FileXml += "        </property>" + Environment.NewLine;
                             FileXml += "      </add>" + Environment.NewLine;
                         }
-                        FileXml += "      <add id=\"" + (int)myrow[0] + "\" name=\"" + (string)myrow[1] + "\" typeid=\"" + (int)myrow[2] + "\" childmodelid=\"" + (int)myrow[3] + "\">" + Environment.NewLine + "        <property>" + Environment.NewLine + "          <clear />" + Environment.NewLine;
+                        FileXml += "      <add id=\"" + (int)myrow[0] + "\" name=\"" + System.Security.SecurityElement.Escape((string)myrow[1]) + "\" typeid=\"" + (int)myrow[2] + "\" childmodelid=\"" + (int)myrow[3] + "\">" + Environment.NewLine + "        <property>" + Environment.NewLine + "          <clear />" + Environment.NewLine;
                     }
                     // A sequence of -1 comes from the isnull default when no property matched, so
                     // no property element is written for that row.
                     if ((int)myrow[4] != -1)
-                        FileXml += "\t\t  <add sequence=\"" + (int)myrow[4] + "\" name=\"" + (string)myrow[5] + "\" value=\"" + (string)myrow[6] + "\" />" + Environment.NewLine;
+                        FileXml += "\t\t  <add sequence=\"" + (int)myrow[4] + "\" name=\"" + System.Security.SecurityElement.Escape((string)myrow[5]) + "\" value=\"" + System.Security.SecurityElement.Escape((string)myrow[6]) + "\" />" + Environment.NewLine;
                     TempID = (int)myrow[0];
                 }
 
                 // Closes the last open entity and opens the Relationship section.
-                FileXml += "        </property>" + Environment.NewLine + "      </add>" + Environment.NewLine + Environment.NewLine + "    </Entity>" + Environment.NewLine + Environment.NewLine + "    <Relationship>" + Environment.NewLine + "      <clear />" + Environment.NewLine + Environment.NewLine;
+                if (TempID != -1)
+                    FileXml += "        </property>" + Environment.NewLine + "      </add>" + Environment.NewLine;
+                FileXml += Environment.NewLine + "    </Entity>" + Environment.NewLine + Environment.NewLine + "    <Relationship>" + Environment.NewLine + "      <clear />" + Environment.NewLine + Environment.NewLine;
 
                 ////////////////
                 ///  Relationships
@@ -400,7 +402,7 @@ namespace CanvasDemo
 
                 foreach (DataRow myrow in NewRows)
                 {
-                    FileXml += "      <add id=\"" + (int)myrow[0] + "\" name=\"" + (string)myrow[1] + "\" typeid=\"" + (int)myrow[2] + "\" baseentityid=\"" + (int)myrow[3] + "\" relatedentityid=\"" + (int)myrow[4] + "\" conditionid=\"" + (int)myrow[5] + "\" AlternativeSequence=\"" + (int)myrow[6] + "\" />" + Environment.NewLine;
+                    FileXml += "      <add id=\"" + (int)myrow[0] + "\" name=\"" + System.Security.SecurityElement.Escape((string)myrow[1]) + "\" typeid=\"" + (int)myrow[2] + "\" baseentityid=\"" + (int)myrow[3] + "\" relatedentityid=\"" + (int)myrow[4] + "\" conditionid=\"" + (int)myrow[5] + "\" AlternativeSequence=\"" + (int)myrow[6] + "\" />" + Environment.NewLine;
                 }
 
                 FileXml += Environment.NewLine + "    </Relationship>" + Environment.NewLine + Environment.NewLine + "    </add>" + Environment.NewLine + "</ModelDefinition>";
