@@ -110,8 +110,9 @@ namespace CanvasDemo {
 				mds= new DataSet();
 				string myqry;
 				// The current model is excluded so it can keep its own name. When CurModelID is
-				// -1, no row is excluded and any model with the same name blocks the save.
-				myqry="Select Name as Name from tblAtashModel Where Name = @Name and ID <> " + CurModelID;
+				// -1, or in Add mode (a new row is inserted), no row is excluded and any model
+				// with the same name blocks the save.
+				myqry="Select Name as Name from tblAtashModel Where Name = @Name and ID <> " + (formmode == FormMode.Add ? -1 : CurModelID);
 				myCommand.CommandText = myqry;
 				myCommand.Parameters.AddWithValue("@Name", txtName.Text);
 				SqlDataAdapter myadapter=new SqlDataAdapter(myCommand);
@@ -129,14 +130,8 @@ namespace CanvasDemo {
 				}
 				if (IsValid) {
 					if (formmode == FormMode.Add) {
-						myqry="Insert Into tblAtashModel (Name,ModelTypeID) Values(@Name," + CurModelTypeID + ")";
-						myCommand.CommandText = myqry;
-						myConnection.Open();
-						myCommand.ExecuteNonQuery();
-						myConnection.Close();
-						// The new model's ID is taken as the largest ID in the table right after
-						// the insert.
-						myqry="Select Max(ID) as MaxID from tblAtashModel ";
+						// The new model's ID is read back in the same batch as the insert.
+						myqry="Insert Into tblAtashModel (Name,ModelTypeID) Values(@Name," + CurModelTypeID + "); Select Cast(@@IDENTITY as int) as MaxID";
 						myCommand.CommandText = myqry;
 						myadapter=new SqlDataAdapter(myCommand);
 						myConnection.Open();
@@ -234,7 +229,7 @@ namespace CanvasDemo {
 							myCommand.Connection = myConnection;
 							mds= new DataSet();
 							string IDGenerator;
-							IDGenerator = "SELECT max(ID) as MAXID from tblAtashModelEntities";
+							IDGenerator = "SELECT ID as MAXID from tblAtashModelEntities Where ModelID = " + CurModelID + " and Sequence = " + i;
 							myCommand.CommandText = IDGenerator;
 							myadapter=new SqlDataAdapter(myCommand);
 							myConnection.Open();
@@ -243,7 +238,7 @@ namespace CanvasDemo {
 							drc=mds.Tables["MaxEntityID"].Rows; 
 							foreach(DataRow dr in drc)
 							{
-								// The entity just inserted is assumed to hold the largest ID. Its
+								// The entity just inserted is found by its model and Sequence. Its
 								// properties and points attach to that ID.
 								NewEntityID=(int)dr[0];
 								break;
