@@ -1172,6 +1172,11 @@ namespace CanvasDemo
                         dgProperties.Rows[dgProperties.SelectedRows[0].Index].Cells[6].Value = fTmp.cmbSysQuery.Text;
                         dgProperties.Rows[dgProperties.SelectedRows[0].Index].Cells[7].Value = fTmp.cmbSysQuery.Text;
                     }
+                    else
+                    {
+                        dgProperties.Rows[dgProperties.SelectedRows[0].Index].Cells[6].Value = null;
+                        dgProperties.Rows[dgProperties.SelectedRows[0].Index].Cells[7].Value = null;
+                    }
                 }
             }
         }
@@ -1270,6 +1275,11 @@ namespace CanvasDemo
                 }
                 dRdTmp.Close();
                 conn.Close();
+            }
+            else if (cmbGraphicalEntityType.SelectedIndex == 6)
+            {
+                txtFilePath.Text = "";
+                picture.Image = null;
             }
         }
 
