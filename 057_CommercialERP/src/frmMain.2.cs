@@ -173,9 +173,9 @@ namespace CommercialERP
             qryCom.CommandText = strQuery;
             qryAdapter = new SqlDataAdapter(qryCom);
             qryCon.Open();
-            // Every parameter query fills the same "ParameterValue" table, so rows pile up. Each
-            // loop keeps the last row in the table. If an ID has no row, its variable takes the
-            // previous parameter's value instead of its default.
+            // Every parameter query fills the same "ParameterValue" table, which is cleared before
+            // each later fill. Each loop keeps the last row in the table. If an ID has no row, its
+            // variable keeps its default.
             qryAdapter.Fill(ds, "ParameterValue");
             qryCon.Close();
 
@@ -188,6 +188,7 @@ namespace CommercialERP
             qryCom.CommandText = strQuery;
             qryAdapter = new SqlDataAdapter(qryCom);
             qryCon.Open();
+            if (ds.Tables.Contains("ParameterValue")) ds.Tables["ParameterValue"].Clear();
             qryAdapter.Fill(ds, "ParameterValue");
             qryCon.Close();
 
@@ -200,6 +201,7 @@ namespace CommercialERP
             qryCom.CommandText = strQuery;
             qryAdapter = new SqlDataAdapter(qryCom);
             qryCon.Open();
+            if (ds.Tables.Contains("ParameterValue")) ds.Tables["ParameterValue"].Clear();
             qryAdapter.Fill(ds, "ParameterValue");
             qryCon.Close();
 
@@ -212,6 +214,7 @@ namespace CommercialERP
             qryCom.CommandText = strQuery;
             qryAdapter = new SqlDataAdapter(qryCom);
             qryCon.Open();
+            if (ds.Tables.Contains("ParameterValue")) ds.Tables["ParameterValue"].Clear();
             qryAdapter.Fill(ds, "ParameterValue");
             qryCon.Close();
 
@@ -224,6 +227,7 @@ namespace CommercialERP
             qryCom.CommandText = strQuery;
             qryAdapter = new SqlDataAdapter(qryCom);
             qryCon.Open();
+            if (ds.Tables.Contains("ParameterValue")) ds.Tables["ParameterValue"].Clear();
             qryAdapter.Fill(ds, "ParameterValue");
             qryCon.Close();
 
