@@ -806,6 +806,8 @@ namespace CommercialERP
 					System.Net.WebResponse response = request.GetResponse();
 					System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream());
 					var responseFromServer = reader.ReadToEnd();
+					reader.Close();
+					response.Close();
 
 					return true;
 				}
