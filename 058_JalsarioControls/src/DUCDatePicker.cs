@@ -166,7 +166,7 @@ namespace Jalsario.Controls
 			p.Y = p.Y + this.Height;
 			if (p.Y + frm.Height > Screen.PrimaryScreen.WorkingArea.Height)
 				p.Y = p.Y - frm.Height - this.Height;
-			if (p.X + this.Width > Screen.PrimaryScreen.WorkingArea.Width)
+			if (p.X + frm.Width > Screen.PrimaryScreen.WorkingArea.Width)
 				p.X = p.X - frm.Width+ this.Width;
 			if (p.X < 0)
 				p.X = p.X + this.Width;
