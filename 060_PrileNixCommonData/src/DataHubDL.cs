@@ -330,7 +330,22 @@ namespace PrileNix.Common.Data
         {
             Database db = DatabaseFactory.CreateDatabase();
 
-            string query = SysConfigDL.GetSelectClause(GlobalInfo.UserID, sysQueryID, ESelectClauseAliasType.ACTUAL_FIRST) + SysConfigDL.GetFromClause(sysQueryID) + Routines.GetWhereClause(criteria) + SysConfigDL.GetOrderbyClause(sysQueryID);
+            string selectClause = String.Empty;
+
+            foreach (SysQueryFieldInfoEx fi in fields)
+            {
+                if (fi.TableName != String.Empty)
+                    selectClause += fi.TableName + "." + fi.FieldName + " AS [" + fi.CustomAlias + "], ";
+                else
+                    selectClause += fi.FieldName + " AS [" + fi.CustomAlias + "], ";
+            }
+
+            if (selectClause != String.Empty)
+                selectClause = "SELECT " + selectClause.Substring(0, selectClause.Length - 2) + Environment.NewLine;
+            else
+                selectClause = "SELECT 0 ";
+
+            string query = selectClause + SysConfigDL.GetFromClause(sysQueryID) + Routines.GetWhereClause(criteria) + SysConfigDL.GetOrderbyClause(sysQueryID);
             query = query.Replace("SELECT", "SELECT TOP " + topN.ToString());
 
             DataSet ds = db.ExecuteDataSet(CommandType.Text, query);
@@ -386,6 +401,7 @@ namespace PrileNix.Common.Data
 		private CNode GetTreeHelper(DataTable dt, bool deep)
 		{
 			Hashtable ht = new Hashtable();
+			List<CNode> pending = new List<CNode>();
 			CNode root = new CNode();
 
 			SysQueryInfo sqi = SysConfigDL.GetSysQuery(sysQueryID, false);
@@ -413,11 +429,17 @@ namespace PrileNix.Common.Data
 				if (parentID != DBNull.Value)
 				{
 					CNode parent = (CNode)ht[parentID];
-					parent.CNodes.Add(nd);
+					if (parent != null)
+						parent.CNodes.Add(nd);
+					else
+						pending.Add(nd);
 				}
 				else
 					root.CNodes.Add(nd);
 			}
+
+			foreach (CNode child in pending)
+				((CNode)ht[((FolderNodeInfo)child.Tag).ParentID]).CNodes.Add(child);
 
 			return root;
 		}
