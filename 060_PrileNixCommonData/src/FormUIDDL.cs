@@ -78,6 +78,7 @@ namespace PrileNix.Common.Data
 				catch(Exception)
 				{
 					dbTransaction.Rollback();
+					throw;
 				}
 				connection.Close();
 			}
