@@ -104,7 +104,7 @@ namespace PrileNix.Common.Logic
 
             PersianDate pdCurrentMonthStart = new PersianDate(yearCurrent, monthCurrent, 1);
             System.DateTime dtCurrentMonthStart = pdCurrentMonthStart.ChrisDate;
-            PersianDate pdCurrentMonthEnd = new PersianDate(yearCurrent, monthCurrent + 1, 1);
+            PersianDate pdCurrentMonthEnd = monthCurrent < 12 ? new PersianDate(yearCurrent, monthCurrent + 1, 1) : new PersianDate(yearCurrent + 1, 1, 1);
             System.DateTime dtCurrentMonthEnd = pdCurrentMonthEnd.ChrisDate;
 
 
