@@ -70,7 +70,7 @@ namespace PrileNix.Common.Logic
             {
                 LookupInfo li = new LookupInfo();
                 li.ID = Convert.ToInt32(row["ID"]);
-                li.Description = row["ID"].ToString();
+                li.Description = row["Descr"].ToString();
                 lsLookup.Add(li);
             }
             return lsLookup;
