@@ -27,6 +27,7 @@ namespace PrileNix.Common.Model
 		/// </summary>
 		public CycleInfo(int senderID, string subject)
 		{
+			CreatorPersonID	=	senderID;
 			Subject			=	subject;
 			PDCreateDate.SetChrisDate( DateTime.Now );
 			PDSendDate.SetChrisDate( DateTime.Now );
