@@ -13,6 +13,6 @@ namespace PrileNix.Common.Model
 		/// </summary>
 		AllItems		=	1,
 		Today			=	2,
-		SearchResult	=	2,
+		SearchResult	=	4,
 	}
 }
