@@ -21,9 +21,9 @@ namespace PrileNix.Common.Model
 				EObjectState	prvTvalue	=	objectState;
 				EObjectState	curValue	=	value;
 
-				// Once the state is New, every later assignment is ignored and the object stays
-				// New. Only replacing the whole SysObjectState clears it.
-				if (prvTvalue == EObjectState.New)
+				// Once the state is New, a later Dirty assignment is ignored and the object stays
+				// New. Any other assignment replaces it.
+				if (prvTvalue == EObjectState.New && curValue == EObjectState.Dirty)
 					objectState = prvTvalue;
 				else
 					objectState = curValue;
