@@ -195,6 +195,25 @@ namespace comDistributionSaleDiscount
 
 		public void Dispose()
 		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+					{
+						__comDiscount_SinkHelper sinkHelper = (__comDiscount_SinkHelper)this.m_aEventSinkHelpers[i];
+						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
 			GC.SuppressFinalize(this);
 		}
 	}
