@@ -86,13 +86,25 @@ namespace comAccountDoc {
     /// One helper is created per subscription. Only the delegate for the subscribed event is set,
     /// and the other stays null.
     /// </summary>
-    internal sealed class __comAccountDoc1_SinkHelper {
+    internal sealed class __comAccountDoc1_SinkHelper : __comAccountDoc1 {
 
         public int m_dwCookie;
 
         public __comAccountDoc1_CreateNewRelationshipEventHandler m_CreateNewRelationshipDelegate;
 
         public __comAccountDoc1_ShowRelationshipsEventHandler m_ShowRelationshipsDelegate;
+
+        public void CreateNewRelationship(string enterpriseId, string docId, string site) {
+            if ((this.m_CreateNewRelationshipDelegate != null)) {
+                this.m_CreateNewRelationshipDelegate(enterpriseId, docId, site);
+            }
+        }
+
+        public void ShowRelationships(string enterpriseId, string docId, string site) {
+            if ((this.m_ShowRelationshipsDelegate != null)) {
+                this.m_ShowRelationshipsDelegate(enterpriseId, docId, site);
+            }
+        }
     }
 
     internal sealed partial class __comAccountDoc1_EventProvider : __comAccountDoc1_Event, System.IDisposable {
