@@ -690,6 +690,11 @@ namespace CanvasControl
                 item.draw(graph, m_trans,PureGraph);
 
 			}
+			imageGraph.Dispose();
+			br.Dispose();
+			image.Dispose();
+			myMatrix.Dispose();
+			graph.Dispose();
 		}
 
 		/// <summary>
@@ -914,6 +919,7 @@ namespace CanvasControl
 
 			if(CanvasChanged!=null && m_selected_list.Count>0)
 				CanvasChanged(this,new ItemEventArgs(1));
+			m_selected_list.Clear();
 		}
 
 		/// <summary>
@@ -983,6 +989,7 @@ namespace CanvasControl
 
 			// delete the items from geo_model
 			m_geom_model.DeleteSelected();
+			m_selected_list.Clear();
 			m_SelRect_h=-1;
 			m_SelRect_w=-1;
 			m_SelRect_x=-1;
@@ -1010,6 +1017,7 @@ namespace CanvasControl
 				CanvasItem item = (CanvasItem)m_copied_list[i];
 
 				refs.Add(item.Name);
+				int before_count=m_geom_model.getItemsCont();
 
                 item.select(false);
 
@@ -1073,7 +1081,7 @@ namespace CanvasControl
 
 						CanvasItem RI=m_geom_model.GetByKey(item.BaseEntityKey);
 
-						for(int kk=0;kk<refs.Count;++kk)
+						for(int kk=0;RI!=null && kk<refs.Count;++kk)
 						{
 							if(((string)refs[kk])== RI.Name)
 							{
@@ -1082,7 +1090,7 @@ namespace CanvasControl
 							}
 						}
 
-						for(int kk=0;kk<m_geom_model.Count;++kk)
+						for(int kk=0;item_ref!="" && kk<m_geom_model.Count;++kk)
 						{
 							RI=m_geom_model.GetItem(kk);
 							if(RI.Name==item_ref)
@@ -1094,9 +1102,10 @@ namespace CanvasControl
 						}
 
 
+						item_ref="";
 						RI=m_geom_model.GetByKey(item.RelatedEntityKey);
 
-						for(int kk=0;kk<refs.Count;++kk)
+						for(int kk=0;RI!=null && kk<refs.Count;++kk)
 						{
 							if(((string)refs[kk])== RI.Name)
 							{
@@ -1105,7 +1114,7 @@ namespace CanvasControl
 							}
 						}
 
-						for(int kk=0;kk<m_geom_model.Count;++kk)
+						for(int kk=0;item_ref!="" && kk<m_geom_model.Count;++kk)
 						{
 							RI=m_geom_model.GetItem(kk);
 							if(RI.Name==item_ref)
@@ -1128,11 +1137,16 @@ namespace CanvasControl
 
 				// Properties go to the last item in the model, which is the one just added when a
 				// branch above appended.
-				CanvasItem NI=m_geom_model.GetItem(m_geom_model.getItemsCont()-1);
+				if(m_geom_model.getItemsCont()>before_count)
+				{
+					CanvasItem NI=m_geom_model.GetItem(m_geom_model.getItemsCont()-1);
 
-				NI.SetProperties(item.GetProperties());
+					NI.SetProperties(item.GetProperties());
 
-				namess.Add(NI.Name);
+					namess.Add(NI.Name);
+				}
+				else
+					namess.Add("");
 
 			}
 			m_SelRect_h=-1;
@@ -1229,31 +1243,35 @@ namespace CanvasControl
 			// pixel. For x 100 and w 50, the top-middle handle spans X 124 to 126.
 			if(e.Button==MouseButtons.None && m_SelRect_w>0 && m_SelRect_h>0)
 			{
-				if(e.X>=m_SelRect_x+m_SelRect_w/2-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w/2+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				// The band is kept in real coordinates; its client position is used for the hit tests.
+				PointF[] bpts={new PointF(m_SelRect_x,m_SelRect_y),new PointF(m_SelRect_x+m_SelRect_w,m_SelRect_y+m_SelRect_h)};
+				m_trans.TransformPoints(bpts);
+				float sx=bpts[0].X, sy=bpts[0].Y, sw=bpts[1].X-bpts[0].X, sh=bpts[1].Y-bpts[0].Y;
+				if(e.X>=sx+sw/2-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+sw/2+half_width/2 && e.Y<=sy+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNS;
 
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNESW;
 
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h/2-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h/2+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy+sh/2-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+sh/2+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeWE;
 
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+sh+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNWSE;
 
-				else if(e.X>=m_SelRect_x+m_SelRect_w/2-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w/2+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx+sw/2-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+sw/2+half_width/2 && e.Y<=sy+sh+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNS;
 
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+sh+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNESW;
 
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h/2-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h/2+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy+sh/2-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+sh/2+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeWE;
 
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNWSE;
 				else 
-					if(e.X>=m_SelRect_x && e.Y>=m_SelRect_y && e.X<=m_SelRect_x+m_SelRect_w && e.Y<=m_SelRect_y+m_SelRect_h)
+					if(e.X>=sx && e.Y>=sy && e.X<=sx+sw && e.Y<=sy+sh)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeAll;
 
 
@@ -1416,6 +1434,7 @@ namespace CanvasControl
 						ss_pen.DashPattern=new float[]{4.0F, 2.0F, 4.0F, 2.0F};
 
 						graph.DrawRectangle(ss_pen,x,y,w,h);
+						ss_pen.Dispose();
 
 						break;
 					}
@@ -1459,6 +1478,7 @@ namespace CanvasControl
 								if (img != null)
 								{
 									graph.DrawImage(img, x, y, w, h);
+									img.Dispose();
 								}
 							}
 
@@ -1588,6 +1608,8 @@ namespace CanvasControl
 				m_end_y=e.Y;
 				m_Prev_h=h;
 				m_Prev_w=w;
+				pen.Dispose();
+				graph.Dispose();
 			}
 
 		}
@@ -1736,24 +1758,28 @@ namespace CanvasControl
 
 			// Handles are tested only in Selection or Resize mode and only while a band exists. A
 			// hit switches to Resize through StartResizing and records which handle was grabbed.
+			// The band is kept in real coordinates; its client position is used for the hit tests.
+			PointF[] bpts={new PointF(m_SelRect_x,m_SelRect_y),new PointF(m_SelRect_x+m_SelRect_w,m_SelRect_y+m_SelRect_h)};
+			m_trans.TransformPoints(bpts);
+			float sx=bpts[0].X, sy=bpts[0].Y, sw=bpts[1].X-bpts[0].X, sh=bpts[1].Y-bpts[0].Y;
 			if( (m_draw_mode==DrawingMode.Selection || m_draw_mode == DrawingMode.Resize) && m_SelRect_w>0 && m_SelRect_h>0 )
 			{
 
-				if(e.X>=m_SelRect_x+m_SelRect_w/2-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w/2+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				if(e.X>=sx+sw/2-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+sw/2+half_width/2 && e.Y<=sy+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.TopMiddle; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNS;}
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.TopRight; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNESW;}
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h/2-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h/2+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy+sh/2-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+sh/2+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.CenterRight; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeWE;}
-				else if(e.X>=m_SelRect_x+m_SelRect_w-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx+sw-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+sw+half_width/2 && e.Y<=sy+sh+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.BottomRight; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNWSE;}
-				else if(e.X>=m_SelRect_x+m_SelRect_w/2-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+m_SelRect_w/2+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx+sw/2-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+sw/2+half_width/2 && e.Y<=sy+sh+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.BottomMiddle; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNS;}
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy+sh-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+sh+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.BottomLeft; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNESW;}
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y+m_SelRect_h/2-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+m_SelRect_h/2+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy+sh/2-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+sh/2+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.CenterLeft; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeWE;}
-				else if(e.X>=m_SelRect_x-half_width/2 && e.Y>=m_SelRect_y-half_width/2 && e.X<=m_SelRect_x+half_width/2 && e.Y<=m_SelRect_y+half_width/2)
+				else if(e.X>=sx-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+half_width/2 && e.Y<=sy+half_width/2)
 				{	StartResizing(); m_resize_mode=ResizingMode.TopLeft; System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNWSE;}
 
 				// verify if on resize mode
@@ -1779,7 +1805,7 @@ namespace CanvasControl
 				// In Move mode m_OnMove is set even when the press falls outside the band.
 				if(m_draw_mode==DrawingMode.Move)
 					m_OnMove=true;
-				if(e.X>=m_SelRect_x && e.Y>=m_SelRect_y && e.X<=m_SelRect_x+m_SelRect_w && e.Y<=m_SelRect_y+m_SelRect_h)
+				if(e.X>=sx && e.Y>=sy && e.X<=sx+sw && e.Y<=sy+sh)
 					
 				{
 						StartMoving();
@@ -1905,7 +1931,8 @@ namespace CanvasControl
 			graph.Transform= new System.Drawing.Drawing2D.Matrix();
 
 			Rectangle RCLIP=new Rectangle(0,0,this.Width,this.Height);
-			graph.Clip= new Region(RCLIP);
+			using (Region clipRegion = new Region(RCLIP))
+				graph.Clip= clipRegion;
 
 			int X0 = this.Width / 2;
 			int Y0 = this.Height / 2;
@@ -1919,20 +1946,18 @@ namespace CanvasControl
 					// calculate the exact move vlaues
 					PointF pnt1=new PointF(m_SelRect_x,m_SelRect_y);
 					PointF pnt0=new PointF(m_SelRect_init_x,m_SelRect_init_y);
-					PointF pnt1_=ClientToReal(pnt1);
-					PointF pnt0_=ClientToReal(pnt0);
-					// The position and size deltas go through ClientToReal one point at a time. In
-					// a difference the translation parts cancel and only the scale remains. At
-					// scale 2 with no rotation, a 20 pixel change in client space becomes 10 real
-					// units.
+					PointF pnt1_=pnt1;
+					PointF pnt0_=pnt0;
+					// The band is already in real coordinates, so the position and size deltas are
+					// taken directly.
 					float offsetX_1=pnt1_.X-pnt0_.X;
 					float offsetY_1=pnt1_.Y-pnt0_.Y;
 
 					// calculate the exact move vlaues
 					pnt1=new PointF(m_SelRect_w,m_SelRect_h);
 					pnt0=new PointF(m_SelRect_init_w,m_SelRect_init_h);
-					pnt1_=ClientToReal(pnt1);
-					pnt0_=ClientToReal(pnt0);
+					pnt1_=pnt1;
+					pnt0_=pnt0;
 					float offsetX_2=pnt1_.X-pnt0_.X;
 					float offsetY_2=pnt1_.Y-pnt0_.Y;
 
@@ -2210,10 +2235,10 @@ namespace CanvasControl
                             {
                                 PointF[] ppoints =
                                 {
-								    new PointF(m_start_x, m_start_y),
-								    new PointF(m_end_x, m_end_y),
-								    new PointF(m_end_x, m_end_y),
-								    new PointF(m_end_x, m_end_y)
+								    new PointF(points[0].X, points[0].Y),
+								    new PointF(points[1].X, points[1].Y),
+								    new PointF(points[1].X, points[1].Y),
+								    new PointF(points[1].X, points[1].Y)
 							    };
 
                                 if (ppoints[0].Y < ppoints[1].Y)
@@ -2259,7 +2284,9 @@ namespace CanvasControl
 				// Raised with the index returned by the model, which is -1 when nothing was added.
 				// It fires before properties are attached to the last item.
 				if(ItemNewEvent!=null && (m_draw_mode==DrawingMode.Line ||m_draw_mode==DrawingMode.Shape || m_draw_mode==DrawingMode.Rectangle || m_draw_mode==DrawingMode.RoundedRectangle || m_draw_mode==DrawingMode.Ellipse ||m_draw_mode==DrawingMode.Lozenge))
-				{ItemNewEvent(this,new ItemEventArgs(indx));
+					ItemNewEvent(this,new ItemEventArgs(indx));
+				if(indx!=-1)
+				{
 					
 					CanvasItem NI=m_geom_model.GetItem(m_geom_model.getItemsCont()-1);
 					NI.SetProperties(EntityProperties);
@@ -2279,6 +2306,7 @@ namespace CanvasControl
 					m_draw_mode =DrawingMode.None;
 				}
 			}
+			graph.Dispose();
 		}
 
 		/// <summary>
@@ -2300,9 +2328,9 @@ namespace CanvasControl
 		}
 
 		/// <summary>
-		/// A zero width or height is rejected before the divisions below. Translate and Scale both
-		/// prepend by default, so the scale acts first: client = real * s + X. For example,
-		/// bounding X 10, width 200 and a 400 pixel widget give s 2, so real 10 maps to client 30.
+		/// A zero width or height is rejected before the divisions below. The translation acts
+		/// first and the scale is appended: client = (real - X) * s. For example,
+		/// bounding X 10, width 200 and a 400 pixel widget give s 2, so real 10 maps to client 0.
 		/// </summary>
 		public void fitToWidget()
 		{
@@ -2315,8 +2343,8 @@ namespace CanvasControl
 
 			// update matrix
 			m_trans.Reset();
-			m_trans.Translate(pictureRect.X, pictureRect.Y);
-			m_trans.Scale(((float)this.Width)/pictureRect.Width,((float)this.Height)/pictureRect.Height);
+			m_trans.Translate(-pictureRect.X, -pictureRect.Y);
+			m_trans.Scale(((float)this.Width)/pictureRect.Width,((float)this.Height)/pictureRect.Height,MatrixOrder.Append);
 			// refresh the screen
 			this.Invalidate();
 
@@ -2337,10 +2365,11 @@ namespace CanvasControl
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			Graphics graph = this.CreateGraphics();
+			Graphics graph = e.Graphics;
 			graph.Transform= new System.Drawing.Drawing2D.Matrix();
 			
-			graph.Clip= new Region(e.ClipRectangle);
+			using (Region clipRegion = new Region(e.ClipRectangle))
+				graph.Clip= clipRegion;
 
 			int X0 = this.Width / 2;
 			int Y0 = this.Height / 2;
