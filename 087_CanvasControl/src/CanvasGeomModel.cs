@@ -102,6 +102,11 @@ namespace CanvasControl
 			item.Fcolor=FillColor;
 			item.EntityTypeID = EntityTypeID;
 
+            // Without a caller's key the counter first moves past the largest key present, so the
+            // new key cannot hit a loaded one and the item is appended last.
+            if (ItemKey == -1 && m_canvas_objects.Count > 0 && (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) >= m_curr_item_id)
+                m_curr_item_id = (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) + 1;
+
             // An empty name becomes the type name plus the counter, e.g. type "Table" with counter
             // 3 gives "Table 3".
             if (ItemName == "")
@@ -140,8 +145,8 @@ namespace CanvasControl
 
 			item.select(false);
 
-            // The key is either the counter or the caller's key. A key already present makes
-            // SortedList.Add throw before the counter advances.
+            // The key is either the counter or the caller's key. A caller's key already present
+            // makes SortedList.Add throw.
             if (ItemKey == -1)
               m_canvas_objects.Add(m_curr_item_id, item);
             else
@@ -165,6 +170,9 @@ namespace CanvasControl
             
 			item.Icolor=BorderColor;
 			item.Fcolor=FillColor;
+
+            if (ItemKey == -1 && m_canvas_objects.Count > 0 && (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) >= m_curr_item_id)
+                m_curr_item_id = (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) + 1;
 
             if (ItemName == "")
 				item.Name = RelationshipTypeName + " " + m_curr_item_id + "";
@@ -462,6 +470,11 @@ namespace CanvasControl
 			}
 
 			graphics.DrawImage(bmp,r);
+
+			big.Dispose();
+			sb1.Dispose();
+			bmp.Dispose();
+			m.Dispose();
 
 			// Items are painted straight onto the target after the background, so they always lie
 			// above it.
