@@ -758,6 +758,7 @@ namespace CanvasControl
 				{
 
 					graph.DrawImage(img, p[0].X, p[0].Y, w, h);
+					img.Dispose();
 				}
 
 
