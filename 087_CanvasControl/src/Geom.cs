@@ -36,8 +36,8 @@ namespace CanvasControl
 					if(c11 + c21 <= c12) 
 						return c21;
 				}
-				if(c11 <= c21 + c12)
-					return c12 < c21?c12:c21 ;
+				if(c11 + c12 <= c21)
+					return c12;
 			}  else
 			   if (c21 < c12)
 			      {
