@@ -132,9 +132,9 @@ namespace CanvasControl
 			if (s<1) s=1;	
 			if (y1 == y2)
 			{
-				// A horizontal line always grows to the right of x1, whatever side x2 was on, and
-				// the result is truncated to whole units.
-				x2 = (int)(x1 + Math.Sqrt(s));
+				// A horizontal line keeps x2 on the side of x1 it was on, and the result is
+				// truncated to whole units.
+				if (x2 < x1) x2 = (int)(x1 - Math.Sqrt(s)); else x2 = (int)(x1 + Math.Sqrt(s));
 			
 			}
 			else
@@ -300,10 +300,8 @@ namespace CanvasControl
 					// offset by 7 to centre it.
 					graph.DrawEllipse(p,((int)pb[0].X + (int)pb[1].X)/2 - 7,((int)pb[0].Y + (int)pb[1].Y)/2 - 7,15,15);
 					graph.FillEllipse(new SolidBrush(p.Color),((int)pb[0].X + (int)pb[1].X)/2 - 7,((int)pb[0].Y + (int)pb[1].Y)/2 - 7,14,14);	
-					// These corners are already in screen space but go through the transform
-					// again, and the "?" is fitted to that result.
+					// These corners are already in screen space, and the "?" is fitted to them.
 					PointF[] coord_pb = new PointF[] { new PointF((float)(((int)pb[0].X + (int)pb[1].X)/2 - 7), (float)(((int)pb[0].Y + (int)pb[1].Y)/2 - 7)), new PointF((float)(((int)pb[0].X + (int)pb[1].X)/2 + 7), (float)(((int)pb[0].Y + (int)pb[1].Y)/2 + 7)) };
-					trans.TransformPoints(coord_pb);
 					int wt=(int)(coord_pb[1].X - coord_pb[0].X);
 					int ht=(int)(coord_pb[1].Y - coord_pb[0].Y);
 					bBox.X = coord_pb[0].X;
