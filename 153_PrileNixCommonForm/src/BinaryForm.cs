@@ -82,6 +82,7 @@ namespace PrileNix.Common.Form
 				InstanceObjectInfo.BinaryPath = fileName;
 				uci.txtFilePath.Text=fileName;
 				InstanceObjectInfo.BinaryTitle = Path.GetFileNameWithoutExtension(fileName);
+				uci.txtBinaryTitle.Text = InstanceObjectInfo.BinaryTitle;
 				FileInfo fi = new FileInfo(fileName);
 				// This shows the raw byte count.
 				uci.txtBinarySize.Text=fi.Length.ToString();
@@ -116,7 +117,6 @@ namespace PrileNix.Common.Form
 		{
 			InstanceObjectInfo.BinaryTitle = uci.txtBinaryTitle.Text;
 			InstanceObjectInfo.BinaryDesc = uci.txtBinaryDesc.Text;
-			Routines.GetStringNumericValue(uci.txtBinarySize.Text, out InstanceObjectInfo.BinarySize);
 			// The creator is set to the current user each time the values are read back.
 			InstanceObjectInfo.CreatorID = GlobalInfo.UserID;
 		}
