@@ -132,7 +132,10 @@ namespace PrileNix.Common.Form
                             {
                                 if (Routines.ShowMessageBoxFa("احتمال تکراری بودن فرد وجود دارد آیا در مورد ثبت آن مطمئن هستید؟", "هشدار",
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, UI) == DialogResult.Yes)
+                                {
                                     DialogResult = DialogResult.OK;
+                                    return;
+                                }
                                 else
                                     DialogResult = DialogResult.None;
                             }
@@ -209,7 +212,10 @@ namespace PrileNix.Common.Form
                             {
                                 if (Routines.ShowMessageBoxFa("احتمال تکراری بودن فرد وجود دارد آیا در مورد ثبت آن مطمئن هستید؟", "هشدار",
                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, UI) == DialogResult.Yes)
+                                {
                                     DialogResult = DialogResult.OK;
+                                    return;
+                                }
                                 else
                                     DialogResult = DialogResult.None;
                             }
@@ -372,14 +378,14 @@ namespace PrileNix.Common.Form
                     uci.ucPersonCommon.GetValues();
                     // Assigning obj only changes the local parameter; the caller gets the value
                     // through the return.
-                    obj = instanceCommonPersonInfo;
-                    return instanceCommonPersonInfo;
+                    obj = uci.ucPersonCommon.InstanceCommonPersonInfo;
+                    return uci.ucPersonCommon.InstanceCommonPersonInfo;
                 }
                 else
                 {
                     uci.ucOrganizationCommon.GetValues();
-                    obj = instanceCommonPersonInfo;
-                    return instanceCommonPersonInfo;
+                    obj = uci.ucOrganizationCommon.InstanceCommonPersonInfo;
+                    return uci.ucOrganizationCommon.InstanceCommonPersonInfo;
                 }
             }
             if (obj is AddressInfo)
@@ -387,38 +393,38 @@ namespace PrileNix.Common.Form
                 // Address and contact are always read from the person controls, even when the
                 // organization panel is active.
                 uci.ucPersonCommon.GetValues();
-                obj = instanceAddressInfo;
-                return instanceAddressInfo;
+                obj = uci.ucPersonCommon.InstanceAddressInfo;
+                return uci.ucPersonCommon.InstanceAddressInfo;
             }
             if (obj is PersonContactInfo)
             {
                 uci.ucPersonCommon.GetValues();
-                obj = instancePersonContactInfo;
-                return instancePersonContactInfo;
+                obj = uci.ucPersonCommon.InstancePersonContactInfo;
+                return uci.ucPersonCommon.InstancePersonContactInfo;
             }
             if (obj is PersonInfo)
             {
                 uci.ucPersonMain.GetValues();
-                obj = instancePersonInfo;
-                return instancePersonInfo;
+                obj = uci.ucPersonMain.InstancePersonInfo;
+                return uci.ucPersonMain.InstancePersonInfo;
             }
             if (obj is EducationInfo)
             {
                 uci.ucEducation.GetValues();
-                obj = instanceEducationInfo;
-                return instanceEducationInfo;
+                obj = uci.ucEducation.InstanceEducationInfo;
+                return uci.ucEducation.InstanceEducationInfo;
             }
             if (obj is SocialInfo)
             {
                 uci.ucSocial.GetValues();
-                obj = instanceSocialInfo;
-                return instanceSocialInfo;
+                obj = uci.ucSocial.InstanceSocialInfo;
+                return uci.ucSocial.InstanceSocialInfo;
             }
             if (obj is MedicalInfo)
             {
                 uci.ucMedical.GetValues();
-                obj = instanceMedicalInfo;
-                return instanceMedicalInfo;
+                obj = uci.ucMedical.InstanceMedicalInfo;
+                return uci.ucMedical.InstanceMedicalInfo;
             }
             return null;
         }
