@@ -568,7 +568,7 @@ namespace PrileNix.Common.Form
 					{
 						try
 						{
-							sum += System.Convert.ToDouble(dgvMain[i, colIndex]);
+							sum += System.Convert.ToDouble(dgvMain[colIndex, i].Value);
 						}
 						catch
 						{
@@ -595,7 +595,7 @@ namespace PrileNix.Common.Form
 					{
 						try
 						{
-							sum += System.Convert.ToDouble(dgvDetail[i, colIndex]);
+							sum += System.Convert.ToDouble(dgvDetail[colIndex, i].Value);
 						}
 						catch
 						{
