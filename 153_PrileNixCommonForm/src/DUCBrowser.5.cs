@@ -471,7 +471,7 @@ namespace PrileNix.Common.Form
 						s += "(";
 						s += f.TableName != string.Empty ? f.TableName + "." : string.Empty;
 						s += f.FieldName 
-							+ " LIKE '%" 
+							+ " LIKE N'%" 
 							+ tstbQuickSearchDetail.Text.Replace("'", "''")
 							+ "%') OR ";
 						break;
@@ -756,8 +756,12 @@ namespace PrileNix.Common.Form
 				dgvMain.DataSource = Controller.OnFolderChangedEx();
 			}
 			else dgvMain.DataSource = null;
-            SetGridHeaderMain();
-			SetStatusMain();
+			if(dgvMain.DataSource != null)
+			{
+				SetGridHeaderMain();
+				SetStatusMain();
+			}
+			else ssMain.Items.Clear();
 			RefreshListDetail();
             Controller.OnRefreshedMain();
 			Cursor.Current = Cursors.Default;
