@@ -128,10 +128,10 @@ namespace PrileNix.Common.Form
                     case System.Data.DbType.Date:
                         break;
                 }
-                // Hidden fields get width zero rather than Visible = false, so they keep their
+                // Hidden fields are set to Visible = false; they still keep their
                 // position for the index mapping above.
                 if (detail.BHide)
-                    col.Width = 0;
+                    col.Visible = false;
                 else
                     col.Width = detail.HeaderWidth == -1 ? 125 : detail.HeaderWidth ;
                 // The last column is widened to 2000 to fill the remaining space;
