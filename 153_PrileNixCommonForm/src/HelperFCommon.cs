@@ -29,9 +29,9 @@ namespace PrileNix.Common.Form
 			string className = String.Format("PrileNix.{0}.Form.{1}BC", info.Namespace, info.EntityName);
 
 			string cn = String.Format("PrileNix.Fx{0}.dll", info.Namespace);
-			// The existence check resolves cn against the current directory, while the load below
-			// uses StartupPath. A missing module file falls back to Main.exe.
-			if (! File.Exists(cn)) cn = MainExeFileName;
+			// The existence check resolves cn against StartupPath, as the load below
+			// does. A missing module file falls back to Main.exe.
+			if (! File.Exists(GlobalInfo.StartupPath + @"\" + cn)) cn = MainExeFileName;
 
 			return (BrowserController)Assembly.LoadFrom(GlobalInfo.StartupPath + @"\" + cn).CreateInstance(className);
 		}
@@ -47,7 +47,7 @@ namespace PrileNix.Common.Form
 				info.BLookup ? "Lookup" : info.EntityName);
 
 			string cn = String.Format("PrileNix.Fx{0}.dll", info.BLookup ? "Common" : info.Namespace);
-			if (! File.Exists(cn)) cn = MainExeFileName;
+			if (! File.Exists(GlobalInfo.StartupPath + @"\" + cn)) cn = MainExeFileName;
 
 			return(IFormController)Assembly.LoadFrom(GlobalInfo.StartupPath + @"\" + cn).CreateInstance(className);
 		}
@@ -61,7 +61,7 @@ namespace PrileNix.Common.Form
 				info.BLookup ? "Lookup" : info.EntityName);
 
 			string cn = String.Format("PrileNix.Lx{0}.dll", info.BLookup ? "Common" : info.Namespace);
-			if (! File.Exists(cn)) cn = MainExeFileName;
+			if (! File.Exists(GlobalInfo.StartupPath + @"\" + cn)) cn = MainExeFileName;
 
 			return Assembly.LoadFrom(GlobalInfo.StartupPath + @"\" + cn).CreateInstance(className);
 		}
@@ -75,7 +75,7 @@ namespace PrileNix.Common.Form
 				info.BLookup ? "Lookup" : info.EntityName);
 
 			string cn = String.Format("PrileNix.Mx{0}.dll", info.BLookup ? "Common" : info.Namespace);
-			if (! File.Exists(cn)) cn = MainExeFileName;
+			if (! File.Exists(GlobalInfo.StartupPath + @"\" + cn)) cn = MainExeFileName;
 
 			return Assembly.LoadFrom(GlobalInfo.StartupPath + @"\" + cn).CreateInstance(className);
 		}
