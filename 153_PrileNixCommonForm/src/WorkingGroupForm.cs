@@ -124,6 +124,8 @@ namespace PrileNix.Common.Form
                 arr.Add(u.ID);
 
             UserInfo user = (UserInfo)this.iscAlluser.DIS.SelectedItem;
+            if (user == null)
+                return;
             user.SysObjectState.Value = EObjectState.New;
 
             if (arr.Contains(user.ID))
