@@ -333,7 +333,7 @@ namespace PrileNix.Common.Form {
 						string MxField = sqfInfo.FieldName.Remove(sqfInfo.FieldName.Length-2,2) + "Cx";
 						PersianDate pd = new PersianDate();
 						pd.ParsDate = val;
-						retVal += MxField + " = CONVERT(DATETIME, '" + pd.ChrisDate.ToShortDateString() +"', 101), " + Environment.NewLine;
+						retVal += MxField + " = CONVERT(DATETIME, '" + pd.ChrisDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) +"', 101), " + Environment.NewLine;
 					}
 				}
 			}
