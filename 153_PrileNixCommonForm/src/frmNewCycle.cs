@@ -676,8 +676,8 @@ namespace PrileNix.Common.Form
             if (e.Button.Tag.ToString() == "delete") {
                 foreach (ListViewItem lsvItem in this.lsvAttachments.SelectedItems) {
                     CycleAttachmentInfo wantedCAI = (CycleAttachmentInfo)lsvItem.Tag;
-                    // Items with CycleID of -1 were added in this dialog. They stay in
-                    // selectedBinaryAttachments with state NEW even after their row is removed.
+                    // Items with CycleID of -1 were added in this dialog. They are taken out of
+                    // selectedBinaryAttachments when their row is removed.
                     // Only stored attachments are marked DELETED here, so the caller can remove
                     // them.
                     if (wantedCAI.CycleID != -1) {
@@ -696,6 +696,9 @@ namespace PrileNix.Common.Form
                                 tempCAI.SysObjectState.Value = EObjectState.DELETED;
                             }
                         }
+                    }
+                    else {
+                        this.selectedBinaryAttachments.Remove(wantedCAI);
                     }
                     this.lsvAttachments.Items.Remove(lsvItem);
                 }
