@@ -626,7 +626,7 @@ namespace PrileNix.Common.Form
                     fieldType == System.Data.DbType.Date)
                 {
                     string safeVal = val.Replace("'", "''");
-                    if (op.Trim() == "LIKE")
+                    if (op.Trim() == "LIKE" || op.Trim() == "NOT LIKE")
                         clause = clause + "(" + fieldName + op + "N'%" + safeVal + "%')" + s;
                     else
                         clause = clause + "(" + fieldName + op + "N'" + safeVal + "')" + s;
