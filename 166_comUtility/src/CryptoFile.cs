@@ -9,7 +9,10 @@ namespace Jalsario.Utility
 		public static string GenerateKey()
 		{
 			DESCryptoServiceProvider descsp = (DESCryptoServiceProvider)DES.Create();
-			return System.Text.Encoding.ASCII.GetString(descsp.Key);
+			byte[] key = descsp.Key;
+			for (int i = 0; i < key.Length; i++)
+				key[i] &= 0x7F;
+			return System.Text.Encoding.ASCII.GetString(key);
 		}
 		public static void EncryptFile(string sInputFilename, string sOutputFilename, string sKey)
 		{
@@ -56,7 +59,7 @@ namespace Jalsario.Utility
 			cryptostream.Close();
 			ms.Close();
 			oms.Close();
-			return oms;
+			return new MemoryStream(oms.ToArray());
 		}
 		public static MemoryStream DecryptStream(MemoryStream ms, string sKey)
 		{
@@ -66,9 +69,7 @@ namespace Jalsario.Utility
 			des.IV = System.Text.Encoding.ASCII.GetBytes(sKey);
 			ICryptoTransform desdecrypt = des.CreateDecryptor();
 			CryptoStream cryptostreamDecr = new CryptoStream(ms, desdecrypt, CryptoStreamMode.Read);
-			BinaryWriter fsDecrypted = new BinaryWriter(tms);
-			string co = new StreamReader(cryptostreamDecr).ReadToEnd();
-			fsDecrypted.Write(co);
+			cryptostreamDecr.CopyTo(tms);
 			tms.Flush();
 			tms.Seek(0, SeekOrigin.Begin);
 			ms.Close();
@@ -92,8 +93,8 @@ namespace Jalsario.Utility
 			//DES decryption transform on incoming bytes.
 			CryptoStream cryptostreamDecr = new CryptoStream(fsInput,desdecrypt,CryptoStreamMode.Read);
 			//Write the contents of the decrypted file.
-			StreamWriter fsDecrypted = new StreamWriter(sOutputFilename);
-			fsDecrypted.Write(new StreamReader(cryptostreamDecr).ReadToEnd());
+			FileStream fsDecrypted = new FileStream(sOutputFilename, FileMode.Create, FileAccess.Write);
+			cryptostreamDecr.CopyTo(fsDecrypted);
 			fsDecrypted.Flush();
 			fsDecrypted.Close();
 			fsInput.Close();	
@@ -115,9 +116,7 @@ namespace Jalsario.Utility
 			//DES decryption transform on incoming bytes.
 			CryptoStream cryptostreamDecr = new CryptoStream(fsInput,desdecrypt,CryptoStreamMode.Read);
 			//Write the contents of the decrypted file.
-			BinaryWriter fsDecrypted = new BinaryWriter(ms);
-			string co = new StreamReader(cryptostreamDecr).ReadToEnd();
-			fsDecrypted.Write(co);
+			cryptostreamDecr.CopyTo(ms);
 			ms.Flush();
 			ms.Seek(0, SeekOrigin.Begin);
 			fsInput.Close();	
