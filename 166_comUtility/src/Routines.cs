@@ -630,14 +630,21 @@ namespace Jalsario.Utility
 		public static void GetStringNumericValue(string src, out int dest)
 		{
 			// Fractional text is rounded half to even, so "2.5" gives 2 and "3.5" gives 4. Null
-			// gives 0, not -1. Text that parses as a double outside Int32 range throws
-			// OverflowException. A genuine "-1" cannot be told apart from failure.
+			// gives 0, not -1. Text that parses as a double outside Int32 range gives -1.
+			// A genuine "-1" cannot be told apart from failure.
 			if (IsNumeric(src))
 			{
-				if (IsInteger(src))
-					dest = Convert.ToInt32(src);
-				else
-					dest = Convert.ToInt32(Convert.ToDouble(src));
+				try
+				{
+					if (IsInteger(src))
+						dest = Convert.ToInt32(src);
+					else
+						dest = Convert.ToInt32(Convert.ToDouble(src));
+				}
+				catch (OverflowException)
+				{
+					dest = -1;
+				}
 			}
 			else
 				dest = -1;
@@ -653,10 +660,17 @@ namespace Jalsario.Utility
 			// Same rules as the int overload, with Int64 range.
 			if (IsNumeric(src))
 			{
-				if (IsInteger(src))
-					dest = Convert.ToInt64(src);
-				else
-					dest = Convert.ToInt64(Convert.ToDouble(src));
+				try
+				{
+					if (IsInteger(src))
+						dest = Convert.ToInt64(src);
+					else
+						dest = Convert.ToInt64(Convert.ToDouble(src));
+				}
+				catch (OverflowException)
+				{
+					dest = -1;
+				}
 			}
 			else
 				dest = -1;
@@ -670,7 +684,16 @@ namespace Jalsario.Utility
 		public static void GetStringNumericValue(string src, out float dest)
 		{
 			if (IsNumeric(src))
-				dest = Convert.ToSingle(src);
+			{
+				try
+				{
+					dest = Convert.ToSingle(src);
+				}
+				catch (OverflowException)
+				{
+					dest = -1;
+				}
+			}
 			else
 				dest = -1;
 		}
@@ -714,10 +737,17 @@ namespace Jalsario.Utility
 			// Same as the -1 overloads but returns defaultValue on failure. Null still yields 0.
 			if (IsNumeric(src))
 			{
-				if (IsInteger(src))
-					dest = Convert.ToInt32(src);
-				else
-					dest = Convert.ToInt32(Convert.ToDouble(src));
+				try
+				{
+					if (IsInteger(src))
+						dest = Convert.ToInt32(src);
+					else
+						dest = Convert.ToInt32(Convert.ToDouble(src));
+				}
+				catch (OverflowException)
+				{
+					dest = defaultValue;
+				}
 			}
 			else
 				dest = defaultValue;
@@ -733,10 +763,17 @@ namespace Jalsario.Utility
 		{
 			if (IsNumeric(src))
 			{
-				if (IsInteger(src))
-					dest = Convert.ToInt64(src);
-				else
-					dest = Convert.ToInt64(Convert.ToDouble(src));
+				try
+				{
+					if (IsInteger(src))
+						dest = Convert.ToInt64(src);
+					else
+						dest = Convert.ToInt64(Convert.ToDouble(src));
+				}
+				catch (OverflowException)
+				{
+					dest = defaultValue;
+				}
 			}
 			else
 				dest = defaultValue;
@@ -751,7 +788,16 @@ namespace Jalsario.Utility
 		public static void GetStringNumericValue(string src, out float dest, float defaultValue)
 		{
 			if (IsNumeric(src))
-				dest = Convert.ToSingle(src);
+			{
+				try
+				{
+					dest = Convert.ToSingle(src);
+				}
+				catch (OverflowException)
+				{
+					dest = defaultValue;
+				}
+			}
 			else
 				dest = defaultValue;
 		}
