@@ -186,7 +186,7 @@ namespace Jalsario.Utility
 			if(selNode != null && selNode.Parent != null)
 			{
 				string tag = selNode.Tag.ToString();
-				bool bGroup = tag.IndexOf(";") != -1;
+				bool bGroup = tag.IndexOf(";") != -1 || selNode.Parent.Parent != null;
 				bool bRemoveObject = bGroup == false && tag.StartsWith("C");
 				bool bRemoveGroup = bGroup == false && tag.StartsWith("G");
 				string key = "";
@@ -214,7 +214,7 @@ namespace Jalsario.Utility
 					}
 					TreeNode trnParent = selNode.Parent;
 					trnParent.Nodes.Remove(selNode);
-					htApprovers.Remove(tag);
+					htApprovers.Remove(trnParent.Tag.ToString()+";"+key);
 					//if group is empty then remove
 					if(trnParent.Nodes.Count == 0)
 					{
@@ -237,7 +237,7 @@ namespace Jalsario.Utility
 							htListApprovers.Remove(key);
 						}
 						trn.Remove();
-						htApprovers.Remove(trn.Tag.ToString());
+						htApprovers.Remove(tag+";"+key);
 					}
 					trnParent.Nodes.Remove(selNode);
 					htApprovers.Remove(tag);
