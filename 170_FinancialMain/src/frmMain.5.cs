@@ -476,6 +476,7 @@ namespace FinancialMain
                             if (panel1.Controls.Count > 0)
                             {
                                 AxcomBoxPay.AxcomBoxPay1 axcomBoxPay1 = (AxcomBoxPay.AxcomBoxPay1)panel1.Controls[0];
+                                axcomBoxPay1.PrintByDotNet -= new AxcomBoxPay.__comBoxPay1_PrintByDotNetEventHandler(comBoxPay_PrintByDotNet);
                                 axcomBoxPay1.PrintByDotNet += new AxcomBoxPay.__comBoxPay1_PrintByDotNetEventHandler(comBoxPay_PrintByDotNet);
                                 axcomBoxPay1.SearchPrintView();
                             }
