@@ -244,6 +244,11 @@ namespace Jalsario.RDLDesign
         /// The unsaved-changes flag, read through Modified.
         /// </summary>
         private bool bModified = false;
+        /// <summary>
+        /// True while the toolbar is being filled from the selection, so the combo handlers do not
+        /// apply the shown values back to the selected items.
+        /// </summary>
+        private bool bSyncingToolbar = false;
         private int sysQueryID;
         private string sourceFile;
 
@@ -1877,8 +1882,9 @@ namespace Jalsario.RDLDesign
         }
 
         /// <summary>
-        /// Entering the text editor pulls the current definition from the designer. Assigning Text
-        /// raises TextChanged, which marks the editor as last changed and sets Modified.
+        /// Entering the text editor pulls the current definition from the designer, unless the
+        /// editor holds the newer change. With nothing unsaved the editor only catches up with the
+        /// designer, and Modified stays clear.
         /// </summary>
         private void tsbEdit_Click(object sender, System.EventArgs e)
         {
@@ -1891,7 +1897,11 @@ namespace Jalsario.RDLDesign
             tsbDesign.Checked = false;
             tsbEdit.Checked = true;
             tsbPreview.Checked = false;
-            rtbEditor.Text = dcDesigner.ReportSource;
+            if (PrevChangedView == ECurrentView.None)
+            {
+                rtbEditor.Text = dcDesigner.ReportSource;
+                Modified = false;
+            }
         }
 
 
@@ -2166,6 +2176,7 @@ namespace Jalsario.RDLDesign
             SetFormulaBoxStatus();
             SetFormatStatus();
 
+            bSyncingToolbar = true;
             Jalsario.RDL.StyleInfo si = dcDesigner.SelectedStyle;
             if (si == null)
             {
@@ -2214,6 +2225,7 @@ namespace Jalsario.RDLDesign
                 tscbBorderWidth.Text = si.BWidthTop.ToString();
                 tscbBorderStyle.Text = si.BStyleTop.ToString();
             }
+            bSyncingToolbar = false;
         }
 
         /// <summary>
@@ -2537,27 +2549,32 @@ namespace Jalsario.RDLDesign
 
         private void tscbFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoFormat();
         }
 
         private void tscbFontName_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoChangeFontName(tscbFontName.Text);
         }
 
         private void tscbFontSize_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoChangeFontSize(tscbFontSize.Text);
         }
 
         private void tscbForeColor_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bSyncingToolbar) return;
             // The color combos hold color names, and the style receives the Color's Name.
             DoChangeForeColor(Color.FromName(tscbForeColor.Text));
         }
 
         private void tscbBackColor_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoChangeBackColor(Color.FromName(tscbBackColor.Text));
         }
 
@@ -2570,16 +2587,19 @@ namespace Jalsario.RDLDesign
 
         private void tscbBorderStyle_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoBorderStyle(tscbBorderStyle.Text);
         }
 
         private void tscbBorderColor_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoBorderColor(Color.FromName(tscbBorderColor.Text));
         }
 
         private void tscbBorderWidth_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (bSyncingToolbar) return;
             DoBorderWidth(tscbBorderWidth.Text);
         }
 
@@ -3119,7 +3139,8 @@ namespace Jalsario.RDLDesign
 
         /// <summary>
         /// This asks whether to save only when there are unsaved changes. Cancel returns false, and
-        /// callers then abort the new or open action. Yes and No both let the action continue.
+        /// callers then abort the new or open action. No lets the action continue, and Yes only
+        /// when the save succeeded.
         /// </summary>
         private bool DoClose()
         {
@@ -3129,7 +3150,7 @@ namespace Jalsario.RDLDesign
                 if (dr == DialogResult.Yes)
                 {
                     DoFileSave();
-                    return true;
+                    return !Modified;
                 }
                 else if (dr == DialogResult.No)
                     return true;
