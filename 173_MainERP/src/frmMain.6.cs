@@ -91,8 +91,8 @@ namespace MainERP
                 rWhereClause = " and ID in (Select x.DocumentID from tblAccountDocumentDetail x Where x.BranchID = " + sltBranch.ID + ")";
             // Status IDs 0 to 3 each add one condition, and any other ID adds nothing. Of these, 0
             // means pre-documents, 1 means plain saved documents with no confirmer or finalizer, 2
-            // means confirmed but not finalized, and 3 keeps the condition exactly as written
-            // below.
+            // means confirmed but not finalized, and 3 means finalized documents (flag set or a
+            // finalizer recorded).
             if (!sltDocStatus.IsNull)
             {
                 switch (sltDocStatus.ID)
@@ -107,7 +107,7 @@ namespace MainERP
                         rWhereClause += " and (isnull(IsFinalized,0)=0 and FinalizerID is null and ConfirmerID is not null) ";
                         break;
                     case 3:
-                        rWhereClause += " and (isnull(IsFinalized,0)=0 and (IsFinalized=1 or FinalizerID is not null)) ";
+                        rWhereClause += " and (IsFinalized=1 or FinalizerID is not null) ";
                         break;
                 }
             }
