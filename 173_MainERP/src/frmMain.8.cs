@@ -500,6 +500,8 @@ namespace MainERP
                     System.Net.WebResponse rp = request.GetResponse();
                     var sr = new System.IO.StreamReader(rp.GetResponseStream());
                     string rstr = sr.ReadToEnd();
+                    sr.Close();
+                    rp.Close();
                     return true;
 
                 }
