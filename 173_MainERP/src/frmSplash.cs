@@ -95,7 +95,7 @@ public class frmSplash : Office2007Form
                 using (ADORecordSet rssqlCommon2 = dataEnvironment.rssqlCommon2)
                 {
                     // The session is only logged when tblAtashUserSession exists. Otherwise
-                    // SessionID stays -1, and the end-of-session update later uses that -1.
+                    // SessionID stays -1, and the end-of-session update is skipped.
                     rssqlCommon2.Open("select * from sysobjects where name='tblAtashUserSession'");
                     if (rssqlCommon2.RecordCount == 0)
                     {
@@ -128,6 +128,7 @@ public class frmSplash : Office2007Form
                 // after the user leaves.
                 frmMain.ShowDialog();
                 this.Close();
+                if (num != -1)
                 using (ADORecordSet rssqlCommon2 = dataEnvironment.rssqlCommon2)
                 {
                     rssqlCommon2.Open("Update tblAtashUserSession Set EndDate=getdate(), FarsiEndDate=dbo.getFarsiDate(getdate()) Where ID = " + num.ToString());
