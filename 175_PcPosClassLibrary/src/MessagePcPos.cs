@@ -22,7 +22,7 @@ namespace PcPosClassLibrary
             string payload = "";
             byte[] service = new byte[2];
             byte[] action = new byte[2];
-            byte[] packet = new byte[200];
+            byte[] packet = new byte[200 + (billIdOrMulti ?? "").Length + (billPaymentId ?? "").Length];
 
 
 
