@@ -390,7 +390,10 @@ namespace PcPosClassLibrary
                         readHeader = true;
                         // parse TransactionStatus defult
 
-                        pr = RD1.handleTransactionStatus(totalMessage);
+                        if (!pr.HasError)
+                        {
+                            pr = RD1.handleTransactionStatus(totalMessage);
+                        }
 
 
                         //check time out
@@ -700,7 +703,10 @@ namespace PcPosClassLibrary
                         readHeader = true;
                         // parse TransactionStatus defult
 
-                        pr = RD1.handleTransactionStatus(totalMessage);
+                        if (!pr.HasError)
+                        {
+                            pr = RD1.handleTransactionStatus(totalMessage);
+                        }
 
                         //check time out
                         if (pr.HasError == false)
@@ -863,7 +869,7 @@ namespace PcPosClassLibrary
                         if (readHeader && (sp.BytesToRead >= payloadLen + 20))
                         {
   
-                            readHeader = true;
+                            readHeader = false;
                             Console.WriteLine("salam1");
 
                             // read header(16Byte)+body
@@ -901,7 +907,10 @@ namespace PcPosClassLibrary
 
                             Console.WriteLine("parse response" + sp.BytesToRead.ToString());
                             //set Hasrror in invalid transaction
-                            rd = RD1.handleTransactionStatus(totalMessage);
+                            if (!rd.HasError)
+                            {
+                                rd = RD1.handleTransactionStatus(totalMessage);
+                            }
 
                             //Parse Message 
                             rd999 = RD1.parsResponse(totalMessage);
@@ -1031,7 +1040,7 @@ namespace PcPosClassLibrary
                         // read Body  >= payload +24none block
                         if (readHeader && (((SerialPort)sender).BytesToRead >= payloadLen + 20))
                         {
-                            readHeader = true;
+                            readHeader = false;
                             // read header(16Byte)+body
                             byte[] totalMessage = new byte[payloadLen + 20 + 16];
                             //copy header into message
@@ -1054,7 +1063,10 @@ namespace PcPosClassLibrary
 
                             Console.WriteLine("parse response" + ((SerialPort)sender).BytesToRead.ToString());
                             //set Hasrror in invalid transaction
-                            rd = RD1.handleTransactionStatus(totalMessage);
+                            if (!rd.HasError)
+                            {
+                                rd = RD1.handleTransactionStatus(totalMessage);
+                            }
 
                             //Parse Message 
                             RecievedData rd1 = RD1.parsResponse(totalMessage);
