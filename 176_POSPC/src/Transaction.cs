@@ -3567,7 +3567,7 @@ namespace POS_PC
             int iSentTotalTransSize = 0;
             string sSentTotalSize = "";
 
-            string CommunicationType = "TCP/IP";
+            string CommunicationType = POSPC_CommunicationType;
             TerminalStatusCode = CheckCommuType();
             if (TerminalStatusCode != return_codes.RET_OK)
             {
