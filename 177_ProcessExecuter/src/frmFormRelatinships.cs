@@ -844,7 +844,7 @@ namespace ProcessExecuter
 				rs.Close();
 
 				// In "all" mode the check passes only when formRemain is at least relatedRemain.
-				// With 700 and 400 it passes, and the amount written is formRemain (700).
+				// With 700 and 400 it passes, and the amount written is relatedRemain (400).
 				if (this.optAll.Checked)
 				{
 					if (formRemain < relatedRemain)
@@ -856,7 +856,7 @@ namespace ProcessExecuter
 						this.txtAssignedValue.Text = Conversions.ToString(formRemain);
 						return;
 					}
-					this.txtAssignedValue.Text = Conversions.ToString(formRemain);
+					this.txtAssignedValue.Text = Conversions.ToString(relatedRemain);
 				}
 				if (this.optPart.Checked)
 				{
@@ -1073,7 +1073,7 @@ namespace ProcessExecuter
 		{
 			if (this.optAll.Checked)
 			{
-				// Emptied so that Val reads it as 0. cmdOK_Click overwrites it with formRemain in
+				// Emptied so that Val reads it as 0. cmdOK_Click overwrites it with relatedRemain in
 				// "all" mode.
 				this.txtAssignedValue.Text = "";
 				this.txtAssignedValue.Visible = false;
