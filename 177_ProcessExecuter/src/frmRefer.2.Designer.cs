@@ -27,7 +27,7 @@ public partial class frmRefer : DevComponents.DotNetBar.Office2007Form
             lblProcessNameVal.Text = Conversions.ToString(rsHistory.Fields("TestNullProcessName"));
             lblActivityVal.Text = Conversions.ToString(rsHistory.Fields("TestNullCurrentProcessStepName"));
             txtNote.Text = Conversions.ToString(rsHistory.Fields("TestNullNote"));
-            aslPriority.ID = Conversions.ToInteger(rsHistory.Fields("PriorityID"));
+            aslPriority.ID = Conversions.ToInteger(rsHistory.Fields("TestNullPriorityID"));
             aslFollower.ID = Conversions.ToInteger(rsHistory.Fields("TestNullFollowUpPositionID"));
             if (ObjectType.ObjTst(rsHistory.Fields("TestNullFollowUpDeadlineDate"), "1900/01/01", false) != 0)
 				adtDeadline.EnglishDate = Conversions.ToDate(rsHistory.Fields("TestNullFollowUpDeadlineDate"));
