@@ -375,6 +375,7 @@ namespace ProcessExecuter
                         else
                         {
                             Definition.FarsiMessageBox("اشکال", "مقصد ارجاع موازی مشخص نيست.");
+                            return;
                         }
                     }
                     else
