@@ -116,6 +116,7 @@ namespace FinancialMain
             frmMain main = new frmMain();
             main.ShowDialog();
             Close();
+            if (sessionID != -1)
             using (ADORecordSet rs = dte.rssqlCommon2)
             {
                 rs.Open("Update tblAtashUserSession Set EndDate=getdate(), FarsiEndDate=dbo.getFarsiDate(getdate()) Where ID = " + sessionID.ToString());
