@@ -66,6 +66,23 @@ namespace Enterprise.Tests.Pos
         }
 
         [Fact]
+        public void MultiBillPaymentCarriesEveryBillAndPaymentId()
+        {
+            string bills = "9999999255523326fffffffffff672543|99999998242013261fffffffffff672777|9999999355523326fffffffffff672543|99999997242013261fffffffffff672777";
+            string payments = "23326000|32031|23326001|32032";
+            using (var terminal = new PcPosTerminalStandIn())
+            {
+                var answer = terminal.AnswerOnce(false, Approved);
+                var nm = new NetworkManager("127.0.0.1", terminal.Port, (s, e) => { });
+                byte[] packet = new MessagePcPos().generatePacket(6, 0, 0, bills, payments, 0);
+                nm.sendData(packet, packet.Length);
+
+                Assert.Equal(new[] { "02F94C62", "0000", "0", bills, payments }, answer.Result.Take(5));
+                nm.Close();
+            }
+        }
+
+        [Fact]
         public void SilentTerminalEndsTheReadWithATimeout()
         {
             using (var terminal = new PcPosTerminalStandIn())
