@@ -217,6 +217,22 @@ namespace Enterprise.Tests.Workflow
         }
 
         [Fact]
+        public void AWorkWithNoPriorityOpensInTheReferFormWithNoPriority()
+        {
+            int formID = Interlocked.Increment(ref lastForm);
+            StartFlow(formID, refer => refer.Find<Button>("cmdCancel").PerformClick());
+            Query("Update tblAtashWFWork Set PriorityID = null Where FormID = @FormID and FormTypeID = 1", "@FormID", formID);
+            bool? noPriority = null;
+            Modal.Run(() => Flow(formID).FlowWork(formID, 1, DateTime.Today, ""), Modal.On("cmdSend", refer =>
+            {
+                noPriority = refer.Find<AxAtashSelector>("aslPriority").IsNull;
+                refer.Find<Button>("cmdCancel").PerformClick();
+            }));
+
+            Assert.True(noPriority);
+        }
+
+        [Fact]
         public void TheHistoryOfTheInstanceListsItsEventsFromCreationToTheReferral()
         {
             int formID = Interlocked.Increment(ref lastForm);
