@@ -1083,9 +1083,10 @@ namespace PrileNix.Common.Control
 				trv.Nodes.Clear();
 
 				htNodes= new Hashtable();
+                ArrayList pending = new ArrayList();
                 
-                // A parent row must come before its children, or the parent lookup returns null. A
-                // duplicate id throws from Hashtable.Add.
+                // A row read before its parent is attached once every row is in. A duplicate id
+                // throws from Hashtable.Add.
                 foreach (DataRow d in DataSource.Rows)
                 {
                     tn = new TreeNode();
@@ -1098,12 +1099,17 @@ namespace PrileNix.Common.Control
                     if (!d.IsNull(PCIColumns.ColumnParentID))
                     {
                         tnParent = (TreeNode)htNodes[d[PCIColumns.ColumnParentID]];
-                        tnParent.Nodes.Add(tn);    
+                        if (tnParent != null)
+                            tnParent.Nodes.Add(tn);
+                        else
+                            pending.Add(d);
                     }
                     else
                         trv.Nodes.Add(tn);
 
                 }
+                foreach (DataRow d in pending)
+                    ((TreeNode)htNodes[d[PCIColumns.ColumnParentID]]).Nodes.Add((TreeNode)htNodes[d[PCIColumns.ColumnID]]);
                 
 				bTreeInited = true;
 			}
