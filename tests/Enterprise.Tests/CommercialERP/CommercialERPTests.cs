@@ -47,6 +47,37 @@ namespace Enterprise.Tests.CommercialERP
         }
 
         [Fact]
+        public void ASystemParameterSwitchesOffOnlyItsOwnSystem()
+        {
+            // The purchase is switched off (parameter 703); inventory (801), sales (901) and distribution (3301) have no row.
+            SqlServerStandIn.Ensure();
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("Insert into tblAtashSystemParameters (ID, Name, Value) Values (703, 'Receipt', '1')", cn).ExecuteNonQuery();
+            }
+            bool[] enabled = null;
+            try
+            {
+                Programs.Run<frmMain>(() => new frmSplash(), "admin", main =>
+                {
+                    enabled = new[] { "ribbonBarInv", "ribbonBarSales", "ribbonBarPurchase", "ribbonBarDist" }.Select(n => ((RibbonBar)Field(main, n)).Enabled).ToArray();
+                    return true;
+                });
+            }
+            finally
+            {
+                using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+                {
+                    cn.Open();
+                    new SqlCommand("Delete from tblAtashSystemParameters Where ID=703", cn).ExecuteNonQuery();
+                }
+            }
+
+            Assert.Equal(new[] { true, true, false, true }, enabled);
+        }
+
+        [Fact]
         public void EverySystemsBarIsOnTheScreenAndAClickOnTheSalesCaptionSwitchesTheTabsToSales()
         {
             bool onScreen = false;
