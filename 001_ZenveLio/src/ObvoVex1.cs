@@ -595,7 +595,7 @@ namespace ZenveLio
                             }
 
 
-                            UniqueWC = UniqueWC + (UniqueWC == "" ? "" : " && ") + FieldName + "=" + ClauseForKey;
+                            UniqueWC = UniqueWC + (UniqueWC == "" ? "" : " AND ") + FieldName + "=" + ClauseForKey;
 
                         }
                         else
