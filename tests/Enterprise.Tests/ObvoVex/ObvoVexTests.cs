@@ -161,5 +161,76 @@ namespace Enterprise.Tests.ObvoVex
                 }
             }
         }
+
+        // A list parameter (control type 1007) of a report lists the rows of its view (MajorView) by its MinorView column, in
+        // the order of its OrderByClause.
+        [Fact]
+        public void AListParameterListsTheRowsOfItsView()
+        {
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                    "(9102, 'اسناد انتخابی', null, 1, 9102, 0, 1, 'Select ID, Code From tblAccountDocument Where ID In (@1)', '', 1); " +
+                    "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence, MajorView, MinorView, OrderByClause) values " +
+                    "(9102, 1, 'اسناد', 'اسناد', 1007, 'int', 1, 1, 1, 1, 'tblAccountDocument', 'Description', 'ID')", cn).ExecuteNonQuery();
+                try
+                {
+                    ObvoVex1 report = Place(host);
+                    report.View(9102);
+                    ListBox list = host.Find<Control>("frame").Controls.OfType<ListBox>().First();
+                    Assert.Equal(new[] { "سند افتتاحیه", "فروش نقدی" }, list.Items.Cast<Util.ComboBoxItem>().Select(i => i.Caption));
+                }
+                finally
+                {
+                    new SqlCommand("delete from tblObvoVexParameter where ReportID = 9102; delete from tblObvoVex where ID = 9102", cn).ExecuteNonQuery();
+                }
+            }
+        }
+
+        // A row of a table keyed by a text column (here tblAtashTable, keyed by Name) is edited in place and saved
+        // (Save) by its key: Enter in the row's last column writes the new text to that row.
+        [Fact]
+        public void ARowKeyedByATextColumnIsSavedToThatRow()
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            System.Action<Control, int, int, int> send = (c, msg, w, l) => wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                    "(9103, 'جدول‌ها', null, 1, 9103, 0, 1, 'Select Name, Description From tblAtashTable Where Name = ''tblTextKeyed''', '', 1); " +
+                    "insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, SearchReportID, IsSystemBuilt) values " +
+                    "(9103, 'جدول‌ها', 0, 0, 9103, 1, null, 9103, 1); " +
+                    "insert into tblAtashTableFormRelationship (TableName, FormTypeID, IsMaster) values ('tblAtashTable', 9103, 1); " +
+                    "insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsNullable) values " +
+                    "('tblAtashTable', 'Name', 'varchar', 1, 0, 0), ('tblAtashTable', 'Description', 'varchar', 0, 0, 1); " +
+                    "insert into tblAtashTable (Name, Description) values ('tblTextKeyed', 'جدول نمونه')", cn).ExecuteNonQuery();
+                try
+                {
+                    ObvoVex1 report = Place(host);
+                    report.View(9103);
+                    var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(2, 1, false);
+                    int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+                    send(grid, 0x201, 1, at); // the left button pressed and released on the cell
+                    send(grid, 0x202, 0, at);
+
+                    var editor = host.Find<TextBox>("txtFloatText");
+                    Assert.Equal("جدول نمونه", editor.Text);
+                    editor.Text = "جدول ویرایش‌شده";
+                    send(editor, 0x102, 13, 0); // Enter typed
+                    Assert.Equal("جدول ویرایش‌شده", new SqlCommand("select Description from tblAtashTable where Name='tblTextKeyed'", cn).ExecuteScalar());
+                }
+                finally
+                {
+                    new SqlCommand("delete from tblAtashTable where Name = 'tblTextKeyed'; delete from tblAtashColumn where TableName = 'tblAtashTable'; " +
+                        "delete from tblAtashTableFormRelationship where FormTypeID = 9103; delete from tblAtashFormType where ID = 9103; " +
+                        "delete from tblObvoVex where ID = 9103", cn).ExecuteNonQuery();
+                }
+            }
+        }
     }
 }
