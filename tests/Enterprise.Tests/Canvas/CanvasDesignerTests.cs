@@ -67,6 +67,22 @@ namespace Enterprise.Tests.Canvas
         }
 
         [Fact]
+        public void ACutProcessIsPastedBack()
+        {
+            using (var form = ProcessBuilder())
+            {
+                var canvas = DrawProcess(form, "برش " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Click(form, "btnSelect");
+                Drag(canvas, 30, 30, 350, 120);
+                Click(form, "btnCut");
+                Assert.Equal(0, canvas.getGoeItemsCount());
+
+                Click(form, "btnPaste");
+                Assert.Equal(new[] { 3, 1 }, canvas.GetGeoItemsInfo().Where(i => i.EntityTypeID > 0).Select(i => i.EntityTypeID));
+            }
+        }
+
+        [Fact]
         public void ADrawnProcessIsSavedAndOpenedAgainWithTheSameItems()
         {
             string name = "فرآیند آزمون " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -128,6 +144,23 @@ namespace Enterprise.Tests.Canvas
         }
 
         [Fact]
+        public void ALinkDrawnAwayFromTheStatesLeavesTheActivitiesProperties()
+        {
+            using (var form = ProcessBuilder())
+            {
+                var canvas = DrawProcess(form, "پیوند بی سر " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Click(form, "btnActivity");
+                Drag(canvas, 220, 180, 340, 250);
+                // Neither end lies on an initial state or an activity: no link is added.
+                Click(form, "btnInitProcess");
+                Drag(canvas, 400, 150, 500, 160);
+
+                Assert.Equal(4, canvas.getGoeItemsCount());
+                Assert.All(canvas.GetGeoItemsInfo().Where(i => i.EntityTypeID == 1), a => Assert.Equal(2, a.GetProperties().Count));
+            }
+        }
+
+        [Fact]
         public void ASavedProcessHeadsTheRecentModels()
         {
             using (var form = ProcessBuilder())
@@ -140,6 +173,34 @@ namespace Enterprise.Tests.Canvas
                 Assert.True(first.Visible && first.Enabled);
                 Assert.Equal(name, first.Text);
                 Assert.Equal(form.CurModelID, (int)first.Tag);
+            }
+        }
+
+        [Fact]
+        public void ActivitiesDrawnAfterAnUndoGetNewKeysAndTheirProperties()
+        {
+            using (var form = ProcessBuilder())
+            {
+                var canvas = DrawProcess(form, "برگشت " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Click(form, "btnActivity");
+                Drag(canvas, 220, 180, 340, 250);
+                // The first activity goes with its link, so the keys left have a gap below the second activity's.
+                Click(form, "btnSelect");
+                Drag(canvas, 210, 30, 350, 120);
+                Click(form, "btnDeleteSelection");
+                Click(form, "btnActivity");
+                Drag(canvas, 400, 40, 500, 100);
+                Click(form, "btnUndo");
+                Assert.Equal(2, canvas.getGoeItemsCount());
+
+                Click(form, "btnActivity");
+                Drag(canvas, 400, 40, 500, 100);
+                Click(form, "btnActivity");
+                Drag(canvas, 400, 180, 500, 250);
+
+                CanvasItem[] items = canvas.GetGeoItemsInfo();
+                Assert.Equal(4, items.Length);
+                Assert.All(items.Where(i => i.EntityTypeID == 1), a => Assert.Equal(2, a.GetProperties().Count));
             }
         }
 
@@ -164,6 +225,27 @@ namespace Enterprise.Tests.Canvas
                 Assert.Contains("(1)", errors);
                 Assert.Equal(-1, form.CurModelID);
                 Assert.False(form.IsSaved);
+            }
+        }
+
+        [Fact]
+        public void ASelectionIsResizedByItsHandleWhenZoomedIn()
+        {
+            using (var form = ProcessBuilder())
+            {
+                var canvas = Find<CanvasControl.Canvas>(form, "canvas1");
+                Click(form, "btnZoomIn");
+                Click(form, "btnActivity");
+                Drag(canvas, 100, 100, 220, 170);
+                CanvasItem activity = canvas.GetItem(0);
+                float width = activity.boundingBox().Width;
+
+                Click(form, "btnSelect");
+                Drag(canvas, 90, 90, 240, 185);
+                // The band's bottom-right handle, 20 pixels out: 10 units at twice the size.
+                Drag(canvas, 240, 185, 260, 205);
+
+                Assert.Equal(width + 10, activity.boundingBox().Width);
             }
         }
     }
