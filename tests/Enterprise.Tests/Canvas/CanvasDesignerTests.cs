@@ -39,12 +39,12 @@ namespace Enterprise.Tests.Canvas
 
         static void Click(Form form, string name) { Button(form, name).OnClick(null); Application.DoEvents(); }
 
-        static Form1 ProcessBuilder()
+        static Form1 ProcessBuilder(int modelTypeID = 1)
         {
             var form = new Form1();
             form.OleConnectionString = SqlServerStandIn.OleConnectionString;
             form.strAccessConn = SqlServerStandIn.ConnectionString;
-            form.FixedModelTypeID = 1;
+            form.FixedModelTypeID = modelTypeID;
             form.Show();
             // The window manager activates a shown window (there is none under Xvfb): Activated loads the palette's types.
             typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
@@ -246,6 +246,56 @@ namespace Enterprise.Tests.Canvas
                 Drag(canvas, 240, 185, 260, 205);
 
                 Assert.Equal(width + 10, activity.boundingBox().Width);
+            }
+        }
+
+        [Fact]
+        public void SaveAsUnderTheOpenProcessNameIsRefusedAsADuplicate()
+        {
+            using (var form = ProcessBuilder())
+            {
+                string name = "ذخیره با نام " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                DrawProcess(form, name);
+                Click(form, "btnSave");
+                int modelID = form.CurModelID;
+
+                string title = null;
+                PrileNixForms.Ui.Run(() => Click(form, "btnSaveAs"),
+                    ("frmModelName", f => { f.Find<TextBox>("txtName").Text = name; f.AcceptButton.PerformClick(); }),
+                    ("frmMessageBox", m => { title = m.Text; m.DialogResult = DialogResult.OK; }));
+
+                Assert.Equal("نام تکراری", title);
+                Assert.False(form.IsSaved);
+                Assert.Equal(modelID, form.CurModelID);
+                using (var cn = new System.Data.SqlClient.SqlConnection(SqlServerStandIn.ConnectionString))
+                {
+                    var cmd = new System.Data.SqlClient.SqlCommand("Select count(*) from tblAtashModel Where Name = @Name", cn);
+                    cmd.Parameters.AddWithValue("@Name", name);
+                    cn.Open();
+                    Assert.Equal(1, Convert.ToInt32(cmd.ExecuteScalar()));
+                }
+            }
+        }
+
+        [Fact]
+        public void AnEmptyDiagramIsExportedAsWellFormedXml()
+        {
+            using (var form = ProcessBuilder(2))
+            {
+                Find<TextBox>(form, "txtName").Text = "نمودار خالی " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Click(form, "btnSave");
+                Assert.True(form.IsSaved);
+
+                // As the XML export (mnuToXML_Click) writes the chosen file.
+                string file = System.IO.Path.GetTempFileName();
+                try
+                {
+                    form.CreateModelInfo(form.CurModelID, file);
+                    var xml = new System.Xml.XmlDocument();
+                    xml.Load(file);
+                    Assert.Equal(form.CurModelID.ToString(), xml.SelectSingleNode("/ModelDefinition/add").Attributes["id"].Value);
+                }
+                finally { System.IO.File.Delete(file); }
             }
         }
     }
