@@ -847,7 +847,7 @@ namespace PrileNix.Common.Form
 				}
 				
 				// headercaption
-				if(ud.BHide == true) col.Width = 0; 
+				if(ud.BHide == true) col.Visible = false; 
 				else col.Width = (ud.HeaderWidth == -1) ? 125 : ud.HeaderWidth;
 				if(i == c.Fields.Count - 1) dgvMain.Columns[i].Width = 2000;
 				col.HeaderText = ud.UserFieldAlias;
