@@ -272,7 +272,7 @@ namespace PrileNix.Common.Form
                 || data_type == System.Data.DbType.Date)
             {
                 string safeVal = val.Replace("'", "''");
-                if(op.Trim() == "LIKE")
+                if(op.Trim() == "LIKE" || op.Trim() == "NOT LIKE")
                     criteria += bracket_open + "(" + field + op + "N'%" + safeVal + "%')" + bracket_close;
                 else
                     criteria += bracket_open + "(" + field + op + "N'" + safeVal + "')" + bracket_close;
