@@ -56,6 +56,35 @@ namespace Enterprise.Tests.PrileNixForms
         }
 
         [Fact]
+        public void AdvancedSearchNotSimilarToLeavesOutTheRowsThatContainTheText()
+        {
+            Ui.Login();
+            Ui.InProgramFolder(() =>
+            {
+                using (var host = new Form())
+                {
+                    var browser = new DUCBrowser { Dock = DockStyle.Fill };
+                    host.Controls.Add(browser);
+                    host.Show();
+                    new OrganizationsBC(browser);
+
+                    Ui.Run(() => browser.Field<ToolStripButton>("tsbAdvSearchMain").PerformClick(), ("frmSearch", f =>
+                    {
+                        var field = (ComboBox)f.Find<DUCSysQueryPicker>("dscField1").Controls[0];
+                        field.SelectedItem = field.Items.Cast<SysQueryFieldInfo>().Single(x => x.FieldName == "FullName");
+                        var op = f.Find<ComboBox>("cmbOperator1");
+                        op.SelectedItem = op.Items.Cast<Jalsario.Utility.ListTwin>().Single(x => x.Tag.ToString() == " NOT LIKE ");
+                        f.Find<ComboBox>("cmbValue1").Text = "پارس";
+                        f.Find<Button>("btnOK").PerformClick();
+                    }));
+
+                    var rows = ((DataTable)browser.Field<DataGridView>("dgvMain").DataSource).Rows.Cast<DataRow>();
+                    Assert.Equal(new[] { 2 }, rows.Select(r => (int)r[0]));
+                }
+            });
+        }
+
+        [Fact]
         public void ObjectPickerTakesTheRowChosenInItsListAndReportsItsID()
         {
             Ui.Login();
@@ -80,6 +109,29 @@ namespace Enterprise.Tests.PrileNixForms
                 Assert.Equal(2, picker.SelectedItemID);
                 Assert.Equal("البرز صنعت", picker.SelectedItemText);
                 Assert.Equal(new[] { 2 }, reported);
+            }
+        }
+
+        [Fact]
+        public void BrowserStartedFromAnotherWorkingFolderFindsTheFormControllerOfItsQuery()
+        {
+            // The module naming finds PrileNix.FxCommon.dll in the program's folder, whatever the working folder.
+            Ui.Login();
+            string was = System.IO.Directory.GetCurrentDirectory();
+            System.IO.Directory.SetCurrentDirectory(System.IO.Path.GetTempPath());
+            try
+            {
+                using (var host = new Form())
+                {
+                    var browser = new DUCBrowser { Dock = DockStyle.Fill };
+                    host.Controls.Add(browser);
+                    host.Show();
+                    Assert.Equal("PrileNix.Common.Form.OrganizationFC", new OrganizationsBC(browser).FCMain.GetType().FullName);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.SetCurrentDirectory(was);
             }
         }
 
@@ -194,6 +246,39 @@ namespace Enterprise.Tests.PrileNixForms
             {
                 DirectDB.RunQueryFast("DELETE FROM txFormUID WHERE FormCatID=63 AND FormID=2; DELETE FROM txUserPermission WHERE UserID=1001");
                 GlobalInfo.UserID = 1;
+            }
+        }
+
+        [Fact]
+        public void BrowserHidesTheColumnThatTheUsersLayoutHides()
+        {
+            // The administrator's layout of the organisations: the key hidden, the name shown.
+            Ui.Login();
+            DirectDB.RunQueryFast("INSERT INTO txUserQuery (ID, SysQueryID, UserID, Descr) VALUES (96301, 63, 1, ''); " +
+                "INSERT INTO txUserQueryDetail (ID, UserQueryID, SysQueryFieldID, UserFieldAlias, HeaderWidth, BHide, Sequence) VALUES (9630101, 96301, 6301, 'ID', -1, '1', 1); " +
+                "INSERT INTO txUserQueryDetail (ID, UserQueryID, SysQueryFieldID, UserFieldAlias, HeaderWidth, BHide, Sequence) VALUES (9630102, 96301, 6305, 'FullName', -1, '0', 2)");
+            try
+            {
+                Ui.InProgramFolder(() =>
+                {
+                    using (var host = new Form())
+                    {
+                        var browser = new DUCBrowser { Dock = DockStyle.Fill };
+                        host.Controls.Add(browser);
+                        host.Show();
+                        new OrganizationsBC(browser);
+                        var folders = browser.Field<TreeView>("tvFolder");
+                        folders.SelectedNode = folders.Nodes[0];
+
+                        var grid = browser.Field<DataGridView>("dgvMain");
+                        Assert.False(grid.Columns[0].Visible);
+                        Assert.True(grid.Columns[1].Visible);
+                    }
+                });
+            }
+            finally
+            {
+                DirectDB.RunQueryFast("DELETE FROM txUserQueryDetail WHERE UserQueryID=96301; DELETE FROM txUserQuery WHERE ID=96301");
             }
         }
     }
