@@ -662,11 +662,29 @@ namespace comPurchaseReport
         }
 
         /// <summary>
-        /// Only suppresses finalization. Advised sinks and the connection point are released only
-        /// by removing every handler.
+        /// Unadvises every sink still advised and releases the connection point.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                    {
+                        __comPurchaseReport1_SinkHelper helper1 = (__comPurchaseReport1_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper1.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
