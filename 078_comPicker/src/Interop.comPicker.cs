@@ -161,6 +161,29 @@ namespace comPicker {
         }
 
         /// <summary>
+        /// The finalizer that Dispose runs: unadvises every sink and releases the connection point.
+        /// </summary>
+        ~__comPicker1_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((__comPicker1_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
         /// Runs finalization now, through reflection, because Finalize is protected. Invoke
         /// dispatches virtually, so any override on this type is what runs.
         /// </summary>

@@ -84,6 +84,29 @@ namespace comMessage
             m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
 
+        /// <summary>
+        /// The finalizer that Dispose runs: unadvises every sink and releases the connection point.
+        /// </summary>
+        ~__comMsg_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((__comMsg_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);

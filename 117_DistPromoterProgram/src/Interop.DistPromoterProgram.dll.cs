@@ -143,6 +143,26 @@ namespace DistPromoterProgram {
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(pContainer));
         }
         
+        /// <summary>
+        /// The finalizer that Dispose runs: unadvises every sink and releases the connection point.
+        /// </summary>
+        ~__DistPromoterProg_EventProvider() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((m_ConnectionPoint != null)) {
+                    for (int i = 0; (i < m_aEventSinkHelpers.Count); i = (i + 1)) {
+                        m_ConnectionPoint.Unadvise(((DistPromoterProgram.__DistPromoterProg_SinkHelper)(m_aEventSinkHelpers[i])).m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         public void Dispose() {
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);

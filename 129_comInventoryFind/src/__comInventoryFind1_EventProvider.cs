@@ -549,6 +549,29 @@ namespace comInventoryFind
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)pCPC;
 		}
 
+		/// <summary>
+		/// The finalizer that Dispose runs: unadvises every sink and releases the connection point.
+		/// </summary>
+		~__comInventoryFind1_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+						this.m_ConnectionPoint.Unadvise(((__comInventoryFind1_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose()
 		{
 			// Invokes Finalize through reflection, which dispatches to the most derived override,

@@ -607,6 +607,29 @@ namespace comInventoryQuantity
             m_ConnectionPointContainer = (IConnectionPointContainer)RCWObj;
         }
 
+        /// <summary>
+        /// The finalizer that Dispose runs: unadvises every sink and releases the connection point.
+        /// </summary>
+        ~__comInventoryQty_EventProvider()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    for (int i = 0; i < this.m_aEventSinkHelpers.Count; i++)
+                        this.m_ConnectionPoint.Unadvise(((__comInventoryQty_SinkHelper)this.m_aEventSinkHelpers[i]).m_dwCookie);
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+
         public void Dispose()
         {
             // C# code cannot call a finalizer directly, so it is invoked through reflection.
