@@ -647,6 +647,7 @@ namespace FinancialMain
                             if (panel1.Controls.Count > 0)
                             {
                                 AxcomBoxPay.AxcomBoxPay1 payObj = (AxcomBoxPay.AxcomBoxPay1)panel1.Controls[0];
+                                payObj.PrintByDotNet -= new AxcomBoxPay.__comBoxPay1_PrintByDotNetEventHandler(comBoxPay_PrintByDotNet);
                                 payObj.PrintByDotNet += new AxcomBoxPay.__comBoxPay1_PrintByDotNetEventHandler(comBoxPay_PrintByDotNet);
                                 payObj.SQLString = " Where";
                                 if (!gdcFromDate.IsNull())
