@@ -111,6 +111,33 @@ namespace Enterprise.Tests.Reports
         }
 
         [Fact]
+        public void TextTypedInTheEditorStaysWhenTheEditViewIsClickedAgain()
+        {
+            SqlServerStandIn.Ensure();
+            string report = Copy();
+            var designer = new XDesigner();
+            designer.Show();
+            try
+            {
+                designer.OpenReport(report);
+                var panels = (ToolStrip)designer.Controls.Find("tsPanels", true).Single();
+                var editor = (RichTextBox)typeof(XDesigner).GetField("rtbEditor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(designer);
+                panels.Items["tsbEdit"].PerformClick();
+                editor.Text += "<!-- edited -->";
+                string typed = editor.Text;
+
+                panels.Items["tsbEdit"].PerformClick();
+                Assert.Equal(typed, editor.Text);
+                Assert.True(designer.Modified);
+            }
+            finally
+            {
+                designer.Close();
+                Directory.Delete(Path.GetDirectoryName(report), true);
+            }
+        }
+
+        [Fact]
         public void EveryPreviewRequestsEachSubReportOncePerRow()
         {
             SqlServerStandIn.Ensure();

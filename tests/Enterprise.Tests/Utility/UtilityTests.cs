@@ -36,5 +36,14 @@ namespace Enterprise.Tests.Utility
             Assert.Equal(" WHERE  (Good.ID > 3) AND  (Good.Descr LIKE 'A%') ", Routines.GetWhereClause("", "Good.ID > 3", "  ", "Good.Descr LIKE 'A%'"));
             Assert.Equal(" ", Routines.GetWhereClause("", " "));
         }
+
+        [Fact]
+        public void AnIntFromNumericTextBeyondItsRangeIsMinusOne()
+        {
+            // UCPersonParts and BinaryForm read their boxes so: an earning of three billion rials.
+            int earning;
+            Routines.GetStringNumericValue("3000000000", out earning);
+            Assert.Equal(-1, earning);
+        }
     }
 }
