@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Enterprise.Tests.AtashControls
 {
-    // The selector as 173's main window sets up its period selector (frmMain.3.cs), against the stand-in's seed.
+    // The selector as 173's main window sets up its period selector (frmMain.Load.cs), against the stand-in's seed.
     public class SelectorTests
     {
         [Fact]

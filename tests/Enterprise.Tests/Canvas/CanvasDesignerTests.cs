@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Enterprise.Tests.Canvas
 {
-    // The model designer as 173 opens it: the process builder (frmMain.7.cs btmProcessBuilder_Click) to draw and save,
+    // The model designer as 173 opens it: the process builder (frmMain.Commands.cs btmProcessBuilder_Click) to draw and save,
     // and the process starter's diagram button (frmRunProcess.cmdDiagram_Click) to open a saved process. Drawn with the
     // mouse on the canvas through the ribbon's process palette, against the database stand-in's seed.
     public class CanvasDesignerTests

@@ -12,7 +12,7 @@ using ZenveLio;
 
 namespace Enterprise.Tests.ObvoVex
 {
-    // The report control as the programs place it (173 frmMain.5/7), on the seeded reports of db/50-obvovex.sql:
+    // The report control as the programs place it (173 frmMain.Reports.cs, frmMain.Commands.cs), on the seeded reports of db/50-obvovex.sql:
     // 100 lists the account documents, 101 asks their code first and opens the chosen document's form.
     public class ObvoVexTests
     {

@@ -60,7 +60,7 @@ namespace Enterprise.Tests.SqlServer
         [Fact]
         public void BarPanelFindsTheSystemsGroupWithATextParameter()
         {
-            // getBarPannel (173 frmMain.4.cs): the system ID goes as a string parameter.
+            // getBarPannel (173 frmMain.Ribbon.cs): the system ID goes as a string parameter.
             using (var cn = Open())
             {
                 var cmd = new SqlCommand("Select GroupID from tblAtashSystem Where ID=@ID", cn);
