@@ -6,7 +6,7 @@ set -euo pipefail
 root=$(cd "$(dirname "$0")" && pwd)
 name=${1:-MainERP}
 [ $# -eq 0 ] || shift
-dir=$(ls -d "$root"/[0-9][0-9][0-9]_"$name")
+dir=$(ls -d "$root/$name")
 "$root/stubs/SqlServer/start.sh"
 exe=$dir/bin/Release/$name.exe
 [ -f "$exe" ] || dotnet build "$dir/$name.csproj" -c Release -nologo -v q
