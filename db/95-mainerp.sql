@@ -1,6 +1,6 @@
 -- MainERP (173) (PostgreSQL, loaded after schema.sql and seed.sql): the rows and objects its jobs need beyond the
 -- first start. A second ribbon group with the accounting (3) and treasury (2) systems, whose report tabs show the
--- left-panel filters (frmMain.8.cs setVisibleLeftPanel), and the payroll system with the month close and back
+-- left-panel filters (frmMain.SmsAndPrint.cs setVisibleLeftPanel), and the payroll system with the month close and back
 -- forms (1409, 1410); a user without rights on them; reports of the security system (a tab and a list entry);
 -- the announcements and their form; the views the left-panel selectors read.
 insert into tblAtashSystemGroup (ID, Description, MakeHide, Sequence) values (2, 'مالی و اداری', false, 2);
@@ -35,14 +35,14 @@ insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsN
   ('tblUser', 'FullName', 'nvarchar', false, false, true);
 insert into tblAtashDeclaration (ID, Subject, IsExpired) values (1, 'آغاز سال مالی جدید', false), (2, 'به روز رسانی سامانه', false),
   (3, 'اطلاعیه قدیمی', true);
--- The left-panel selectors (frmMain.3.cs LoadComponents): list views (ID, Description) and tree views (ID, ParentID, Description).
+-- The left-panel selectors (frmMain.Load.cs LoadComponents): list views (ID, Description) and tree views (ID, ParentID, Description).
 create table if not exists tblAccountBranch (ID integer primary key, Name varchar(100), ParentID integer);
 create table if not exists tblAccountDocumentStatus (ID integer primary key, Name varchar(100));
 create table if not exists tblRecPayBankAccount (ID integer primary key, Name varchar(100));
 create table if not exists tblRecPayDocumentType (ID integer primary key, Name varchar(100));
 create table if not exists tblRecPayReceiveStatusType (ID integer primary key, Name varchar(100));
 insert into tblAccountBranch (ID, Name, ParentID) values (1, 'دفتر مرکزی', null), (2, 'شعبه اصفهان', 1);
--- The statuses refreshTab filters by (frmMain.6.cs): 0 pre-document, 1 saved, 2 confirmed, 3 finalized.
+-- The statuses refreshTab filters by (frmMain.ReportControls.cs): 0 pre-document, 1 saved, 2 confirmed, 3 finalized.
 insert into tblAccountDocumentStatus (ID, Name) values (0, 'پیش نویس'), (1, 'ثبت شده'), (2, 'تایید شده'), (3, 'قطعی');
 insert into tblRecPayBankAccount (ID, Name) values (1, 'جاری ملی 1234');
 insert into tblRecPayDocumentType (ID, Name) values (1, 'چک'), (2, 'نقد');

@@ -5,7 +5,7 @@ create table if not exists tblAccountClass (ID integer primary key, Name varchar
 insert into tblAccountClass (ID, Name, ViewMajor) values
   (1, 'افراد و سازمانها', null), (2, 'کارمندان', null), (3, 'شعب', 'vwAccountBranchMajor'), (4, 'حسابهای بانکی', 'vwRecPayBankAccountMajor')
   on conflict (ID) do nothing;
--- The payment statuses that the status selector lists on the treasury's payable documents tab (frmMain.4.cs), beside
+-- The payment statuses that the status selector lists on the treasury's payable documents tab (frmMain.TabChanged.cs), beside
 -- the receive statuses of 95-mainerp.sql.
 create table if not exists tblRecPayPaymentStatusType (ID integer primary key, Name varchar(100));
 insert into tblRecPayPaymentStatusType (ID, Name) values (1, 'در جریان پرداخت'), (2, 'پرداخت شده');

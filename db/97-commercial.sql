@@ -1,5 +1,5 @@
 -- CommercialERP (057) (PostgreSQL, see schema.sql for the dialect): the four systems its main window checks the
--- user's roles on (frmMain.2.cs checkRoleSystem: purchase 7, inventory 8, sales 9, distribution 33), outside any
+-- user's roles on (frmMain.Load.cs checkRoleSystem: purchase 7, inventory 8, sales 9, distribution 33), outside any
 -- ribbon group so that 173's ribbon leaves them out; the administrator's role has all four. A storekeeper
 -- (login store / store) whose role has the inventory system only.
 insert into tblAtashSystem (ID, Name, Description, Disable, MakeHide, GroupID, Sequence) values

@@ -1,6 +1,6 @@
 -- The reports of FinancialMain's (170) and CommercialERP's (057) report tabs (PostgreSQL, loaded after 40-print.sql,
 -- 95-97 and 98-mastertables.sql, whose tables they read; see schema.sql for the dialect). Reports a tab opens by its ID
--- (170 frmMain.4.cs tabControl1_SelectedTabChanged) are titled as their tab and hidden from the report lists; one
+-- (170 frmMain.TabChanged.cs tabControl1_SelectedTabChanged) are titled as their tab and hidden from the report lists; one
 -- listed report, titled as its system, for each system whose list had none (170's treasury 2 and contracts 27, 057's
 -- purchase 7, inventory 8, sales 9, distribution 33). The contracts system (27, the caption of 170's contract ribbon),
 -- which the reports name, outside any ribbon group so that 173's ribbon leaves it out; a row in each table read that had none.

@@ -1,5 +1,5 @@
 // Declarations of the BrariBex type library that the decompiled interop lost; rebuilt from
-// the provider (source IID) and 173 (frmMain.3, frmMain.7), which sets these properties on the ProgID object
+// the provider (source IID) and 173 (frmMain.Load, frmMain.Commands), which sets these properties on the ProgID object
 // "BrariBex.AtashFormGen" (DispIds not in the repo).
 using System;
 using System.Runtime.CompilerServices;

@@ -49,7 +49,7 @@ namespace CanvasDemo
 
     public static class Enumerations
     {
-        /// <summary>PropertyTypeID of an entity type's property (the literals 1 to 5 that Form1.4 tests).</summary>
+        /// <summary>PropertyTypeID of an entity type's property (the literals 1 to 5 that Form1.CanvasMenu tests).</summary>
         public enum PropertyType { String = 1, Date = 2, Time = 3, DateTime = 4, DBQuery = 5 }
     }
 

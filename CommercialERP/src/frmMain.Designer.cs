@@ -1,5 +1,5 @@
 // The designer part of frmMain, missing from the part: it creates the controls the fields declare (frmMain.cs) and
-// wires the handlers of frmMain.2.cs to .6.cs by their names, in the plainest layout: the ribbon with its two tabs
+// wires the handlers of the other frmMain.*.cs pieces by their names, in the plainest layout: the ribbon with its two tabs
 // and bars (each as wide as its items take in the DotNetBar stand-in), the filter panel, the thirteen document
 // tabs, each holding the document lists the tab handlers show for each system, and the status bar. Where a control
 // has several handlers (buttonItem41_Click, _Click_1, _Click_2), the last one is wired; btnReceipt and btnDispatch

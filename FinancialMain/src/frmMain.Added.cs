@@ -9,7 +9,7 @@ using FormExecuter.Classes;
 namespace FinancialMain
 {
     /// <summary>
-    /// The type of the field ps (frmMain.2.cs), which nothing reads; it has no members.
+    /// The type of the field ps (frmMain.Designer.cs), which nothing reads; it has no members.
     /// </summary>
     class PolyShape
     {

@@ -1,4 +1,4 @@
-// Interop declarations of the VB6 report designer ObvoVexGenCls: no part of the repo holds its type library; these are the members 173 MainERP uses (frmMain.3.cs, frmMain.7.cs).
+// Interop declarations of the VB6 report designer ObvoVexGenCls: no part of the repo holds its type library; these are the members 173 MainERP uses (frmMain.Load.cs, frmMain.Commands.cs).
 #pragma warning disable 1591
 
 namespace ObvoVexGenerator

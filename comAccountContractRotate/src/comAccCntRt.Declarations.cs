@@ -1,5 +1,5 @@
 // Declarations of the comAccountContractRotate type library that the decompiled interop lost; rebuilt from
-// the provider (source IID) and 170 frmMain.5, which sets these properties on the ProgID object (DispIds not in the repo).
+// the provider (source IID) and 170 frmMain.Commands, which sets these properties on the ProgID object (DispIds not in the repo).
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

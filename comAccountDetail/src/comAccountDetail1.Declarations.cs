@@ -1,6 +1,6 @@
 // Declarations of the comAccountDetail type library that the decompiled interop lost; rebuilt from
 // comAccountDetail1___v0 (properties and DispIds, the same as the AxcomAccountDetail1 wrapper, 009); the event interface
-// and its provider stand in Interop.comAccountDetail.2.cs.
+// and its provider stand in Interop.comAccountDetail.RelationshipDetail.cs.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;

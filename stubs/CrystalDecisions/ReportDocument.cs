@@ -1,5 +1,5 @@
 // Stand-in for CrystalDecisions.CrystalReports.Engine (Crystal Reports for .NET): the report document and the parts
-// of it 076_TaldaTec reaches (tables, sections with subreports, formula fields), working on a plain XML template
+// of it TaldaTec reaches (tables, sections with subreports, formula fields), working on a plain XML template
 // in place of the binary .rpt file. The template (any file name, e.g. the .rpt name the caller gives):
 //
 //   <report>

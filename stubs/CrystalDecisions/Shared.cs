@@ -1,5 +1,5 @@
 // Stand-in for CrystalDecisions.Shared (Crystal Reports for .NET): the log-on details a report's tables are given
-// and the kind of a report object, as 076_TaldaTec uses them.
+// and the kind of a report object, as TaldaTec uses them.
 using System.Data.SqlClient;
 
 namespace CrystalDecisions.Shared

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Reporting.WinForms (the Report Viewer control): the local report, its data sources and the
-// sub-report processing event, with the members 172_Jalsario's XDesigner uses.
+// sub-report processing event, with the members Jalsario's XDesigner uses.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data;
