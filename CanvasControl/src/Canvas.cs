@@ -923,6 +923,17 @@ namespace CanvasControl
 		}
 
 		/// <summary>
+		/// The selection band is kept in real coordinates; the mouse hit tests use its client
+		/// position and size.
+		/// </summary>
+		private void SelRectOnClient(out float x, out float y, out float w, out float h)
+		{
+			PointF[] bpts={new PointF(m_SelRect_x,m_SelRect_y),new PointF(m_SelRect_x+m_SelRect_w,m_SelRect_y+m_SelRect_h)};
+			m_trans.TransformPoints(bpts);
+			x=bpts[0].X; y=bpts[0].Y; w=bpts[1].X-bpts[0].X; h=bpts[1].Y-bpts[0].Y;
+		}
+
+		/// <summary>
 		/// Invert changes the matrix in place, so a clone is inverted and m_trans is left as it is.
 		/// Invert throws when the matrix cannot be inverted, for example at zero scale.
 		/// </summary>
@@ -1243,10 +1254,8 @@ namespace CanvasControl
 			// pixel. For x 100 and w 50, the top-middle handle spans X 124 to 126.
 			if(e.Button==MouseButtons.None && m_SelRect_w>0 && m_SelRect_h>0)
 			{
-				// The band is kept in real coordinates; its client position is used for the hit tests.
-				PointF[] bpts={new PointF(m_SelRect_x,m_SelRect_y),new PointF(m_SelRect_x+m_SelRect_w,m_SelRect_y+m_SelRect_h)};
-				m_trans.TransformPoints(bpts);
-				float sx=bpts[0].X, sy=bpts[0].Y, sw=bpts[1].X-bpts[0].X, sh=bpts[1].Y-bpts[0].Y;
+				float sx, sy, sw, sh;
+				SelRectOnClient(out sx, out sy, out sw, out sh);
 				if(e.X>=sx+sw/2-half_width/2 && e.Y>=sy-half_width/2 && e.X<=sx+sw/2+half_width/2 && e.Y<=sy+half_width/2)
 					System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.SizeNS;
 
@@ -1758,10 +1767,8 @@ namespace CanvasControl
 
 			// Handles are tested only in Selection or Resize mode and only while a band exists. A
 			// hit switches to Resize through StartResizing and records which handle was grabbed.
-			// The band is kept in real coordinates; its client position is used for the hit tests.
-			PointF[] bpts={new PointF(m_SelRect_x,m_SelRect_y),new PointF(m_SelRect_x+m_SelRect_w,m_SelRect_y+m_SelRect_h)};
-			m_trans.TransformPoints(bpts);
-			float sx=bpts[0].X, sy=bpts[0].Y, sw=bpts[1].X-bpts[0].X, sh=bpts[1].Y-bpts[0].Y;
+			float sx, sy, sw, sh;
+			SelRectOnClient(out sx, out sy, out sw, out sh);
 			if( (m_draw_mode==DrawingMode.Selection || m_draw_mode == DrawingMode.Resize) && m_SelRect_w>0 && m_SelRect_h>0 )
 			{
 
@@ -1943,23 +1950,12 @@ namespace CanvasControl
 
 				if(m_draw_mode == DrawingMode.Resize)
 				{
-					// calculate the exact move vlaues
-					PointF pnt1=new PointF(m_SelRect_x,m_SelRect_y);
-					PointF pnt0=new PointF(m_SelRect_init_x,m_SelRect_init_y);
-					PointF pnt1_=pnt1;
-					PointF pnt0_=pnt0;
 					// The band is already in real coordinates, so the position and size deltas are
 					// taken directly.
-					float offsetX_1=pnt1_.X-pnt0_.X;
-					float offsetY_1=pnt1_.Y-pnt0_.Y;
-
-					// calculate the exact move vlaues
-					pnt1=new PointF(m_SelRect_w,m_SelRect_h);
-					pnt0=new PointF(m_SelRect_init_w,m_SelRect_init_h);
-					pnt1_=pnt1;
-					pnt0_=pnt0;
-					float offsetX_2=pnt1_.X-pnt0_.X;
-					float offsetY_2=pnt1_.Y-pnt0_.Y;
+					float offsetX_1=m_SelRect_x-m_SelRect_init_x;
+					float offsetY_1=m_SelRect_y-m_SelRect_init_y;
+					float offsetX_2=m_SelRect_w-m_SelRect_init_w;
+					float offsetY_2=m_SelRect_h-m_SelRect_init_h;
 
 					// ResizeSelectedDim codes are 1 for the left edge, 2 for right, 3 for top and
 					// 4 for bottom. Left and top take the position delta; right and bottom take
