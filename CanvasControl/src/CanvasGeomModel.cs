@@ -92,6 +92,16 @@ namespace CanvasControl
 			}
 		}
 
+        /// <summary>
+        /// Without a caller's key the counter first moves past the largest key present, so the
+        /// new key cannot hit a loaded one and the item is appended last.
+        /// </summary>
+        private void SkipPastLastKey()
+        {
+            if (m_canvas_objects.Count > 0 && (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) >= m_curr_item_id)
+                m_curr_item_id = (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) + 1;
+        }
+
         public int Add(CanvasItem item, int EntityTypeID, string EntityTypeName, int ItemKey,
             string ItemName, string ItemDesc, int ItemTypeID, float GeoSpec1, float GeoSpec2, float GeoSpec3, float GeoSpec4,
             Color BorderColor, Color FillColor, bool HasTwoLines, bool HasBorderDashLine,
@@ -102,10 +112,8 @@ namespace CanvasControl
 			item.Fcolor=FillColor;
 			item.EntityTypeID = EntityTypeID;
 
-            // Without a caller's key the counter first moves past the largest key present, so the
-            // new key cannot hit a loaded one and the item is appended last.
-            if (ItemKey == -1 && m_canvas_objects.Count > 0 && (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) >= m_curr_item_id)
-                m_curr_item_id = (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) + 1;
+            if (ItemKey == -1)
+                SkipPastLastKey();
 
             // An empty name becomes the type name plus the counter, e.g. type "Table" with counter
             // 3 gives "Table 3".
@@ -171,8 +179,8 @@ namespace CanvasControl
 			item.Icolor=BorderColor;
 			item.Fcolor=FillColor;
 
-            if (ItemKey == -1 && m_canvas_objects.Count > 0 && (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) >= m_curr_item_id)
-                m_curr_item_id = (int)m_canvas_objects.GetKey(m_canvas_objects.Count - 1) + 1;
+            if (ItemKey == -1)
+                SkipPastLastKey();
 
             if (ItemName == "")
 				item.Name = RelationshipTypeName + " " + m_curr_item_id + "";
