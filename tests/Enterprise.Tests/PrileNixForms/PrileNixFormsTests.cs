@@ -22,9 +22,10 @@ namespace Enterprise.Tests.PrileNixForms
             public override void OnBeforeInit() { SysQueryIDMain = OrganizationInfo.SQID; }
         }
 
-        [Fact]
-        public void AdvancedSearchInTheBrowserNamesTheQueryFieldsAndListsTheMatchingRows()
+        // The browser on the organisations; its advanced search on FullName with the operator given and «پارس», the rows it lists.
+        static DataRow[] SearchFullName(string op, Action<ComboBox> fields = null)
         {
+            DataRow[] rows = null;
             Ui.Login();
             Ui.InProgramFolder(() =>
             {
@@ -38,50 +39,36 @@ namespace Enterprise.Tests.PrileNixForms
                     Ui.Run(() => browser.Field<ToolStripButton>("tsbAdvSearchMain").PerformClick(), ("frmSearch", f =>
                     {
                         var field = (ComboBox)f.Find<DUCSysQueryPicker>("dscField1").Controls[0];
-                        Assert.Equal("ID,PersonID,ManagerID,ContactPersonID,FullName,LastName1,LastName2,RegNr,RegStateID,RegCityID,RegDateCx,RegTypeID,FundationDateCx".Split(','),
-                            field.Items.Cast<object>().Select(field.GetItemText));
+                        fields?.Invoke(field);
                         field.SelectedItem = field.Items.Cast<SysQueryFieldInfo>().Single(x => x.FieldName == "FullName");
-                        var op = f.Find<ComboBox>("cmbOperator1");
-                        op.SelectedItem = op.Items.Cast<Jalsario.Utility.ListTwin>().Single(x => x.Tag.ToString() == " LIKE ");
+                        var opBox = f.Find<ComboBox>("cmbOperator1");
+                        opBox.SelectedItem = opBox.Items.Cast<Jalsario.Utility.ListTwin>().Single(x => x.Tag.ToString() == op);
                         f.Find<ComboBox>("cmbValue1").Text = "پارس";
                         f.Find<Button>("btnOK").PerformClick();
                     }));
 
-                    var rows = ((DataTable)browser.Field<DataGridView>("dgvMain").DataSource).Rows.Cast<DataRow>();
-                    Assert.Equal(new[] { 1, 3 }, rows.Select(r => (int)r[0]).OrderBy(i => i));
-                    Assert.Equal(new[] { "پارس کالا", "پارس نوین" }.OrderBy(s => s, StringComparer.Ordinal),
-                        rows.Select(r => (string)r["FullName"]).OrderBy(s => s, StringComparer.Ordinal));
+                    rows = ((DataTable)browser.Field<DataGridView>("dgvMain").DataSource).Rows.Cast<DataRow>().ToArray();
                 }
             });
+            return rows;
+        }
+
+        [Fact]
+        public void AdvancedSearchInTheBrowserNamesTheQueryFieldsAndListsTheMatchingRows()
+        {
+            var rows = SearchFullName(" LIKE ", field =>
+                Assert.Equal("ID,PersonID,ManagerID,ContactPersonID,FullName,LastName1,LastName2,RegNr,RegStateID,RegCityID,RegDateCx,RegTypeID,FundationDateCx".Split(','),
+                    field.Items.Cast<object>().Select(field.GetItemText)));
+
+            Assert.Equal(new[] { 1, 3 }, rows.Select(r => (int)r[0]).OrderBy(i => i));
+            Assert.Equal(new[] { "پارس کالا", "پارس نوین" }.OrderBy(s => s, StringComparer.Ordinal),
+                rows.Select(r => (string)r["FullName"]).OrderBy(s => s, StringComparer.Ordinal));
         }
 
         [Fact]
         public void AdvancedSearchNotSimilarToLeavesOutTheRowsThatContainTheText()
         {
-            Ui.Login();
-            Ui.InProgramFolder(() =>
-            {
-                using (var host = new Form())
-                {
-                    var browser = new DUCBrowser { Dock = DockStyle.Fill };
-                    host.Controls.Add(browser);
-                    host.Show();
-                    new OrganizationsBC(browser);
-
-                    Ui.Run(() => browser.Field<ToolStripButton>("tsbAdvSearchMain").PerformClick(), ("frmSearch", f =>
-                    {
-                        var field = (ComboBox)f.Find<DUCSysQueryPicker>("dscField1").Controls[0];
-                        field.SelectedItem = field.Items.Cast<SysQueryFieldInfo>().Single(x => x.FieldName == "FullName");
-                        var op = f.Find<ComboBox>("cmbOperator1");
-                        op.SelectedItem = op.Items.Cast<Jalsario.Utility.ListTwin>().Single(x => x.Tag.ToString() == " NOT LIKE ");
-                        f.Find<ComboBox>("cmbValue1").Text = "پارس";
-                        f.Find<Button>("btnOK").PerformClick();
-                    }));
-
-                    var rows = ((DataTable)browser.Field<DataGridView>("dgvMain").DataSource).Rows.Cast<DataRow>();
-                    Assert.Equal(new[] { 2 }, rows.Select(r => (int)r[0]));
-                }
-            });
+            Assert.Equal(new[] { 2 }, SearchFullName(" NOT LIKE ").Select(r => (int)r[0]));
         }
 
         [Fact]
