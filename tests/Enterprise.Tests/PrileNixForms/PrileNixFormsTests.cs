@@ -100,6 +100,26 @@ namespace Enterprise.Tests.PrileNixForms
         }
 
         [Fact]
+        public void ObjectPickerOffersAUserWithoutRightsNeitherNewNorTheRows()
+        {
+            Ui.Login(1001);
+            try
+            {
+                using (var host = new Form())
+                {
+                    var picker = new DUCObjectPicker();
+                    host.Controls.Add(picker);
+                    host.Show();
+                    picker.SysQueryID = OrganizationInfo.SQID;
+                    Assert.False(picker.Field<Button>("btnNewUpdate").Visible);
+                    // The list's filter matches no row (an empty list is not shown: Mono's DataGrid fails on one).
+                    Assert.Equal("(0 = 1)", typeof(DUCObjectPicker).GetMethod("GetFilterClause", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(picker, null));
+                }
+            }
+            finally { GlobalInfo.UserID = 1; }
+        }
+
+        [Fact]
         public void BrowserStartedFromAnotherWorkingFolderFindsTheFormControllerOfItsQuery()
         {
             // The module naming finds PrileNix.FxCommon.dll in the program's folder, whatever the working folder.

@@ -417,8 +417,8 @@ namespace PrileNix.Common.Control
 				{
 					sysQueryID = value;
 
-					bHasPermission2New = true;
-					bHasPermission2View = true;
+					bHasPermission2New = UserPermission.Has(sysQueryID, GlobalInfo.UserID, SysPermission.Permission2NewItem, -1);
+					bHasPermission2View = UserPermission.Has(sysQueryID, GlobalInfo.UserID, SysPermission.Permission2Browse, -1);
 					
 					if (!bHasPermission2New)
 						btnNewUpdate.Visible = false;
