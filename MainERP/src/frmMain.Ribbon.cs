@@ -234,10 +234,10 @@ namespace MainERP
             finally
             {
                 if (rsSystem != null) rsSystem.Dispose();
+                // The ribbon was disabled during the rebuild to block clicks on a half-built group;
+                // it is enabled again here even when the rebuild fails.
+                rControl.Enabled = true;
             }
-            // The ribbon was disabled during the rebuild to block clicks on a half-built group. If
-            // an exception is thrown before this line, the ribbon stays disabled.
-            rControl.Enabled = true;
         }
 
         private void fillStatusBar()
