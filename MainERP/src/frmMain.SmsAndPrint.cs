@@ -353,7 +353,7 @@ namespace MainERP
                     inCellPhone = addCountryCodeToMobile(inCellPhone);
                     smsShortNumber = addCountryCodeToMobile(smsShortNumber);
 
-                    System.Net.WebRequest request = System.Net.WebRequest.Create("http://ippanel.com/services.jspd");
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://ippanel.com/services.jspd");
                     var arr = new string[1];
                     arr[0] = inCellPhone;
                     string fromNum = Newtonsoft.Json.JsonConvert.SerializeObject(arr);
@@ -479,7 +479,7 @@ namespace MainERP
             {
                 try
                 {
-                    System.Net.WebRequest request = System.Net.WebRequest.Create("http://login.parsgreen.com/UrlService/sendSMS.ashx");
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://login.parsgreen.com/UrlService/sendSMS.ashx");
 
                     var rq = new System.Collections.Generic.Dictionary<string, string>();
                     rq.Add("signature", smsPassword);
