@@ -7,14 +7,13 @@ namespace comAccountBlcDetailRpt
     /// <summary>
     /// CoClass lets code write new comAccBlcDetRpt() and get a comAccBlcDetRptClass instance.
     /// </summary>
-    [ComImport, CoClass(typeof(comAccBlcDetRptClass)), Guid("2F5A5CA2-D28E-45C0-878C-FF9708F56DB0")]
+    [ComImport, CoClass(typeof(comAccBlcDetRptClass)), Guid("497718AC-F9BA-4AC4-98A4-A66F4130DD46")]
     public interface comAccBlcDetRpt : _comAccBlcDetRpt, __comAccBlcDetRpt_Event
     {
     }
 
     /// <summary>
-    /// Shares the interface's GUID as its CLSID; FLicensed means creation needs a valid license for
-    /// the control.
+    /// FLicensed means creation needs a valid license for the control.
     /// </summary>
     [ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FLicensed | TypeLibTypeFlags.FControl), Guid("2F5A5CA2-D28E-45C0-878C-FF9708F56DB0"), ComSourceInterfaces("comAccountBlcDetailRpt.__comAccBlcDetRpt\0\0")]
     public partial class comAccBlcDetRptClass : _comAccBlcDetRpt, comAccBlcDetRpt, __comAccBlcDetRpt_Event
