@@ -35,7 +35,7 @@ select pnx_query(18, 'Education', 'txEducation', 'ID:I,DegreeTypeID:I,University
   'CourseTypeID:I,Score:F,Descr:S');
 select pnx_query(52, 'Medical', 'txMedical', 'ID:I,Illness:S,MedicamentUsage:S,AttendingPhysicianID:I,Tranz:S,Notes:S');
 select pnx_query(63, 'Organization', 'txOrganization', 'ID:I,PersonID:I,ManagerID:I,ContactPersonID:I,FullName:S:d,LastName1:S,'
-  'LastName2:S,RegNr:S,RegStateID:I,RegCityID:I,RegDateCx:D,RegTypeID:I,FundationDateCx:D');
+  'LastName2:S,RegNr:S,RegStateID:I,RegCityID:I,RegDateCx:D,RegTypeID:I,FundationDateCx:D,Notes:S');
 select pnx_query(80, 'Person', 'txPerson', 'ID:I,IdentityCardNr:I,NationalCardNr:S,FatherName:S,GenderID:I,RegPlaceID:I,RegDateCx:D,'
   'BirthDateCx:D,ReligionID:I,NationalityID:I,MilitaryStatusID:I,MaritalStatusID:I,EducationID:I,JobID:I,BankAccountID1:S,'
   'BankAccountID2:S,InsuranceCode:S,FamilyID:I,SocialID:I,MedicalID:I,SkillID:I');

@@ -434,6 +434,7 @@ namespace PrileNix.Common.Form
 			ddpPDRegDate.RdDate.SetEmpty();
 			dopRegTypeID.SelectedItemID = -1;
 			ddpPDFundationDate.RdDate.SetEmpty();
+			txtNotes.Text = string.Empty;
 		}
 				
 		/// <summary>
@@ -453,6 +454,7 @@ namespace PrileNix.Common.Form
 			ddpPDRegDate.RdDate.SetDate(instanceOrganizationInfo.PDRegDate);
 			dopRegTypeID.SelectedItemID = instanceOrganizationInfo.RegTypeID;
 			ddpPDFundationDate.RdDate.SetDate(instanceOrganizationInfo.PDFundationDate);
+			txtNotes.Text				= instanceOrganizationInfo.Notes;
 		}
 		
 		/// <summary>
@@ -474,6 +476,7 @@ namespace PrileNix.Common.Form
 			instanceOrganizationInfo.PDRegDate.SetDate(ddpPDRegDate.RdDate);
 			instanceOrganizationInfo.RegTypeID			= dopRegTypeID.SelectedItemID;
 			instanceOrganizationInfo.PDFundationDate.SetDate(ddpPDFundationDate.RdDate);
+			instanceOrganizationInfo.Notes				= txtNotes.Text;
 
 		}
 	}

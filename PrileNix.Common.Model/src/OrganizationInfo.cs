@@ -26,5 +26,6 @@ namespace PrileNix.Common.Model
 		public	PersianDate				PDRegDate				=	new PersianDate();
 		public	int						RegTypeID				=	-1;
 		public	PersianDate				PDFundationDate			=	new PersianDate();
+		public	string					Notes					=	string.Empty;
 	}
 }

@@ -57,7 +57,7 @@ namespace Enterprise.Tests.PrileNixForms
         public void AdvancedSearchInTheBrowserNamesTheQueryFieldsAndListsTheMatchingRows()
         {
             var rows = SearchFullName(" LIKE ", field =>
-                Assert.Equal("ID,PersonID,ManagerID,ContactPersonID,FullName,LastName1,LastName2,RegNr,RegStateID,RegCityID,RegDateCx,RegTypeID,FundationDateCx".Split(','),
+                Assert.Equal("ID,PersonID,ManagerID,ContactPersonID,FullName,LastName1,LastName2,RegNr,RegStateID,RegCityID,RegDateCx,RegTypeID,FundationDateCx,Notes".Split(','),
                     field.Items.Cast<object>().Select(field.GetItemText)));
 
             Assert.Equal(new[] { 1, 3 }, rows.Select(r => (int)r[0]).OrderBy(i => i));
@@ -180,6 +180,36 @@ namespace Enterprise.Tests.PrileNixForms
                     "DELETE FROM txOrganization WHERE PersonID={2}; DELETE FROM txMedical WHERE ID={3}; DELETE FROM txSocial WHERE ID={4}; " +
                     "DELETE FROM txEducation WHERE ID={5}; DELETE FROM txPerson WHERE ID={2}; DELETE FROM txCommonPerson WHERE ID={2}",
                     cp.AddressID, cp.PersonContactInfoID, id, pi.MedicalID, pi.SocialID, pi.EducationID));
+            }
+        }
+
+        static T Descendant<T>(Control c) where T : Control =>
+            c.Controls.OfType<T>().FirstOrDefault() ?? c.Controls.Cast<Control>().Select(Descendant<T>).FirstOrDefault(x => x != null);
+
+        [Fact]
+        public void OrganizationsNotesTypedInItsFormAreSaved()
+        {
+            Ui.Login();
+            string name = "Tavan" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int id = -1;
+            Ui.Run(() => id = new CommonPersonFC { PersonRole = EPersonRole.Contact }.Insert(), ("frmSysObjectUI", f =>
+            {
+                UCCommonPerson editor = Descendant<UCCommonPerson>(f);
+                editor.rdoOrg.Checked = true;
+                f.Find<TextBox>("txtOrgName").Text = name;
+                editor.ucOrganization.Field<TextBox>("txtNotes").Text = "Tabriz branch";
+                f.Find<Button>("btnOK").PerformClick();
+            }));
+            try
+            {
+                Assert.NotEqual(-1, id);
+                Assert.Equal("Tabriz branch", DirectDB.GetQueryFast("SELECT Notes FROM txOrganization WHERE PersonID=" + id).Rows[0][0]);
+            }
+            finally
+            {
+                CommonPersonInfo cp = new CommonPerson().GetInstance(id);
+                DirectDB.RunQueryFast(string.Format("DELETE FROM txAddress WHERE ID={0}; DELETE FROM txPersonContact WHERE ID={1}; " +
+                    "DELETE FROM txOrganization WHERE PersonID={2}; DELETE FROM txCommonPerson WHERE ID={2}", cp.AddressID, cp.PersonContactInfoID, id));
             }
         }
 
