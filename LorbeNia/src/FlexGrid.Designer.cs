@@ -229,17 +229,17 @@ namespace LorbeNia
         {
             get
             {
-                if ((this.flx.SelectedColumns.Count > 0))
+                if ((this.flx.CurrentCell != null))
                 {
-                    return checked(this.flx.SelectedColumns[0].Index + 1);
+                    return checked(this.flx.CurrentCell.ColumnIndex + 1);
                 }
                 return 0;
             }
             set
             {
-                if ((checked((long)value > 0L) && (value <= checked(this.Cols - 1L))))
+                if ((checked((long)value > 0L) && (value <= checked(this.Cols - 1L))) && (this.flx.CurrentCell != null))
                 {
-                    this.flx.Columns[checked(value - 1)].Selected = true;
+                    this.flx.CurrentCell = this.flx[checked(value - 1), this.flx.CurrentCell.RowIndex];
                 }
             }
         }

@@ -240,15 +240,21 @@ namespace Enterprise.Tests.Workflow
             // The receiver asks for the history of the work now in their list.
             UserSession.ID = UserSession.PositionID = UserSession.EmployeeID = Clerk;
             string[][] rows = null;
+            int col = 0;
             Modal.Run(() => Flow(formID).ShowHistory(), Modal.On("grdHistory", history =>
             {
                 rows = history.Find<DataGridView>("flx").Rows.Cast<DataGridViewRow>()
                     .Select(r => new[] { r.Cells[3].Value, r.Cells[5].Value, r.Cells[7].Value }.Select(Convert.ToString).ToArray()).ToArray();
+                // The grid's current column, as its callers number it (from 1).
+                var grid = history.Find<LorbeNia.FlexGrid>("grdHistory");
+                grid.Col = 4;
+                col = grid.Col;
                 history.Close();
             }));
 
             Assert.Equal(new[] { "مدیر سیستم", "مدیر سیستم", "" }, rows.First());
             Assert.Equal(new[] { "مدیر سیستم", "کارشناس", "بررسی و اقدام شود" }, rows.Last());
+            Assert.Equal(4, col);
         }
     }
 }
