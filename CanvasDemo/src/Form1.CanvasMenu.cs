@@ -526,7 +526,7 @@ namespace CanvasDemo
                     else
                         frmSpecification.hLineNonFixed.Visible = false;
                     // The dialog has numbered slots 1 to 10, so any property after the tenth is
-                    // neither shown nor returned. Index i1 maps to the control suffix i1 + 1, so
+                    // neither shown nor edited. Index i1 maps to the control suffix i1 + 1, so
                     // i1 = 0 fills lblProperty1 and txtProperty1.
                     for (int i1 = 0; i1 < properties.Count && i1 < 10; i1++)
                     {
@@ -594,9 +594,9 @@ namespace CanvasDemo
                         ci.Name = frmSpecification.txtName.Text;
                         ci.Description = frmSpecification.txtDesc.Text;
                         ArrayList returnedProperties = new ArrayList();
-                        // The same 10-slot cap applies on save. Properties beyond the tenth are
-                        // left out of the list handed to SetProperties.
-                        for (int i1 = 0; i1 < properties.Count && i1 < 10; i1++)
+                        // Properties beyond the tenth have no slot, so they are returned as they
+                        // are.
+                        for (int i1 = 0; i1 < properties.Count; i1++)
                         {
                             EntityProperty tPro = new EntityProperty();
                             // tPro is replaced at once by the existing property object. Its value

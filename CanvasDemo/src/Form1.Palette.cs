@@ -665,10 +665,9 @@ namespace CanvasDemo
 					cp.Name = fSpec.txtName.Text;
 					cp.Description = fSpec.txtDesc.Text;
 					ArrayList arlChanges = new ArrayList();
-					// Every property in the first 10 is copied back, including untouched ones. The
-					// item's list is then replaced with arlChanges, which drops any properties
-					// past the tenth.
-					for(int i=0; i < arlPropertyList.Count && i < 10; i++)
+					// Every property is copied back, including untouched ones. Properties past the
+					// tenth have no control, so they are kept as they are.
+					for(int i=0; i < arlPropertyList.Count; i++)
 					{
 						EntityProperty epCurProperty = new EntityProperty();
 						epCurProperty = (EntityProperty)arlPropertyList[i];

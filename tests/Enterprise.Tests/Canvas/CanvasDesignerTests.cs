@@ -144,6 +144,30 @@ namespace Enterprise.Tests.Canvas
         }
 
         [Fact]
+        public void AnActivitysPropertiesPastTheTenthOutliveThePropertyDialog()
+        {
+            using (var form = ProcessBuilder())
+            {
+                var canvas = DrawProcess(form, "یازده خاصیت " + Guid.NewGuid().ToString("N").Substring(0, 8));
+                // As an activity type defined with eleven properties gives them: its two and nine texts more.
+                CanvasItem activity = canvas.GetGeoItemsInfo().Single(i => i.EntityTypeID == 1);
+                var properties = activity.GetProperties();
+                for (int s = 3; s <= 11; s++) properties.Add(new EntityProperty { Sequence = s, Name = "P" + s, Caption = "P" + s, Description = "", TypeID = 1, PropertyValue = "v" + s });
+                activity.SetProperties(properties);
+
+                Click(form, "btnSelect");
+                Drag(canvas, 210, 30, 350, 120);
+                Dialogs.Drive("dopProperty2", dialog => dialog.Find<System.Windows.Forms.Button>("btnOK").PerformClick(), () => Click(form, "btnProperty"));
+                // And through the canvas menu's copy, on the activity under the pointer.
+                Mouse(canvas, 0x200, 0, 300, 100);
+                var menuItem = (ToolStripMenuItem)typeof(Form1).GetField("mnuItemProperty", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Dialogs.Drive("dopProperty2", dialog => dialog.Find<System.Windows.Forms.Button>("btnOK").PerformClick(), () => menuItem.PerformClick());
+
+                Assert.Equal(new[] { "v10", "v11" }, activity.GetProperties().Cast<EntityProperty>().Skip(9).Select(p => p.PropertyValue));
+            }
+        }
+
+        [Fact]
         public void ALinkDrawnAwayFromTheStatesLeavesTheActivitiesProperties()
         {
             using (var form = ProcessBuilder())
