@@ -33,6 +33,13 @@ namespace ZenveLio
                         valueText = Util.Property(PropertyStr, "@" + rssqlCommon1.Fields("ParameterID").ToString());
                         if (valueText.Trim() != "")
                         {
+                            // A value that is neither a number nor a quoted text (as the parameter panel gives them)
+                            // goes in as quoted text, so that it cannot change the query. A value holding "@" would
+                            // take a later parameter's value into it, so the query is not run.
+                            if (valueText.Contains("@"))
+                                return false;
+                            if (!System.Text.RegularExpressions.Regex.IsMatch(valueText, @"^\s*(-?\d+(\.\d+)?|'([^']|'')*')\s*$"))
+                                valueText = "'" + valueText.Replace("'", "''") + "'";
                             srcSQL = srcSQL.Replace("(" + paramID + ")", valueText);
                             srcSQL = srcSQL.Replace(paramID + ",", valueText + ",");
                             srcSQL = srcSQL.Replace(", " + paramID + ")", ", " + valueText + ")");

@@ -145,7 +145,7 @@ namespace ZenveLio
                 this_Query = Util.Replace(this_Query, "مشخصه كارمند", EmployeeID.ToString());
                 this_Query = Util.Replace(this_Query, "مشخصه موقعيت كاربر", PositionID.ToString());
                 this_Query = Util.Replace(this_Query, "مشخصه زبان", "5");
-                this_Query = Util.Replace(this_Query, "زمان اجراي گزارش", "'" + Util.Mid(DateTime.Today.ToString(), 1, 5) + "'");
+                this_Query = Util.Replace(this_Query, "زمان اجراي گزارش", "'" + DateTime.Now.ToString("HH:mm") + "'");
                 this_Query = Util.Replace(this_Query, "مشخصه كاربر", UserSession.ID.ToString());
 
                 DistinctColumn = -1;
@@ -596,6 +596,10 @@ namespace ZenveLio
 
                     }
 
+                    if ((flxMain.Cols + RowDesc) > flexColumnsArray.Length - 1)
+                    {
+                        Array.Resize(ref flexColumnsArray, flxMain.Cols + RowDesc);
+                    }
                     
                     MakeFlexMerged();
                     CalculateExprColumns();

@@ -162,6 +162,60 @@ namespace Enterprise.Tests.ObvoVex
             }
         }
 
+        // A parameter value given to View goes into the report's query as a value: a text holding a quote is
+        // looked up as that text.
+        [Fact]
+        public void AGivenTextValueHoldingAQuoteIsLookedUpAsThatText()
+        {
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                    "(9104, 'جدول‌ها به شرح', null, 1, 9104, 0, 1, 'Select Description, Name From tblAtashTable Where Description = @1', '', 1); " +
+                    "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence) values " +
+                    "(9104, 1, 'شرح', 'شرح', 1002, 'varchar', 1, 1, 1, 1); " +
+                    "insert into tblAtashTable (Name, Description) values ('tblQuoted', 'جدول ''نمونه''')", cn).ExecuteNonQuery();
+                try
+                {
+                    ObvoVex1 report = Place(host);
+                    string parameters = "@1=جدول 'نمونه';", caller = "";
+                    Assert.True(report.View(9104, ref parameters, ref caller));
+                    Assert.Equal(new[] { "tblQuoted" }, Codes(host.Find<AxMSHFlexGrid>("flxMain")));
+                }
+                finally
+                {
+                    new SqlCommand("delete from tblAtashTable where Name = 'tblQuoted'; delete from tblObvoVexParameter where ReportID = 9104; " +
+                        "delete from tblObvoVexLayout where ReportID = 9104; delete from tblObvoVex where ID = 9104", cn).ExecuteNonQuery();
+                }
+            }
+        }
+
+        // The run time in a report's query (زمان اجراي گزارش) is the time of day, hh:mm.
+        [Fact]
+        public void TheRunTimeInAReportsQueryIsTheTimeOfDay()
+        {
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                    "(9105, 'زمان', null, 1, 9105, 0, 1, 'Select ID, زمان اجراي گزارش as RunAt From tblAccountDocument Where ID = 1', '', 1)", cn).ExecuteNonQuery();
+                try
+                {
+                    ObvoVex1 report = Place(host);
+                    string before = System.DateTime.Now.ToString("HH:mm");
+                    report.View(9105);
+                    string after = System.DateTime.Now.ToString("HH:mm");
+                    Assert.Contains(host.Find<AxMSHFlexGrid>("flxMain").get_TextMatrix(1, 2), new[] { before, after });
+                }
+                finally
+                {
+                    new SqlCommand("delete from tblObvoVexLayout where ReportID = 9105; delete from tblObvoVex where ID = 9105", cn).ExecuteNonQuery();
+                }
+            }
+        }
+
         // A list parameter (control type 1007) of a report lists the rows of its view (MajorView) by its MinorView column, in
         // the order of its OrderByClause.
         [Fact]
