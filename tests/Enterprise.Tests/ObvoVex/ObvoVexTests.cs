@@ -30,6 +30,22 @@ namespace Enterprise.Tests.ObvoVex
             return report;
         }
 
+        /// <summary>
+        /// Runs the steps on the report control placed on a form, with the rows of the insert added for them and taken away
+        /// by the delete afterwards.
+        /// </summary>
+        static void WithRows(string insert, string delete, System.Action<ObvoVex1, Form, SqlConnection> steps)
+        {
+            using (var host = new Form())
+            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            {
+                cn.Open();
+                new SqlCommand(insert, cn).ExecuteNonQuery();
+                try { steps(Place(host), host, cn); }
+                finally { new SqlCommand(delete, cn).ExecuteNonQuery(); }
+            }
+        }
+
         static string[] Codes(AxMSHFlexGrid grid)
         {
             var codes = new string[grid.Rows - 1];
@@ -167,53 +183,33 @@ namespace Enterprise.Tests.ObvoVex
         [Fact]
         public void AGivenTextValueHoldingAQuoteIsLookedUpAsThatText()
         {
-            using (var host = new Form())
-            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                "(9104, 'جدول‌ها به شرح', null, 1, 9104, 0, 1, 'Select Description, Name From tblAtashTable Where Description = @1', '', 1); " +
+                "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence) values " +
+                "(9104, 1, 'شرح', 'شرح', 1002, 'varchar', 1, 1, 1, 1); " +
+                "insert into tblAtashTable (Name, Description) values ('tblQuoted', 'جدول ''نمونه''')",
+                "delete from tblAtashTable where Name = 'tblQuoted'; delete from tblObvoVexParameter where ReportID = 9104; " +
+                "delete from tblObvoVexLayout where ReportID = 9104; delete from tblObvoVex where ID = 9104", (report, host, cn) =>
             {
-                cn.Open();
-                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
-                    "(9104, 'جدول‌ها به شرح', null, 1, 9104, 0, 1, 'Select Description, Name From tblAtashTable Where Description = @1', '', 1); " +
-                    "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence) values " +
-                    "(9104, 1, 'شرح', 'شرح', 1002, 'varchar', 1, 1, 1, 1); " +
-                    "insert into tblAtashTable (Name, Description) values ('tblQuoted', 'جدول ''نمونه''')", cn).ExecuteNonQuery();
-                try
-                {
-                    ObvoVex1 report = Place(host);
-                    string parameters = "@1=جدول 'نمونه';", caller = "";
-                    Assert.True(report.View(9104, ref parameters, ref caller));
-                    Assert.Equal(new[] { "tblQuoted" }, Codes(host.Find<AxMSHFlexGrid>("flxMain")));
-                }
-                finally
-                {
-                    new SqlCommand("delete from tblAtashTable where Name = 'tblQuoted'; delete from tblObvoVexParameter where ReportID = 9104; " +
-                        "delete from tblObvoVexLayout where ReportID = 9104; delete from tblObvoVex where ID = 9104", cn).ExecuteNonQuery();
-                }
-            }
+                string parameters = "@1=جدول 'نمونه';", caller = "";
+                Assert.True(report.View(9104, ref parameters, ref caller));
+                Assert.Equal(new[] { "tblQuoted" }, Codes(host.Find<AxMSHFlexGrid>("flxMain")));
+            });
         }
 
         // The run time in a report's query (زمان اجراي گزارش) is the time of day, hh:mm.
         [Fact]
         public void TheRunTimeInAReportsQueryIsTheTimeOfDay()
         {
-            using (var host = new Form())
-            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                "(9105, 'زمان', null, 1, 9105, 0, 1, 'Select ID, زمان اجراي گزارش as RunAt From tblAccountDocument Where ID = 1', '', 1)",
+                "delete from tblObvoVexLayout where ReportID = 9105; delete from tblObvoVex where ID = 9105", (report, host, cn) =>
             {
-                cn.Open();
-                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
-                    "(9105, 'زمان', null, 1, 9105, 0, 1, 'Select ID, زمان اجراي گزارش as RunAt From tblAccountDocument Where ID = 1', '', 1)", cn).ExecuteNonQuery();
-                try
-                {
-                    ObvoVex1 report = Place(host);
-                    string before = System.DateTime.Now.ToString("HH:mm");
-                    report.View(9105);
-                    string after = System.DateTime.Now.ToString("HH:mm");
-                    Assert.Contains(host.Find<AxMSHFlexGrid>("flxMain").get_TextMatrix(1, 2), new[] { before, after });
-                }
-                finally
-                {
-                    new SqlCommand("delete from tblObvoVexLayout where ReportID = 9105; delete from tblObvoVex where ID = 9105", cn).ExecuteNonQuery();
-                }
-            }
+                string before = System.DateTime.Now.ToString("HH:mm");
+                report.View(9105);
+                string after = System.DateTime.Now.ToString("HH:mm");
+                Assert.Contains(host.Find<AxMSHFlexGrid>("flxMain").get_TextMatrix(1, 2), new[] { before, after });
+            });
         }
 
         // A list parameter (control type 1007) of a report lists the rows of its view (MajorView) by its MinorView column, in
@@ -221,26 +217,16 @@ namespace Enterprise.Tests.ObvoVex
         [Fact]
         public void AListParameterListsTheRowsOfItsView()
         {
-            using (var host = new Form())
-            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                "(9102, 'اسناد انتخابی', null, 1, 9102, 0, 1, 'Select ID, Code From tblAccountDocument Where ID In (@1)', '', 1); " +
+                "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence, MajorView, MinorView, OrderByClause) values " +
+                "(9102, 1, 'اسناد', 'اسناد', 1007, 'int', 1, 1, 1, 1, 'tblAccountDocument', 'Description', 'ID')",
+                "delete from tblObvoVexParameter where ReportID = 9102; delete from tblObvoVex where ID = 9102", (report, host, cn) =>
             {
-                cn.Open();
-                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
-                    "(9102, 'اسناد انتخابی', null, 1, 9102, 0, 1, 'Select ID, Code From tblAccountDocument Where ID In (@1)', '', 1); " +
-                    "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence, MajorView, MinorView, OrderByClause) values " +
-                    "(9102, 1, 'اسناد', 'اسناد', 1007, 'int', 1, 1, 1, 1, 'tblAccountDocument', 'Description', 'ID')", cn).ExecuteNonQuery();
-                try
-                {
-                    ObvoVex1 report = Place(host);
-                    report.View(9102);
-                    ListBox list = host.Find<Control>("frame").Controls.OfType<ListBox>().First();
-                    Assert.Equal(new[] { "سند افتتاحیه", "فروش نقدی" }, list.Items.Cast<Util.ComboBoxItem>().Select(i => i.Caption));
-                }
-                finally
-                {
-                    new SqlCommand("delete from tblObvoVexParameter where ReportID = 9102; delete from tblObvoVex where ID = 9102", cn).ExecuteNonQuery();
-                }
-            }
+                report.View(9102);
+                ListBox list = host.Find<Control>("frame").Controls.OfType<ListBox>().First();
+                Assert.Equal(new[] { "سند افتتاحیه", "فروش نقدی" }, list.Items.Cast<Util.ComboBoxItem>().Select(i => i.Caption));
+            });
         }
 
         // A row of a table keyed by a text column (here tblAtashTable, keyed by Name) is edited in place and saved
@@ -250,41 +236,31 @@ namespace Enterprise.Tests.ObvoVex
         {
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             System.Action<Control, int, int, int> send = (c, msg, w, l) => wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
-            using (var host = new Form())
-            using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
+            WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
+                "(9103, 'جدول‌ها', null, 1, 9103, 0, 1, 'Select Name, Description From tblAtashTable Where Name = ''tblTextKeyed''', '', 1); " +
+                "insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, SearchReportID, IsSystemBuilt) values " +
+                "(9103, 'جدول‌ها', 0, 0, 9103, 1, null, 9103, 1); " +
+                "insert into tblAtashTableFormRelationship (TableName, FormTypeID, IsMaster) values ('tblAtashTable', 9103, 1); " +
+                "insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsNullable) values " +
+                "('tblAtashTable', 'Name', 'varchar', 1, 0, 0), ('tblAtashTable', 'Description', 'varchar', 0, 0, 1); " +
+                "insert into tblAtashTable (Name, Description) values ('tblTextKeyed', 'جدول نمونه')",
+                "delete from tblAtashTable where Name = 'tblTextKeyed'; delete from tblAtashColumn where TableName = 'tblAtashTable'; " +
+                "delete from tblAtashTableFormRelationship where FormTypeID = 9103; delete from tblAtashFormType where ID = 9103; " +
+                "delete from tblObvoVex where ID = 9103", (report, host, cn) =>
             {
-                cn.Open();
-                new SqlCommand("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
-                    "(9103, 'جدول‌ها', null, 1, 9103, 0, 1, 'Select Name, Description From tblAtashTable Where Name = ''tblTextKeyed''', '', 1); " +
-                    "insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, SearchReportID, IsSystemBuilt) values " +
-                    "(9103, 'جدول‌ها', 0, 0, 9103, 1, null, 9103, 1); " +
-                    "insert into tblAtashTableFormRelationship (TableName, FormTypeID, IsMaster) values ('tblAtashTable', 9103, 1); " +
-                    "insert into tblAtashColumn (TableName, Name, Type, IsPrimaryKey, IsIdentity, IsNullable) values " +
-                    "('tblAtashTable', 'Name', 'varchar', 1, 0, 0), ('tblAtashTable', 'Description', 'varchar', 0, 0, 1); " +
-                    "insert into tblAtashTable (Name, Description) values ('tblTextKeyed', 'جدول نمونه')", cn).ExecuteNonQuery();
-                try
-                {
-                    ObvoVex1 report = Place(host);
-                    report.View(9103);
-                    var grid = host.Find<AxMSHFlexGrid>("flxMain");
-                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(2, 1, false);
-                    int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
-                    send(grid, 0x201, 1, at); // the left button pressed and released on the cell
-                    send(grid, 0x202, 0, at);
+                report.View(9103);
+                var grid = host.Find<AxMSHFlexGrid>("flxMain");
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(2, 1, false);
+                int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+                send(grid, 0x201, 1, at); // the left button pressed and released on the cell
+                send(grid, 0x202, 0, at);
 
-                    var editor = host.Find<TextBox>("txtFloatText");
-                    Assert.Equal("جدول نمونه", editor.Text);
-                    editor.Text = "جدول ویرایش‌شده";
-                    send(editor, 0x102, 13, 0); // Enter typed
-                    Assert.Equal("جدول ویرایش‌شده", new SqlCommand("select Description from tblAtashTable where Name='tblTextKeyed'", cn).ExecuteScalar());
-                }
-                finally
-                {
-                    new SqlCommand("delete from tblAtashTable where Name = 'tblTextKeyed'; delete from tblAtashColumn where TableName = 'tblAtashTable'; " +
-                        "delete from tblAtashTableFormRelationship where FormTypeID = 9103; delete from tblAtashFormType where ID = 9103; " +
-                        "delete from tblObvoVex where ID = 9103", cn).ExecuteNonQuery();
-                }
-            }
+                var editor = host.Find<TextBox>("txtFloatText");
+                Assert.Equal("جدول نمونه", editor.Text);
+                editor.Text = "جدول ویرایش‌شده";
+                send(editor, 0x102, 13, 0); // Enter typed
+                Assert.Equal("جدول ویرایش‌شده", new SqlCommand("select Description from tblAtashTable where Name='tblTextKeyed'", cn).ExecuteScalar());
+            });
         }
     }
 }
