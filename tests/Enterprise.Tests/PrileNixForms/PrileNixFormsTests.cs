@@ -142,6 +142,20 @@ namespace Enterprise.Tests.PrileNixForms
             }
         }
 
+        /// <summary>
+        /// Deletes the rows that saving a person or an organisation through its form added, so that repeated runs stay under
+        /// the trial limit of 32 items per table.
+        /// </summary>
+        static void DeletePerson(int id)
+        {
+            CommonPersonInfo cp = new CommonPerson().GetInstance(id);
+            PersonInfo pi = new Person().GetInstance(id);
+            DirectDB.RunQueryFast(string.Format("DELETE FROM txAddress WHERE ID={0}; DELETE FROM txPersonContact WHERE ID={1}; " +
+                "DELETE FROM txOrganization WHERE PersonID={2}; DELETE FROM txMedical WHERE ID={3}; DELETE FROM txSocial WHERE ID={4}; " +
+                "DELETE FROM txEducation WHERE ID={5}; DELETE FROM txPerson WHERE ID={2}; DELETE FROM txCommonPerson WHERE ID={2}",
+                cp.AddressID, cp.PersonContactInfoID, id, pi.MedicalID, pi.SocialID, pi.EducationID));
+        }
+
         [Fact]
         public void PersonSavedThroughItsFormIsReadBackIntoIt()
         {
@@ -173,13 +187,7 @@ namespace Enterprise.Tests.PrileNixForms
             }
             finally
             {
-                // The rows this test added, so that repeated runs stay under the trial limit of 32 items per table.
-                CommonPersonInfo cp = new CommonPerson().GetInstance(id);
-                PersonInfo pi = new Person().GetInstance(id);
-                DirectDB.RunQueryFast(string.Format("DELETE FROM txAddress WHERE ID={0}; DELETE FROM txPersonContact WHERE ID={1}; " +
-                    "DELETE FROM txOrganization WHERE PersonID={2}; DELETE FROM txMedical WHERE ID={3}; DELETE FROM txSocial WHERE ID={4}; " +
-                    "DELETE FROM txEducation WHERE ID={5}; DELETE FROM txPerson WHERE ID={2}; DELETE FROM txCommonPerson WHERE ID={2}",
-                    cp.AddressID, cp.PersonContactInfoID, id, pi.MedicalID, pi.SocialID, pi.EducationID));
+                DeletePerson(id);
             }
         }
 
@@ -207,9 +215,7 @@ namespace Enterprise.Tests.PrileNixForms
             }
             finally
             {
-                CommonPersonInfo cp = new CommonPerson().GetInstance(id);
-                DirectDB.RunQueryFast(string.Format("DELETE FROM txAddress WHERE ID={0}; DELETE FROM txPersonContact WHERE ID={1}; " +
-                    "DELETE FROM txOrganization WHERE PersonID={2}; DELETE FROM txCommonPerson WHERE ID={2}", cp.AddressID, cp.PersonContactInfoID, id));
+                DeletePerson(id);
             }
         }
 
