@@ -35,7 +35,7 @@ namespace comBoxBankAccount
         public void Dispose()
         {
             Cleanup();
-            // Finalize has already run its cleanup here, so suppressing it stops the garbage
+            // Cleanup has already run here, so suppressing finalization stops the garbage
             // collector from running it a second time.
             GC.SuppressFinalize(this);
         }

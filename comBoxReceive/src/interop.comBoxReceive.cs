@@ -207,7 +207,7 @@ namespace comBoxReceive
 
         public void Dispose()
         {
-            // Runs Finalize, then suppresses it so the same cleanup does not run a second time
+            // Runs the finalizer's cleanup, then suppresses finalization so it does not run a second time
             // when the object is collected.
             Cleanup();
             GC.SuppressFinalize(this);

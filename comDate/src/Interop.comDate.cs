@@ -406,7 +406,7 @@ namespace comDate {
         public void Dispose()
         {
             Cleanup();
-            // Once Finalize has been called directly, this keeps the runtime from calling it a
+            // Once the finalizer's cleanup has run here, this keeps the runtime from running it a
             // second time.
             System.GC.SuppressFinalize(this);
         }

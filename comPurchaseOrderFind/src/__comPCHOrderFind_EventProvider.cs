@@ -61,7 +61,7 @@ namespace comPurchaseOrderFind {
         
         public void Dispose() {
             this.Cleanup();
-            // Finalize has already run above, so this keeps the garbage collector from running it
+            // Cleanup has already run above, so this keeps the garbage collector from running it
             // a second time.
             System.GC.SuppressFinalize(this);
             return;
