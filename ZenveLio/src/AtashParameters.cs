@@ -227,6 +227,22 @@ public partial class AtashParameters : UserControl
                     this.frame.Controls.Add(CmdUnSelAll);
                     cmdUnSelAll.Add(CmdUnSelAll);
                     nindex = lst.Count - 1;
+                    listbox1.Name = "lst_" + nindex;
+                    listbox2.Name = "lstSel_" + nindex;
+                    CmdSel.Name = "cmdSel_" + nindex;
+                    CmdSelAll.Name = "cmdSelAll_" + nindex;
+                    CmdUnSel.Name = "cmdUnSel_" + nindex;
+                    CmdUnSelAll.Name = "cmdUnSelAll_" + nindex;
+                    int listIndex = nindex;
+                    CmdSel.Text = "انتخاب";
+                    CmdSelAll.Text = "انتخاب همه";
+                    CmdUnSel.Text = "حذف";
+                    CmdUnSelAll.Text = "حذف همه";
+                    CmdSel.Click += (sender, e) => cmdSel_Click(listIndex);
+                    CmdSelAll.Click += (sender, e) => cmdSelAll_Click(listIndex);
+                    CmdUnSel.Click += (sender, e) => cmdUnSel_Click(listIndex);
+                    CmdUnSelAll.Click += (sender, e) => cmdUnSelAll_Click(listIndex);
+                    listbox1.DoubleClick += (sender, e) => lst_DblClick(listIndex);
                     xCtrl = listbox1;
                     try
                     {
@@ -446,15 +462,15 @@ public partial class AtashParameters : UserControl
                 lstSel_Ctrl(nindex).Top = lst_Ctrl(nindex).Top;
                 lstSel_Ctrl(nindex).Width = lst_Ctrl(nindex).Width;
                 lstSel_Ctrl(nindex).Height = lst_Ctrl(nindex).Height;
-                lstSel_Ctrl(nindex).Left = lst_Ctrl(nindex).Left - lst_Ctrl(nindex).Width - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 1000;
+                lstSel_Ctrl(nindex).Left = lst_Ctrl(nindex).Left - lst_Ctrl(nindex).Width - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 67;
                 ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Top = lst_Ctrl(nindex).Top;
-                ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 500;
-                ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 500;
-                ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 500;
-                ((System.Windows.Forms.Control)this.cmdUnSelAll_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 500;
-                ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 35 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
-                ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 35 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
-                ((System.Windows.Forms.Control)this.cmdUnSelAll_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 35 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
+                ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 33;
+                ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 33;
+                ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 33;
+                ((System.Windows.Forms.Control)this.cmdUnSelAll_Ctrl(nindex)).Left = lst_Ctrl(nindex).Left - ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Width - 33;
+                ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 2 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
+                ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 2 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
+                ((System.Windows.Forms.Control)this.cmdUnSelAll_Ctrl(nindex)).Top = ((System.Windows.Forms.Control)this.cmdUnSel_Ctrl(nindex)).Top + ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Height + 2 * Util.IIf((rs.DBVal_Fields("RowSpan") > 4), 4, 1);
                 lstSel_Ctrl(nindex).Visible = true;
                 ((System.Windows.Forms.Control)this.cmdSel_Ctrl(nindex)).Visible = true;
                 ((System.Windows.Forms.Control)this.cmdSelAll_Ctrl(nindex)).Visible = true;

@@ -213,19 +213,28 @@ namespace Enterprise.Tests.ObvoVex
         }
 
         // A list parameter (control type 1007) of a report lists the rows of its view (MajorView) by its MinorView column, in
-        // the order of its OrderByClause.
+        // the order of its OrderByClause, with the list of the chosen rows and its four buttons beside it in the panel. The
+        // rows chosen with the first button go to the query as one text, as a stored procedure takes them: '(2)'.
         [Fact]
         public void AListParameterListsTheRowsOfItsView()
         {
             WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
-                "(9102, 'اسناد انتخابی', null, 1, 9102, 0, 1, 'Select ID, Code From tblAccountDocument Where ID In (@1)', '', 1); " +
+                "(9102, 'اسناد انتخابی', null, 1, 9102, 0, 1, 'Select ID, Code From tblAccountDocument Where ''('' + Cast(ID As varchar) + '')'' = @1 Order By ID', '', 3); " +
                 "insert into tblObvoVexParameter (ReportID, ParameterID, Name, Description, ControlTypeID, Type, Visible, ColSpan, RowSpan, Sequence, MajorView, MinorView, OrderByClause) values " +
-                "(9102, 1, 'اسناد', 'اسناد', 1007, 'int', 1, 1, 1, 1, 'tblAccountDocument', 'Description', 'ID')",
+                "(9102, 1, 'اسناد', 'اسناد', 1007, 'int', 1, 1, 5, 1, 'tblAccountDocument', 'Description', 'ID')",
                 "delete from tblObvoVexParameter where ReportID = 9102; delete from tblObvoVex where ID = 9102", (report, host, cn) =>
             {
                 report.View(9102);
-                ListBox list = host.Find<Control>("frame").Controls.OfType<ListBox>().First();
+                Control frame = host.Find<Control>("frame");
+                ListBox list = frame.Controls.OfType<ListBox>().First();
                 Assert.Equal(new[] { "سند افتتاحیه", "فروش نقدی" }, list.Items.Cast<Util.ComboBoxItem>().Select(i => i.Caption));
+                Assert.All(frame.Controls.OfType<ListBox>().Skip(1).Concat<Control>(frame.Controls.OfType<DevComponents.DotNetBar.ButtonX>()),
+                    c => Assert.True(c.Left >= 0 && c.Right <= list.Left && c.Top >= list.Top && c.Bottom <= list.Bottom, c.Bounds + " beside " + list.Bounds));
+
+                list.SetSelected(1, true);
+                frame.Controls.OfType<DevComponents.DotNetBar.ButtonX>().First().PerformClick();
+                host.Find<Button>("cmdOK").PerformClick();
+                Assert.Equal(new[] { "2" }, Codes(host.Find<AxMSHFlexGrid>("flxMain")));
             });
         }
 
