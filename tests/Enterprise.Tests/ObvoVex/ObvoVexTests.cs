@@ -46,6 +46,19 @@ namespace Enterprise.Tests.ObvoVex
             }
         }
 
+        /// <summary>Hands the control a window message, as the system would.</summary>
+        static void Send(Control c, int msg, int w, int l) =>
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
+
+        /// <summary>The left button pressed and released on the middle of the grid's cell.</summary>
+        static void ClickCell(AxMSHFlexGrid grid, int col, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
+            int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+            Send(grid, 0x201, 1, at);
+            Send(grid, 0x202, 0, at);
+        }
+
         static string[] Codes(AxMSHFlexGrid grid)
         {
             var codes = new string[grid.Rows - 1];
@@ -147,8 +160,6 @@ namespace Enterprise.Tests.ObvoVex
         [Fact]
         public void AClickOnACellEditsItsRowAndEnterSavesIt()
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            System.Action<Control, int, int, int> send = (c, msg, w, l) => wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
             using (var host = new Form())
             using (var cn = new SqlConnection(SqlServerStandIn.ConnectionString))
             {
@@ -156,10 +167,7 @@ namespace Enterprise.Tests.ObvoVex
                 report.View(101);
                 host.Find<Button>("cmdOK").PerformClick();
                 var grid = host.Find<AxMSHFlexGrid>("flxMain");
-                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(4, 2, false);
-                int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
-                send(grid, 0x201, 1, at); // the left button pressed and released on the cell
-                send(grid, 0x202, 0, at);
+                ClickCell(grid, 4, 2);
 
                 var editor = host.Find<TextBox>("txtFloatText");
                 Assert.True(editor.Visible);
@@ -168,7 +176,7 @@ namespace Enterprise.Tests.ObvoVex
                 cn.Open();
                 try
                 {
-                    send(editor, 0x102, 13, 0); // Enter typed
+                    Send(editor, 0x102, 13, 0); // Enter typed
                     Assert.Equal("فروش اعتباری 1403/01/10 2", new SqlCommand("select Description + ' ' + FarsiDate + ' ' + cast(Code as varchar) from tblAccountDocument where ID=2", cn).ExecuteScalar());
                 }
                 finally
@@ -243,8 +251,6 @@ namespace Enterprise.Tests.ObvoVex
         [Fact]
         public void ARowKeyedByATextColumnIsSavedToThatRow()
         {
-            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            System.Action<Control, int, int, int> send = (c, msg, w, l) => wndProc.Invoke(c, new object[] { Message.Create(c.Handle, msg, (System.IntPtr)w, (System.IntPtr)l) });
             WithRows("insert into tblObvoVex (ID, Title, SystemID, MakeHide, Sequence, ShowOnUIPanel, IsSystemBuilt, SQLQuery, Reserved, Cols) values " +
                 "(9103, 'جدول‌ها', null, 1, 9103, 0, 1, 'Select Name, Description From tblAtashTable Where Name = ''tblTextKeyed''', '', 1); " +
                 "insert into tblAtashFormType (ID, Name, ShowOnUIPanel, MakeDelimiter, Sequence, MakeHide, SystemID, SearchReportID, IsSystemBuilt) values " +
@@ -259,15 +265,12 @@ namespace Enterprise.Tests.ObvoVex
             {
                 report.View(9103);
                 var grid = host.Find<AxMSHFlexGrid>("flxMain");
-                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(2, 1, false);
-                int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
-                send(grid, 0x201, 1, at); // the left button pressed and released on the cell
-                send(grid, 0x202, 0, at);
+                ClickCell(grid, 2, 1);
 
                 var editor = host.Find<TextBox>("txtFloatText");
                 Assert.Equal("جدول نمونه", editor.Text);
                 editor.Text = "جدول ویرایش‌شده";
-                send(editor, 0x102, 13, 0); // Enter typed
+                Send(editor, 0x102, 13, 0); // Enter typed
                 Assert.Equal("جدول ویرایش‌شده", new SqlCommand("select Description from tblAtashTable where Name='tblTextKeyed'", cn).ExecuteScalar());
             });
         }
